@@ -1,0 +1,41 @@
+using System;
+using CommonControls;
+
+namespace Li24InputCalibrationPlugin.CalibrationWizard.CalibrateZeroStep
+{
+    /// <summary>
+    /// View contract for the zero step, with the same members as the gain step view.
+    /// </summary>
+    public interface ICalibrateZeroView
+    {
+        // Properties
+        bool NewPvValueInvalid { set; } 
+        /// <summary>
+        /// Set-only flag that marks the entered value as edited.
+        /// </summary>
+        bool NewPvValueChanged { set; }  
+        /// <summary>
+        /// Raw text as typed; parsing and validation are left to the caller.
+        /// </summary>
+        string NewPvValue { get; }
+        string NewPvValueUnitCode { set; } 
+        string CurrentPvValue { set; } 
+        string CurrentPvUnitCode { set; }
+        bool SetOperationEnabled { set; } 
+
+        // Methods
+        void SetDataSource(LookUpDataSet lookUpDataSet);
+
+        // Events
+        event EventHandler OnBtnWriteNewPvValueClicked;
+        /// <summary>
+        /// Raised with the edited text so the presenter can validate it.
+        /// </summary>
+        event EventHandler<TextEventArgs> NewPvValueChange;
+        /// <summary>
+        /// Raised when the user picks a different unit for the new value.
+        /// </summary>
+        event EventHandler<ObjectEventArgs> NewPvUnitCodeChange;
+        event EventHandler OnLoad;
+    }
+}

@@ -1,0 +1,16 @@
+namespace APT2kInputCalibrationPlugin.CalibrationWizard
+{
+    using System;
+
+    using HartUniversalCommandsLib;
+
+    /// <summary>
+    /// PvUnitsCodeChanged fills only PvUnitCode, so PrimaryVariable stays 0.
+    /// </summary>
+    public class TextEventArgs : EventArgs
+    {
+        public float PrimaryVariable { get; set; }
+
+        public UnitsCodes PvUnitCode { get; set; }
+    }
+}

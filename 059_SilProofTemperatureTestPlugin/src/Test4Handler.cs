@@ -1,0 +1,22 @@
+namespace SilProofTemperatureTestPlugin {
+    using System;
+    using CommonWizard;
+    using SilProofTemperatureTestPlugin;
+
+    public class Test4Handler : Handler {
+        private readonly IPluginView _pluginView;
+
+        public Test4Handler(IProofTestModel proofTestModel, IPluginView pluginView) : base(proofTestModel) {
+            this._pluginView = pluginView;
+        }
+
+        /// <summary>
+        /// Any recorded alarm test result enables the sensor connection test; NotRun keeps it
+        /// disabled.
+        /// </summary>
+        protected override void ProofTestModelOnTestStatusChanged(object sender, EventArgs eventArgs) {
+            this._pluginView.AlarmTestStatus = this.ProofTestModel.AlarmTest;
+            this._pluginView.SensorConnectionEnabled = this.ProofTestModel.AlarmTest != TestStatus.NotRun;
+        }
+    }
+}

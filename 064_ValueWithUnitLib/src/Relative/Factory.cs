@@ -1,0 +1,87 @@
+using HartUniversalCommandsLib;
+
+namespace ValueWithUnitLib.Relative
+{
+    /// <summary>
+    /// Maps a unit code to the matching concrete class. The number is stored as given, with no
+    /// conversion.
+    /// </summary>
+    public static class Factory
+    {
+        public static RelativeValueWithUnit CreateValueWithUnit(double value, UnitsCodes unit)
+        {
+            // определить семейство единиц измерения: давление, температура, сила и скоростьтока и перевести в базовую единицу измерения
+            switch (unit)
+            {
+                // давление
+                case UnitsCodes.Pa:
+                    return new Pascal(value);
+                case UnitsCodes.MilliBar:
+                    return new MilliBar(value);
+                case UnitsCodes.Bar:
+                    return new Bar(value);
+                case UnitsCodes.kPa:
+                    return new KiloPascal(value);
+                case UnitsCodes.MPa:
+                    return new MegaPascal(value);
+                case UnitsCodes.InH2O:
+                    return new InH2O(value);
+                case UnitsCodes.InH2O_60F:
+                    return new InH2O_60_degrees_F(value);
+                case UnitsCodes.InH2O_4C:
+                    return new InH2O_4_degrees_C(value);
+                case UnitsCodes.InHg: //32 F
+                    return new InHG(value);
+                case UnitsCodes.FtH2O: //4 C or 39.2 F
+                    return new FtH2O(value);
+                case UnitsCodes.MmH2O:
+                    return new MmH2O(value);
+                case UnitsCodes.MmH2O_4C:
+                    return new MmH2O_4_degrees_C(value);
+                case UnitsCodes.mH2O_4C:
+                    return new mH2O_4_degrees_C(value);
+                case UnitsCodes.mmHg: // 0 C
+                    return new MmHg(value);
+                case UnitsCodes.Psi:
+                    return new Psi(value);
+                case UnitsCodes.g_cm2:
+                    return new G_SqCm(value);
+                case UnitsCodes.kg_cm2:
+                    return new Kg_SqCm(value);
+                case UnitsCodes.Torr:
+                    return new Torr(value);
+
+                // температура
+                case UnitsCodes.F:
+                    return new Fahrenheit(value);
+                case UnitsCodes.K:
+                    return new Kelvin(value);
+                case UnitsCodes.Degrees_R:
+                    return new Rankine(value);
+                case UnitsCodes.Atm:
+                    return new ATM(value);
+
+                // сила
+                case UnitsCodes.Ohm:
+                    return new Ohm(value);
+                case UnitsCodes.kOhm:
+                    return new KiloOhm(value);
+                case UnitsCodes.Volt:
+                    return new Volt(value);
+                case UnitsCodes.mV:
+                    return new MilliVolt(value);
+
+                // полученную единицу измерения приводим к указанной едининие измерения
+                case UnitsCodes.Degrees_C:
+                    return new Celsius(value);
+                // Percent is stored in a Celsius-typed object while keeping its number.
+                case UnitsCodes.Percent:
+                    return new Celsius(value);
+                default:
+                    // Unrecognised codes are not rejected. They get a generic holder with the
+                    // given code.
+                    return new UnknownUnit(value, unit);
+            }
+        }
+    }
+}

@@ -1,0 +1,93 @@
+namespace ValueWithUnitLib.Relative
+{
+    public static class UnitConverter
+    {
+        /// <summary>
+        /// Converts through base units. The value's BaseValue is wrapped in the family base type,
+        /// and then an implicit cast turns it into the target unit.
+        /// </summary>
+        internal static RelativeValueWithUnit ConvertToUnit(RelativeValueWithUnit value, HartUniversalCommandsLib.UnitsCodes unit)
+        {
+            // определить семейство единиц измерения: давление, температура, сила и скоростьтока и перевести в базовую единицу измерения
+            switch (unit)
+            {
+                // давление
+                case HartUniversalCommandsLib.UnitsCodes.Pa:
+                    // Pa is the base unit, so BaseValue is already the result.
+                    return (Pascal)value.BaseValue;
+                case HartUniversalCommandsLib.UnitsCodes.MilliBar:
+                    return (MilliBar)(Pascal)value.BaseValue;
+                case HartUniversalCommandsLib.UnitsCodes.Bar:
+                    return (Bar)(Pascal)value.BaseValue;
+                case HartUniversalCommandsLib.UnitsCodes.kPa:
+                    return (KiloPascal)(Pascal)value.BaseValue;
+                case HartUniversalCommandsLib.UnitsCodes.MPa:
+                    return (MegaPascal)(Pascal)value.BaseValue;
+                case HartUniversalCommandsLib.UnitsCodes.InH2O:
+                    return (InH2O)(Pascal)value.BaseValue;
+                case HartUniversalCommandsLib.UnitsCodes.InH2O_60F:
+                    return (InH2O_60_degrees_F)(Pascal)value.BaseValue;
+                case HartUniversalCommandsLib.UnitsCodes.InH2O_4C:
+                    return (InH2O_4_degrees_C)(Pascal)value.BaseValue;
+                case HartUniversalCommandsLib.UnitsCodes.InHg: //32 F
+                    return (InHG)(Pascal)value.BaseValue;
+                case HartUniversalCommandsLib.UnitsCodes.FtH2O: //4 C or 39.2 F
+                    return (FtH2O)(Pascal)value.BaseValue;
+                case HartUniversalCommandsLib.UnitsCodes.MmH2O:
+                    return (MmH2O)(Pascal)value.BaseValue;
+                case HartUniversalCommandsLib.UnitsCodes.MmH2O_4C:
+                    return (MmH2O_4_degrees_C)(Pascal)value.BaseValue;
+                case HartUniversalCommandsLib.UnitsCodes.mH2O_4C:
+                    return (mH2O_4_degrees_C)(Pascal)value.BaseValue;
+                case HartUniversalCommandsLib.UnitsCodes.mmHg: // 0 C
+                    return (MmHg)(Pascal)value.BaseValue;
+                case HartUniversalCommandsLib.UnitsCodes.Psi:
+                    return (Psi)(Pascal)value.BaseValue;
+                case HartUniversalCommandsLib.UnitsCodes.g_cm2:
+                    return (G_SqCm)(Pascal)value.BaseValue;
+                case HartUniversalCommandsLib.UnitsCodes.kg_cm2:
+                    return (Kg_SqCm)(Pascal)value.BaseValue;
+                case HartUniversalCommandsLib.UnitsCodes.Torr: 
+                    return (Torr)(Pascal)value.BaseValue;
+
+                // температура
+                case HartUniversalCommandsLib.UnitsCodes.F:
+                    // The temperature casts scale by a factor only, so they are valid only for
+                    // temperature differences. For example, 10 C becomes 18 F.
+                    return (Fahrenheit)(Celsius)value.BaseValue;
+                case HartUniversalCommandsLib.UnitsCodes.K:
+                    return (Kelvin)(Celsius)value.BaseValue;
+                case HartUniversalCommandsLib.UnitsCodes.Degrees_R:
+                    return (Rankine)(Celsius)value.BaseValue;
+                // Atm is a pressure unit even though it sits among the temperature cases. It
+                // converts through Pa.
+                case HartUniversalCommandsLib.UnitsCodes.Atm:
+                    return (ATM)(Pascal)value.BaseValue;
+
+                // сила
+                case HartUniversalCommandsLib.UnitsCodes.Ohm:
+                    return (Ohm)value.BaseValue;
+                case HartUniversalCommandsLib.UnitsCodes.Volt:
+                    // Volt is converted from millivolts. Volt's own code is not shown.
+                    return (Volt)(MilliVolt)value.BaseValue;
+                case HartUniversalCommandsLib.UnitsCodes.mV:
+                    return (MilliVolt)value.BaseValue;
+
+                // kOhm is converted from the Ohm base value.
+                case HartUniversalCommandsLib.UnitsCodes.kOhm:
+                    return (KiloOhm)(Ohm)value.BaseValue;
+
+                // полученную единицу измерения приводим к указанной едининие измерения
+                case HartUniversalCommandsLib.UnitsCodes.Degrees_C:
+                    return (Celsius)value.BaseValue;
+                // Percent produces a Celsius-typed value that holds the base value.
+                case HartUniversalCommandsLib.UnitsCodes.Percent:
+                    return (Celsius)value.BaseValue;
+                default:
+                    // For any other code, the base value is kept as the number and only the unit
+                    // code is attached, with no scaling.
+                    return new UnknownUnit(value.BaseValue, unit);
+            }
+        }
+    }
+}
