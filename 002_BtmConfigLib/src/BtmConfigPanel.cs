@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Progress;
-using CommandTransaction;
+using CommandTransactionLib;
 
 namespace BtmConfigLib
 {

@@ -8,7 +8,6 @@ using HartUniversalCommandsLib;
 
 using HartUniversalDevicePlugin.Resources;
 
-using CommonsLib.Converters;
 
 using InterfacesLib;
 

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Linq;
 using ConvertersLib;
 using HartUniversalCommandsLib;
+using Enum = System.Enum;
 
 namespace Mpc3StatusExtensionLib
 {

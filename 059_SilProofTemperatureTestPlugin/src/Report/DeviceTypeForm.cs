@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Globalization;
 using System.Windows.Forms;
-using CommonsLib.Tools;
-using CommonsLib.Tools.Dialogs;
 
 namespace SilProofTemperatureTestPlugin.Report
 {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using CommonsLib.Helpers;
 using System.Drawing;
 using DevExpress.XtraEditors;
 using CommonControls;
