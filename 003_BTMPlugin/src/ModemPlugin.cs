@@ -12,7 +12,7 @@ namespace BTMPlugin
     {
         private readonly Modem modem;
         private PluginConfigControl gui;
-        private readonly Presenter presenter;
+        private Presenter presenter;
 
         public ModemPlugin()
         {
@@ -77,8 +77,8 @@ namespace BTMPlugin
         {
             get
             {
-                // The host may dispose the panel; a new one is created on demand, but the
-                // Presenter stays wired to the first panel.
+                // The host may dispose the panel; a new one is created on demand and gets its own
+                // Presenter, so it lists the ports and shows and applies the modem's port.
                 if (gui.IsDisposed == false)
                 {
                     return gui;
@@ -86,6 +86,7 @@ namespace BTMPlugin
                 else
                 {
                     gui = new PluginConfigControl();
+                    presenter = new Presenter(modem, gui);
                     return gui;
                 }
             }

@@ -9,11 +9,19 @@ namespace BTMPlugin
     public class Timer
     {       
 
-        [DllImport("Kernel32.dll")]
-        private static extern bool QueryPerformanceCounter(out long lpPerformanceCount);
+        // Stopwatch reads the same performance counter on Windows and also works under Mono,
+        // where Kernel32 has no QueryPerformanceCounter.
+        private static bool QueryPerformanceCounter(out long lpPerformanceCount)
+        {
+            lpPerformanceCount = System.Diagnostics.Stopwatch.GetTimestamp();
+            return true;
+        }
 
-        [DllImport("Kernel32.dll")]
-        private static extern bool QueryPerformanceFrequency(out long lpFrequency);
+        private static bool QueryPerformanceFrequency(out long lpFrequency)
+        {
+            lpFrequency = System.Diagnostics.Stopwatch.Frequency;
+            return true;
+        }
         /// <summary>
         /// Static fields are shared by all instances; Current writes counter, so concurrent readers
         /// can race on it.

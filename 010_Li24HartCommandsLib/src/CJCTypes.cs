@@ -7,6 +7,14 @@ namespace Li24HartCommandsLib {
         NoCJC = 0,
         WithCJC,
         ExternalCJC,
-        RemoteCJC
+        RemoteCJC,
+
+        /// <summary>
+        /// Names the SIL temperature test uses for the same codes.
+        /// </summary>
+        Differential = NoCJC,
+        Internal = WithCJC,
+        External = ExternalCJC,
+        Two_TCs__Two_External_CJCs = RemoteCJC
     };    
 }

@@ -7,6 +7,14 @@ namespace Li24HartCommandsLib {
         Resistance = 0,
 
         [System.ComponentModel.Description("Voltage")]
-        Voltage = 1
+        Voltage = 1,
+
+        /// <summary>
+        /// Names the SIL temperature test uses for the same two inputs.
+        /// </summary>
+        [System.ComponentModel.Description("Resistance")]
+        Temperatura = Resistance,
+        [System.ComponentModel.Description("Voltage")]
+        mV = Voltage
     };
 }

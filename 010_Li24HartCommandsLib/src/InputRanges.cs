@@ -20,6 +20,20 @@ namespace Li24HartCommandsLib {
         _zero_100mV = 0xf0,
 
         [System.ComponentModel.Description("0 - 1 V")]
-        _zero_1V = 0xf1
+        _zero_1V = 0xf1,
+
+        /// <summary>
+        /// Names the calibration and SIL test plug-ins use for the two resistance ranges.
+        /// </summary>
+        [System.ComponentModel.Description("400 Ohm")]
+        Resistance1 = _400_Ohm,
+        [System.ComponentModel.Description("400 Ohm")]
+        Normal = _400_Ohm,
+        [System.ComponentModel.Description("400 Ohm")]
+        AiInputRange250Ohms = _400_Ohm,
+        [System.ComponentModel.Description("2200 Ohm")]
+        Resistance2 = _2200_Ohm,
+        [System.ComponentModel.Description("2200 Ohm")]
+        DiInputRange250MkA = _2200_Ohm
     }; // End of InputRanges enum
 }

@@ -22,6 +22,12 @@ namespace Li24HartCommandsLib {
         Min = 220,
 
         [System.ComponentModel.Description("Max")]
-        Max = 221
+        Max = 221,
+
+        /// <summary>
+        /// The SIL temperature test measures the temperature of sensor 1.
+        /// </summary>
+        [System.ComponentModel.Description("SV1")]
+        T = SV1
     }; // End of MeasureTypeCodes enum
 }

@@ -16,6 +16,26 @@ namespace Li24HartCommandsLib {
         _2x2_Wire = 3,
 
         [System.ComponentModel.Description("2 x 3 wire")]
-        _2x3_Wire = 4
+        _2x3_Wire = 4,
+
+        /// <summary>
+        /// Names the SIL temperature test and the input calibration use for the same codes.
+        /// </summary>
+        [System.ComponentModel.Description("2 wire")]
+        twoWire10 = _2_Wire,
+        [System.ComponentModel.Description("3 wire")]
+        threeWire11 = _3_Wire,
+        [System.ComponentModel.Description("4 wire")]
+        fourWire12 = _4_Wire,
+        [System.ComponentModel.Description("4 wire")]
+        Four_Wires = _4_Wire,
+        [System.ComponentModel.Description("2 x 2 wire")]
+        twoDifferentialSensors13 = _2x2_Wire,
+        [System.ComponentModel.Description("2 x 2 wire")]
+        SensorConnectionAnd2WireSensorSV2 = _2x2_Wire,
+        [System.ComponentModel.Description("2 x 3 wire")]
+        twoDifferentialSensors321 = _2x3_Wire,
+        [System.ComponentModel.Description("2 x 3 wire")]
+        SensorConnectionOr4WireSensorSV1 = _2x3_Wire
     }; // End of SensorConnections enum
 }

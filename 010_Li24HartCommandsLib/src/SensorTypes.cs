@@ -135,6 +135,45 @@ namespace Li24HartCommandsLib {
         TC_Platinel = 143,
 
         [System.ComponentModel.Description("TC Ni/NiMo")]
-        TC_Ni_NiMo = 144
+        TC_Ni_NiMo = 144,
+
+        /// <summary>
+        /// Names the calibration and SIL test plug-ins use for the same codes. Each code keeps its
+        /// one text. Pt520_3850 is the curve of twice Pt100, i.e. Pt200.
+        /// </summary>
+        [System.ComponentModel.Description("No linearisation")]
+        Linear = None,
+        [System.ComponentModel.Description("No linearisation")]
+        Electrical = None,
+        [System.ComponentModel.Description("Linearisation table")]
+        Pressure = UserTable,
+        [System.ComponentModel.Description("Pt10 α=0.003850 (IEC 751)")]
+        Pt10_3850 = PT10_3850,
+        [System.ComponentModel.Description("Pt50 α=0.003850 (IEC 751)")]
+        Pt50_3850 = PT50_3850,
+        [System.ComponentModel.Description("Pt100 α=0.003850 (IEC 751)")]
+        Pt100_3850 = PT100_3850,
+        [System.ComponentModel.Description("Pt100 α=0.003850 (IEC 751)")]
+        RTD__Sensor_Type____11_ = PT100_3850,
+        [System.ComponentModel.Description("Pt200 α=0.003850 (IEC 751)")]
+        Pt520_3850 = PT200_3850,
+        [System.ComponentModel.Description("Pt500 α=0.003850 (IEC 751)")]
+        Pt500_3850 = PT500_3850,
+        [System.ComponentModel.Description("Pt1000 α=0.003850 (IEC 751)")]
+        Pt1000_3850 = PT1000_3850,
+        [System.ComponentModel.Description("Ni100 W100=1.617 (PN-83/M-53952)")]
+        NI100 = Ni100,
+        [System.ComponentModel.Description("Ni100 W100=1.617 (GOST 6651-94)")]
+        NI100_617G = Ni100_617G,
+        [System.ComponentModel.Description("Cu50 W100=1.426 (GOST 6651-94)")]
+        CU50_426G = Cu50_426G,
+        [System.ComponentModel.Description("Cu50 W100=1.428 (GOST 6651-94)")]
+        CU50_428 = Cu50_428,
+        [System.ComponentModel.Description("Cu100 W100=1.426 (PN-83/M-53952)")]
+        CU100 = Cu100,
+        [System.ComponentModel.Description("Cu100 W100=1.426 (GOST 6651-94)")]
+        CU100_426G = Cu100_426G,
+        [System.ComponentModel.Description("Cu100 W100=1.428 (GOST 6651-94)")]
+        CU100_428 = Cu100_428
     };    
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using InterfacesLib;
 using Mpc5CommandsLib;
+using MpcCommandsLib;
 using CommonControls;
 using ConvertersLib;
 using System.Drawing;

@@ -44,14 +44,14 @@ namespace APC2kAlwDevicePlugin
             // The reference value is rounded to 2 decimals before comparing. For example, a
             // reference of 12.3449 becomes 12.34, so an entry of "12.34" is not reported as
             // changed.
-            IsChanged = Math.Abs(_value - Math.Round(_refValue(), 2)) > 1e-7;
+            IsChanged = System.Math.Abs(_value - System.Math.Round(_refValue(), 2)) > 1e-7;
         }
 
         public override string ToString()
         {
             // The result uses the invariant culture, so the decimal separator is always '.'. For
             // example, 12.345 gives "12.35" (banker's rounding may apply at exact halves).
-            return Math.Round(_value, 2).ToString(CultureInfo.InvariantCulture);
+            return System.Math.Round(_value, 2).ToString(CultureInfo.InvariantCulture);
         }
 
         public bool Invalid { get; private set; }

@@ -29,3 +29,20 @@ namespace ModemFrame
 		public int ResponseLen {get;}
 	}
 }
+
+namespace ModemFrame
+{
+	/// <summary>
+	/// Published when the modem has been opened.
+	/// </summary>
+	public struct OpenModem
+	{
+	}
+
+	/// <summary>
+	/// Published when the modem has been closed.
+	/// </summary>
+	public struct CloseModem
+	{
+	}
+}

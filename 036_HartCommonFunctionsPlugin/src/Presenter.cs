@@ -199,7 +199,7 @@ namespace HartCommonFunctionsPlugin
         /// </summary>
         public HartProcessVariablePlugin.IHartProcessVariablePluginAPI PluginContinousReading;
 
-        public DevicePlugin CommonPracticeDevicePlugin
+        public HartCommonPracticeDevicePlugin.DevicePlugin CommonPracticeDevicePlugin
         {
             get;
             set;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using HartCommonPracticeDevicePlugin.Resources;
+using Resource = HartCommonPracticeDevicePlugin.Resources.Resource;
 using HartProcessVariablePlugin;
 using CommandTransactionLib;
 using HartUniversalCommandsLib;

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using CommonControls;
 using HartCommonPracticeDevicePlugin.Resources;
+using Resource = HartCommonPracticeDevicePlugin.Resources.Resource;
 using HartUniversalCommandsLib;
 using PluginGuiInterface;
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using CommonControls;
 using CommonsLib;
 using HartCommonPracticeDevicePlugin.Resources;
+using Resource = HartCommonPracticeDevicePlugin.Resources.Resource;
 using HartFrameLib;
 using HartUniversalCommandsLib;
 using InterfacesLib;

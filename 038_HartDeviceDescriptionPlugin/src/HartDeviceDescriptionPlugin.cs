@@ -6,6 +6,7 @@ using System.Xml.Serialization;
 using HartUniversalCommandsLib;
 using CommandTransactionLib;
 using InterfacesLib;
+using CommonControls;
 using SerializeHelper;
 
 

@@ -230,7 +230,7 @@ namespace HartProcessVariablePlugin
 
         #region IPlugin Members
 
-        public ReportSection GetReportSection() { return null; }
+        public ReportSection GetReportSection() { return default(ReportSection); }
 
         #endregion
 

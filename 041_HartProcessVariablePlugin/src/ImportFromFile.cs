@@ -113,6 +113,7 @@ namespace HartProcessVariablePlugin
                                 // points do not overlap; for example, three rows at 12:00:00 land
                                 // at 12:00:00, 12:00:00.1 and 12:00:00.2.
                                 Int32 miliseconds = 00;
+                                csv.Read();
                                 csv.ReadHeader();
                                 allRecords.AddRange(csv.GetRecords<CsvRowValue>());
 
@@ -125,7 +126,7 @@ namespace HartProcessVariablePlugin
 
                                     // Series with an empty tracker key are taken to have no units
                                     // yet, so they are created from the first row's units.
-                                    if (myPlot.Series.Count > 0 && myPlot.Series[0].TrackerKey.Equals(""))
+                                    if (myPlot.Series.Count > 0 && myPlot.Series[(int)VariableTypes.PV].TrackerKey.Equals(""))
                                     {
                                         _seriesMenager.CreateSerie(recordLast.PV_Unit, recordLast.SV_Unit, recordLast.TV_Unit, recordLast.FV_Unit);
                                     }
@@ -161,15 +162,15 @@ namespace HartProcessVariablePlugin
                                     ProgressStatus = false;
                                     // An empty file is turned into the same IOException path as a
                                     // parsing failure, so the user sees the load error.
-                                    throw new CsvReaderException(Resource.FileIsEmpty);
+                                    throw new ReaderException(csv.Context, Resource.FileIsEmpty);
                                 }
                             }
-                            catch (CsvReaderException)
+                            catch (TypeConverterException)
                             {
                                 ProgressStatus = false;
                                 throw new IOException();
                             }
-                            catch (CsvTypeConverterException)
+                            catch (CsvHelperException)
                             {
                                 ProgressStatus = false;
                                 throw new IOException();

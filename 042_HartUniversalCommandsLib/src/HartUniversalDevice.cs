@@ -122,6 +122,12 @@ namespace HartUniversalCommandsLib
 
         #endregion
 
+        #region Command20 members
+
+        public string LongTag { get; internal set; }
+
+        #endregion
+
         #region Command13 members
 
         private PackedAscii tag = new PackedAscii("?", 1);

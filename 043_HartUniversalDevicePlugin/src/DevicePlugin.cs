@@ -6,6 +6,7 @@ using CommandTransactionLib;
 using HartUniversalCommandsLib;
 using HartUniversalDevicePlugin.Identyfication;
 using HartUniversalDevicePlugin.Resources;
+using Resource = HartUniversalDevicePlugin.Resources.Resource;
 using SerializeHelper;
 
 namespace HartUniversalDevicePlugin

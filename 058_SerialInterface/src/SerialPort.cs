@@ -1022,6 +1022,9 @@ namespace SerialInterface
     /// </summary>
     public static string[] GetPortNames()
     {
+      // QueryDosDevice exists only on Windows; elsewhere the list is what System.IO.Ports reports.
+      if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+        return System.IO.Ports.SerialPort.GetPortNames();
       string stringBuffer;
       uint bufSize = Consts.PortEnum_InitBufSize;
       uint res;

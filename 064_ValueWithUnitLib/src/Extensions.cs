@@ -24,7 +24,7 @@ namespace ValueWithUnitLib
             return Relative.UnitConverter.ConvertToUnit(value, unit);
         }
 
-        public static AbsoluteValueWithUnit CreateAbsoluteValueWithUnit(double value, UnitsCodes unit)
+        public static AbsoluteValueWithUnit CreateAbsoluteValueWithUnit(this double value, UnitsCodes unit)
         {
             return Absolute.Factory.CreateValueWithUnit(value, unit);
         }
@@ -32,7 +32,7 @@ namespace ValueWithUnitLib
         /// <summary>
         /// Used by absolute subtraction to build the relative result.
         /// </summary>
-        public static RelativeValueWithUnit CreateRelativeValueWithUnit(double value, UnitsCodes unit)
+        public static RelativeValueWithUnit CreateRelativeValueWithUnit(this double value, UnitsCodes unit)
         {
             return Relative.Factory.CreateValueWithUnit(value, unit);
         }

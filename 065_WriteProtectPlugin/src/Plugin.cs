@@ -9,6 +9,7 @@ using HartUniversalCommandsLib;
 using InterfacesLib;
 using WriteProtectCommandsLib;
 using WriteProtectPlugin.Resources;
+using Resource = WriteProtectPlugin.Resources.Resource;
 using CommonControls;
 
 namespace WriteProtectPlugin

@@ -174,7 +174,7 @@ namespace WriteProtectPlugin
         }
         private void UpdateView(IPluginView view)
         {
-            this.UpdateView((IHartUniversalDevice)device, this.view);
+            this.UpdateView((IHartUniversalDevice)device, view);
         }
         private void UpdateView(IHartUniversalDevice device, IPluginView view)
         {
@@ -211,7 +211,7 @@ namespace WriteProtectPlugin
             ReportGeneratorProxy reportMaker = new ReportGeneratorProxy();
             // The report proxy receives the same list items, tags and handlers as the page view.
             InitializeView(reportMaker);
-            UpdateView(reportMaker);
+            UpdateView((IPluginView)reportMaker);
             return reportMaker.ExportSection();
         }
         /// <summary>

@@ -61,8 +61,9 @@ namespace ApplicationCore.MainForm
             HartUniversalDevice universalDevice;
             if ((universalDevice = device as HartUniversalDevice) != null)
             {
-                // The hardware revision byte is passed twice, shifted right by 3 and by 7. For
-                // example 0x9A gives 0x13 and 0x01. The remaining arguments are fixed at zero.
+                // The hardware revision byte of command 0 holds the revision level in bits 7-3 and
+                // the physical signaling code in bits 2-0. For example 0x9A gives 0x13 and 0x02.
+                // The remaining arguments are fixed at zero.
                 return new Hart.Universal.Device(
                         universalDevice.ManufacturerIdentificationCode,    // ManufacturerIdentCode
                         universalDevice.ManufacturerDeviceTypeCode,        // ManufacturerDeviceTypeCode
@@ -72,7 +73,7 @@ namespace ApplicationCore.MainForm
                         universalDevice.TransmitterSpecificCmdRevision,
                         universalDevice.SoftwareRevision,
                         (byte)(universalDevice.HardwareRevision >> 3),
-                        (byte)(universalDevice.HardwareRevision >> 7),
+                        (byte)(universalDevice.HardwareRevision & 7),
                         universalDevice.DeviceFunctionFlags,
                         0,
                         0,

@@ -174,6 +174,7 @@ namespace ApplicationCore.MainForm
         {
           _notLoadTypes.Add(type);
         }
+        Directory.CreateDirectory(_configFolderName);
         File.WriteAllLines(_configFileName, itemArray);
       }
     }
@@ -406,7 +407,7 @@ namespace ApplicationCore.MainForm
     private void OnCheckForUpdatesClickedEvent(object sender, EventArgs e)
     {
       _checkUpdatesOnDemand = true;
-      ThreadFactory.GetThread(RunUpdates).Start();
+      Updater.ThreadFactory.GetThread(RunUpdates).Start();
     }
 
     private delegate DialogResult MessageBoxInvoker(IWin32Window owner,
@@ -434,7 +435,7 @@ namespace ApplicationCore.MainForm
     private void UpdaterThread()
     {
       var process = new Process();
-      process.StartInfo.FileName = "\"" + Application.StartupPath + Path.DirectorySeparatorChar + "Updater.exe\"";
+      process.StartInfo.FileName = Application.StartupPath + Path.DirectorySeparatorChar + "Updater.exe";
       process.StartInfo.WorkingDirectory = Application.StartupPath;
       process.StartInfo.Arguments = string.Format("ExecuteAfterUpdate={0} DirToUpdate={1}",
                                                   "\"" + Application.ExecutablePath + "\"",
@@ -522,6 +523,8 @@ namespace ApplicationCore.MainForm
 
     private void OnViewShownEvent(object sender, EventArgs e)
     {
+      if (_autoUpdate)
+        Updater.ThreadFactory.GetThread(RunUpdates).Start();
     }
 
     /// <summary>

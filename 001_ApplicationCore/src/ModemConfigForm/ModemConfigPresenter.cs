@@ -151,7 +151,7 @@ namespace ApplicationCore.ModemConfigForm
 
             if(ModemPlugin.Gui != null)
             {
-                _modemConfigView.SetConfigGui(ModemPlugin.Gui, ModemPlugin.Status);
+                _modemConfigView.SetConfigGui((System.Windows.Forms.Control)ModemPlugin.Gui, ModemPlugin.Status);
             }
         }
         #endregion Event Handlers

@@ -5,6 +5,7 @@ using Hart.Universal.Statuses;
 using CommandTransactionLib;
 using ICommand = CommandTransactionLib.ICommand;
 using ICommandStatus = CommandTransactionLib.ICommandStatus;
+using CommandStatus = CommandTransactionLib.CommandStatus;
 
 namespace CoreInterfacesLib.Adapters
 {

@@ -6,7 +6,7 @@ namespace Li24InputCalibrationPlugin.CalibrationWizard
     /// <summary>
     /// WizardLogic.PvUnitsCode fills only PvUnitCode when raising its change event.
     /// </summary>
-    public class TextEventArgs : EventArgs
+    public class PrimaryVariableEventArgs : EventArgs
     {
         #region Properties
 

@@ -79,7 +79,7 @@ namespace Li24InputCalibrationPlugin.CalibrationWizard
 
                 if (PvUnitsCodeChanged != null)
                 {
-                    var args = new TextEventArgs();
+                    var args = new PrimaryVariableEventArgs();
                     args.PvUnitCode = _pvUnitsCode;
                     PvUnitsCodeChanged(null, args);
                 }
@@ -194,7 +194,7 @@ namespace Li24InputCalibrationPlugin.CalibrationWizard
             status = command.Status.ToString();
         }
 
-        public event EventHandler<TextEventArgs> PvUnitsCodeChanged;
+        public event EventHandler<PrimaryVariableEventArgs> PvUnitsCodeChanged;
 
         /// <summary>
         /// Always returns true. Errors reach the user through the handlers below, not through the

@@ -52,7 +52,7 @@ namespace APCInputCalibrationPlugin.CalibrationWizard
                 pvUnitsCode = value;
                 if (PvUnitsCodeChanged != null)
                 {
-                    var tempLabel = new TextEventArgs();
+                    var tempLabel = new PrimaryVariableEventArgs();
                     tempLabel.PvUnitCode = pvUnitsCode;
                     PvUnitsCodeChanged(null, tempLabel);
                 }
@@ -197,9 +197,9 @@ namespace APCInputCalibrationPlugin.CalibrationWizard
             status = command.Status.ToString();
         }
 
-        public event EventHandler<TextEventArgs> PvUnitsCodeChanged;
-        public event EventHandler<TextEventArgs> SensorLowerTrimPointChanged;
-        public event EventHandler<TextEventArgs> SensorUpperTrimPointChanged;
+        public event EventHandler<PrimaryVariableEventArgs> PvUnitsCodeChanged;
+        public event EventHandler<PrimaryVariableEventArgs> SensorLowerTrimPointChanged;
+        public event EventHandler<PrimaryVariableEventArgs> SensorUpperTrimPointChanged;
 
         /// <summary>
         /// Runs Command129, then raises the trim point events from the device's current fields:
@@ -238,7 +238,7 @@ namespace APCInputCalibrationPlugin.CalibrationWizard
         /// </summary>
         private void UpdateViewAfterChanges()
         {
-            TextEventArgs tempLabel = new TextEventArgs();
+            PrimaryVariableEventArgs tempLabel = new PrimaryVariableEventArgs();
             tempLabel.PrimaryVariable = Device.SensorLowerTrimPoint;
             tempLabel.PvUnitCode = Device.SensorLimitUnitsCode;
             if (SensorLowerTrimPointChanged != null)
@@ -246,7 +246,7 @@ namespace APCInputCalibrationPlugin.CalibrationWizard
                 SensorLowerTrimPointChanged(null, tempLabel);
             }
 
-            TextEventArgs tempLabel1 = new TextEventArgs();
+            PrimaryVariableEventArgs tempLabel1 = new PrimaryVariableEventArgs();
             tempLabel1.PrimaryVariable = Device.SensorUpperTrimPoint;
             tempLabel1.PvUnitCode = Device.SensorLimitUnitsCode;
             if (SensorUpperTrimPointChanged != null)
@@ -373,7 +373,7 @@ namespace APCInputCalibrationPlugin.CalibrationWizard
     /// <summary>
     /// Carries a value and a unit code. PvUnitsCodeChanged fills only the unit.
     /// </summary>
-    public class TextEventArgs : EventArgs
+    public class PrimaryVariableEventArgs : EventArgs
     {
         public float PrimaryVariable
         {

@@ -7,7 +7,7 @@ namespace APT2kInputCalibrationPlugin.CalibrationWizard
     /// <summary>
     /// PvUnitsCodeChanged fills only PvUnitCode, so PrimaryVariable stays 0.
     /// </summary>
-    public class TextEventArgs : EventArgs
+    public class PrimaryVariableEventArgs : EventArgs
     {
         public float PrimaryVariable { get; set; }
 

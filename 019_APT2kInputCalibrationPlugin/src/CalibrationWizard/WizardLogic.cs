@@ -73,7 +73,7 @@ namespace APT2kInputCalibrationPlugin.CalibrationWizard
                 this._pvUnitsCode = value;
                 if (this.PvUnitsCodeChanged != null)
                 {
-                    var textEvent = new TextEventArgs();
+                    var textEvent = new PrimaryVariableEventArgs();
                     textEvent.PvUnitCode = this._pvUnitsCode;
                     this.PvUnitsCodeChanged.Invoke(null, textEvent);
                 }
@@ -155,7 +155,7 @@ namespace APT2kInputCalibrationPlugin.CalibrationWizard
         }
 
 
-        public event EventHandler<TextEventArgs> PvUnitsCodeChanged;
+        public event EventHandler<PrimaryVariableEventArgs> PvUnitsCodeChanged;
 
         /// <summary>
         /// This always returns true. Command failures surface through the handlers below, not

@@ -36,12 +36,10 @@ namespace Gui.MainForm
             DoActionForAllMenuItems(menuStrip1.Items,RegisterMouseEvents);
             // Called with null arguments only to clear the status text at start-up.
             MouseLeaveEventHandler(null, null);
-            // The auto-update and check-update menu entries start hidden and unchecked. Update
-            // checks can still be started from availableUpdatesToolButton, which raises the same
-            // CheckForUpdatesClicked event.
+            // The auto-update menu entry starts unchecked (its image shows the setting). Update
+            // checks start from the check-update entry and from availableUpdatesToolButton, which
+            // raise the same CheckForUpdatesClicked event.
             autoUpdateToolStripMenuItem.Checked = false;
-            autoUpdateToolStripMenuItem.Visible = false;
-            checkUpdateToolStripMenuItem.Visible = false;
             xtraTabMain.AddSpliterTabs();
             // This overrides the help keyword and navigator that InitializeComponent took from the
             // resources.

@@ -4,7 +4,6 @@ using CommonWizard;
 using Progress;
 
 using CommonControls;
-using CommandTransactionLib.Command;
 using CommandExeLib;
 using HartCommonFunctionsPlugin.Properties;
 
@@ -33,7 +32,7 @@ namespace HartCommonFunctionsPlugin.FixedCurrentInLineModeWizard
             this.logic = logic;
             view = new StepNo2();
 
-            nullProgressView = new NullProgressView(view);
+            nullProgressView = new NullProgressView((Control)view);
             view.OnBtnSendClicked += view_OnBtnSendClicked;
 
             view.CurrentValueChange += view_CurrentValueChange;

@@ -26,7 +26,7 @@ namespace HartCommonFunctionsPlugin.FixedCurrentInLineModeWizard
             view = new StepNo3();
             this.logic = logic;
             
-            nullProgressView = new NullProgressView(view);
+            nullProgressView = new NullProgressView((Control)view);
 
             exec = new CommandsLoopExecutor(nullProgressView, new[] { logic.GetCommand2() });
             exec.OnCommandExecuted += OnCommandExecuted;
@@ -136,7 +136,7 @@ namespace HartCommonFunctionsPlugin.FixedCurrentInLineModeWizard
         {
             // Bit 0x8 of the field device status is tested directly here, where step two asks the
             // logic; the image is shown only while that bit is set.
-            if ((logic.Device.FieldDeviceStatus.Value & (0x8)) != 0)
+            if (((int)logic.Device.FieldDeviceStatus.Value & (0x8)) != 0)
             {
                 view.FixedModeImage = Resource.fix_current;
             }

@@ -64,7 +64,7 @@ namespace HartCommonFunctionsPlugin.FixedCurrentInLineModeWizard
         public bool IsOutputFixedFlagSet()
         {
             // Tests one bit of the last known field device status; it does not query the device.
-            return (((int)Device.FieldDeviceStatus.Value) & (int) DeviceStatusResponseCodesEnum.OutpurFixed) != 0;
+            return (((int)Device.FieldDeviceStatus.Value) & (int) FieldDeviceStatusFlags.PrimaryVariableAnalogOutputFixed) != 0;
         }
 
         private void StandardDoCommand(ICommand command)

@@ -63,7 +63,7 @@ namespace HartCommonFunctionsPlugin.SetDampingValueWizard
         /// </summary>
         public DialogResult ExceptionHandle(Exception ex)
         {
-            return MessageBox.Show(ex.Message, HartCommonFunctionsPlugin.Properties.Resource.ErrorWhileExecutingCommand,
+            return System.Windows.Forms.MessageBox.Show(ex.Message, HartCommonFunctionsPlugin.Properties.Resource.ErrorWhileExecutingCommand,
                                 MessageBoxButtons.RetryCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
         }
 

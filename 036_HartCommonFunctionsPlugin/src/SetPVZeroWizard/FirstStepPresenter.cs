@@ -5,6 +5,7 @@ using CommonWizard;
 using CommonsLib;
 using HartUniversalCommandsLib;
 using HartCommonFunctionsPlugin.Properties;
+using Resource = HartCommonFunctionsPlugin.Properties.Resource;
 using ConvertersLib;
 
 namespace HartCommonFunctionsPlugin.SetPVZeroWizard

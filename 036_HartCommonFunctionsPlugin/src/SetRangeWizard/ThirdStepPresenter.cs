@@ -9,6 +9,7 @@ using ConvertersLib;
 using HartFrameLib;
 using HartUniversalCommandsLib;
 using HartCommonFunctionsPlugin.Properties;
+using Resource = HartCommonFunctionsPlugin.Properties.Resource;
 
 namespace HartCommonFunctionsPlugin.SetRangeWizard
 {
@@ -130,7 +131,7 @@ namespace HartCommonFunctionsPlugin.SetRangeWizard
 
 		private DialogResult ShowMessageBox(string message)
 		{
-			return MessageBox.Show(message, Resource.ErrorWhileExecutingCommand,
+			return System.Windows.Forms.MessageBox.Show(message, Resource.ErrorWhileExecutingCommand,
 			                       MessageBoxButtons.RetryCancel, MessageBoxIcon.Exclamation,
 			                       MessageBoxDefaultButton.Button1);
 		}

@@ -48,7 +48,7 @@ namespace HartCommonFunctionsPlugin.SetRangeWizard
 		/// </summary>
 		public bool ExitFixedCurrentMode()
 		{
-			return ((int)Device.FieldDeviceStatus.Value & (int)DeviceStatusEnum.FIXED_CURRENT_IN_LOOP) 
+			return ((int)Device.FieldDeviceStatus.Value & (int)FieldDeviceStatusFlags.PrimaryVariableAnalogOutputFixed) 
 				== 0 || DoCommand40(0);
 		}
 

@@ -47,7 +47,7 @@ namespace HartCommonFunctionsPlugin.TrimDACWizard
 			}
 			else
 			{
-				MessageBox.Show(Resource.WrongValue);
+				System.Windows.Forms.MessageBox.Show(Resource.WrongValue);
 			}
 		}
 

@@ -36,7 +36,7 @@ namespace HartCommonFunctionsPlugin.TrimDACWizard
         public bool ExitFixedCurrentMode()
         {            
             //exit fixed mode
-            if ((device.FieldDeviceStatus.Value & FieldDeviceStatus.PrimaryVariableAnalogOutputFixed) != 0)
+            if ((device.FieldDeviceStatus.Value & HartFrameLib.FieldDeviceStatusFlags.PrimaryVariableAnalogOutputFixed) != 0)
                 return DoCommand40(0);
             else
                 return true;

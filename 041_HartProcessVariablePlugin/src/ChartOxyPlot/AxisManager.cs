@@ -142,7 +142,7 @@ namespace HartProcessVariablePlugin.ChartOxyPlot
                 TitleFontSize = 14,
                 MinimumRange = 1E-009,
                 MaximumRange = 1000000000000d,
-                AxislineStyle = LineStyle.Undefined,
+                AxislineStyle = LineStyle.Automatic,
                 TickStyle = TickStyle.Outside,
                 AxisTickToLabelDistance = 10,
                 Angle = 270,

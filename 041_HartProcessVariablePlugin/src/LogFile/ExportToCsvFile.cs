@@ -127,6 +127,7 @@ namespace HartProcessVariablePlugin.LogFile
             using (var writer = new CsvWriter(streamWriter))
             {
                 writer.WriteHeader(typeof(CsvRowValue));
+                writer.NextRecord();
                 // Time comes from the Current series X value; the other series are assumed to
                 // share the same timestamps at each index.
                 for (int i=0;i<PointsCounts;i++)
@@ -151,6 +152,7 @@ namespace HartProcessVariablePlugin.LogFile
                         FV_Unit = _series[ChartOxyPlot.VariableTypes.FV].TrackerKey
                     };
                     writer.WriteRecord(valueRow);
+                    writer.NextRecord();
                     SavedValueCount++;                     
                 }                 
             }

@@ -1,6 +1,7 @@
 namespace Mpc5CommandsLib.Commands
 {
 	using HartUniversalCommandsLib;
+	using MpcCommandsLib;
 
 	public class Command141 : HartCommandWrapper<Mpc5Device>
 	{

@@ -53,7 +53,7 @@ namespace APT2kInputCalibrationPlugin.CalibrationWizard.CalibrateGainStep
             gui.NewPvValue = (logic.Device.UpperSensorLimit - WizardLogic.SensorLimitPadding).ToString();
         }
 
-        private Boolean newPvValueChanged
+        private bool newPvValueChanged
         {
             get
             {

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 
-namespace Mpc5CommandsLib
+namespace Hart.MpcSpecific.Mpc5
 {
 	/// <summary>
 	/// Possible alarm configuration states.

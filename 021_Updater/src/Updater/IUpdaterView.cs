@@ -1,0 +1,9 @@
+namespace Updater
+{
+    /// <summary>
+    /// The updater's window.
+    /// </summary>
+    public interface IUpdaterView : IProgressView
+    {
+    }
+}

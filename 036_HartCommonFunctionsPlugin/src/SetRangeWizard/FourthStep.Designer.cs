@@ -1,0 +1,38 @@
+namespace HartCommonFunctionsPlugin.SetRangeWizard
+{
+    partial class FourthStep
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.labelMessage = new DevExpress.XtraEditors.LabelControl();
+            this.SuspendLayout();
+            // 
+            // labelMessage
+            // 
+            this.labelMessage.Location = new System.Drawing.Point(12, 12);
+            this.labelMessage.Name = "labelMessage";
+            this.labelMessage.Size = new System.Drawing.Size(420, 60);
+            this.labelMessage.Text = global::HartCommonFunctionsPlugin.SetRangeWizard.SetRangeWizardResource.OperationSuccessfull;
+            // 
+            // FourthStep
+            // 
+            this.Controls.Add(this.labelMessage);
+            this.Name = "FourthStep";
+            this.Size = new System.Drawing.Size(450, 120);
+            this.ResumeLayout(false);
+        }
+
+        private DevExpress.XtraEditors.LabelControl labelMessage;
+    }
+}

@@ -1,0 +1,144 @@
+// Stand-in for DevExpress.XtraTab (XtraTabControl, XtraTabPage) of the DevExpress WinForms suite,
+// which no package registry serves: a Windows Forms TabControl and its TabPages.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraTab
+{
+    /// <summary>Appearance of the page headers and of the page client area.</summary>
+    public class PageAppearance
+    {
+        public PageAppearance(Action changed)
+        {
+            Header = new AppearanceObject(changed);
+            PageClient = new AppearanceObject(changed);
+        }
+
+        public AppearanceObject Header { get; private set; }
+        public AppearanceObject PageClient { get; private set; }
+    }
+
+    public class XtraTabControl : TabControl, ISupportInitialize
+    {
+        private int _firstVisiblePageIndex;
+        private int _tabPageWidth;
+
+        public XtraTabControl()
+        {
+            Appearance = new AppearanceObject(() => Appearance.ApplyTo(this));
+            AppearancePage = new PageAppearance(ApplyPageAppearance);
+        }
+
+        public new AppearanceObject Appearance { get; private set; }
+
+        public PageAppearance AppearancePage { get; private set; }
+
+        public XtraTabPage SelectedTabPage
+        {
+            get { return SelectedTab as XtraTabPage; }
+            set { SelectedTab = value; }
+        }
+
+        /// <summary>Index of the selected page; an index outside the pages is ignored.</summary>
+        public int SelectedTabPageIndex
+        {
+            get { return SelectedIndex; }
+            set { if (value >= 0 && value < TabCount) SelectedIndex = value; }
+        }
+
+        /// <summary>The first page whose header is shown; headers before it scroll out of the strip.</summary>
+        public int FirstVisiblePageIndex
+        {
+            get { return _firstVisiblePageIndex; }
+            set
+            {
+                int index = Math.Max(0, Math.Min(value, TabCount - 1));
+                if (index == _firstVisiblePageIndex) return;
+                _firstVisiblePageIndex = index;
+                // The native strip scrolls to keep the selected header in view.
+                if (SelectedIndex < index && index < TabCount) SelectedIndex = index;
+            }
+        }
+
+        /// <summary>Fixed width of every page header; 0 sizes headers to their text.</summary>
+        public int TabPageWidth
+        {
+            get { return _tabPageWidth; }
+            set
+            {
+                _tabPageWidth = Math.Max(0, value);
+                if (_tabPageWidth > 0)
+                {
+                    SizeMode = TabSizeMode.Fixed;
+                    ItemSize = new Size(_tabPageWidth, ItemSize.Height > 0 ? ItemSize.Height : Font.Height + 6);
+                }
+                else
+                    SizeMode = TabSizeMode.Normal;
+            }
+        }
+
+        /// <summary>Bounds of the pages' client area within the control.</summary>
+        public Rectangle PageClientBounds
+        {
+            get { return DisplayRectangle; }
+        }
+
+        public void BeginUpdate() { SuspendLayout(); }
+
+        public void EndUpdate() { ResumeLayout(true); }
+
+        private void ApplyPageAppearance()
+        {
+            var client = AppearancePage.PageClient;
+            foreach (TabPage page in TabPages)
+            {
+                if (client.Options.UseFont && client.Font != null) page.Font = client.Font;
+                if (client.Options.UseBackColor && !client.BackColor.IsEmpty) page.BackColor = client.BackColor;
+            }
+        }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            var page = e.Control as XtraTabPage;
+            if (page != null) page.UpdateImage();
+        }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+
+    public class XtraTabPage : TabPage
+    {
+        private Image _image;
+
+        public XtraTabPage()
+        {
+            UseVisualStyleBackColor = true;
+            Appearance = new PageAppearance(() => { });
+        }
+
+        public PageAppearance Appearance { get; private set; }
+
+        /// <summary>Image shown in the page header (through the tab control's image list).</summary>
+        public Image Image
+        {
+            get { return _image; }
+            set { _image = value; UpdateImage(); }
+        }
+
+        internal void UpdateImage()
+        {
+            var tabs = Parent as TabControl;
+            if (tabs == null || _image == null) return;
+            if (tabs.ImageList == null) tabs.ImageList = new ImageList { ColorDepth = ColorDepth.Depth32Bit };
+            string key = "page" + GetHashCode().ToString(System.Globalization.CultureInfo.InvariantCulture);
+            if (tabs.ImageList.Images.ContainsKey(key)) tabs.ImageList.Images.RemoveByKey(key);
+            tabs.ImageList.Images.Add(key, _image);
+            ImageKey = key;
+        }
+    }
+}
