@@ -243,7 +243,7 @@ namespace APC2kAlwDevicePlugin
             _lcdConfigPlugin = plugin;
             _presenter.OnUpdateView += device =>
             {
-                _lcdConfigPlugin.DeviceWithNewLCD = ((IMpc5Device)device).IsMpc5DeviceWithNewLCD();
+                _lcdConfigPlugin.DeviceWithNewLCD = ((IMPC5Device)device).IsMpc5DeviceWithNewLCD();
             };
         }
 
@@ -322,7 +322,7 @@ namespace APC2kAlwDevicePlugin
         public bool IsStartPointRadVisibled(HartUniversalCommandsLib.TransferFunctionCodes functionCode)
         {
             // The start point setting only applies to the square root transfer function.
-            return functionCode == HartUniversalCommandsLib.TransferFunctionCodes.SQUARE_ROOT;
+            return functionCode == HartUniversalCommandsLib.TransferFunctionCodes.Square_root;
         }
         #endregion
 

@@ -4,7 +4,9 @@ namespace APC2kAlwDevicePlugin
 {
     public enum FiltrationControlType
     {
-        TextBox, TrackBar
+        TextBox, TrackBar,
+        // the track bar lists the allowed values; the APC-2000 view calls the text box a touch panel
+        Listed = TrackBar, TouchPanel = TextBox
     }
 
     /// <summary>

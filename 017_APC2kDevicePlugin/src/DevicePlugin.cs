@@ -345,7 +345,7 @@ namespace APC2kDevicePlugin
         // The start point only applies to the square-root transfer function.
         public bool IsStartPointRadVisibled(TransferFunctionCodes functionCode)
         {
-            return functionCode == TransferFunctionCodes.SquareRoot;
+            return functionCode == TransferFunctionCodes.Square_root;
         }
 
 

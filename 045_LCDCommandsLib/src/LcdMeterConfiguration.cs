@@ -12,6 +12,7 @@ namespace LCDCommandsLib
 		IntegralLCD = 1,
 		DigitalLED = 2,
 		Analog4_20 = 3,
-		AnalogLED4_20  = 4 
+		AnalogLED4_20  = 4,
+		IntegralLcd = IntegralLCD
 	}
 }

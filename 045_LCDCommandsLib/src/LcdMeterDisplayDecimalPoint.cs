@@ -21,6 +21,19 @@ namespace LCDCommandsLib
 		[Description("XXXX.X")]
 		XXXX_X = 5,
 		[Description("XXXXX.")]
-		XXXXX_ = 6
+		XXXXX_ = 6,
+		// names the LCD configurator uses for the same codes
+		[Description(".XXXXX")]
+		FiveDecimalPoints = _XXXXX,
+		[Description("X.XXXX")]
+		FourDecimalPoints = X_XXXX,
+		[Description("XX.XXX")]
+		ThreeDecimalPoints = XX_XXX,
+		[Description("XXX.XX")]
+		TwoDecimalPoints = XXX_XX,
+		[Description("XXXX.X")]
+		OneDecimalPoint = XXXX_X,
+		[Description("XXXXX.")]
+		ZeroDecimalPoints = XXXXX_
 	}
 }

@@ -22,6 +22,15 @@ namespace LCDCommandsLib
 		[Description("Test LCD")]
 		TestLCD = 0x04,
 		[Description("LCD Bias Ratio 1/6")]
-		LCDBiasRatio = 0x08
+		LCDBiasRatio = 0x08,
+		// names the LCD configurator uses for the same bits
+		[Description("Inversion")]
+		ReverseDisplayOn = Reverse,
+		[Description("Normal")]
+		RotationModeOn = LeftRotation,
+		[Description("Test LCD")]
+		TestLCDModeOn = TestLCD,
+		[Description("LCD Bias Ratio 1/6")]
+		LcdBiasRatioModeOn = LCDBiasRatio
 	}
 }

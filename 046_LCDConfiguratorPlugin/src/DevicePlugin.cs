@@ -4,7 +4,6 @@ using CommandTransactionLib;
 using SerializeHelper;
 using System.Xml.Serialization;
 using LCDCommandsLib;
-using LCDCommands = LCDCommandsLib.Commands;
 using InterfacesLib;
 using HartUniversalCommandsLib;
 using LCDConfiguratorPlugin.Properties;

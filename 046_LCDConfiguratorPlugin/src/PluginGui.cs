@@ -11,7 +11,7 @@ namespace LCDConfiguratorPlugin
   /// <summary>
   /// Represents the graphical part of the LCD configurator plugin.
   /// </summary>
-  partial class PluginGui : DevExpress.XtraEditors.XtraUserControl, IPluginView
+  partial class PluginGui : DevExpress.XtraEditors.XtraUserControl, IPluginView, IGui, IHelpSupportedGui
   {
     #region Constructor
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using CommandTransactionLib;
 using LCDCommandsLib;
 using System.Xml.Serialization;
-using LCDCommands = LCDCommandsLib.Commands;
 using CommonsLib;
 using InterfacesLib;
 using ConvertersLib;

@@ -95,5 +95,18 @@ namespace Mpc5CommandsLib
 		public float AVDD => avdd;
 
 		ProductId IMPC5Device.ProductId => base.ProductId;
+
+		/// <summary>
+		/// Device type codes of the MPC5 family and the MPC transmitters calibrated like it.
+		/// </summary>
+		public enum DeviceTypeCode : byte
+		{
+			Mpc5 = 0x7B,
+			MarkII = 0x78,
+			DpcMarkII = 0x77,
+			PpcMarkII = 0x76,
+			Apc = 0x7D,
+			RPC = 0x7C
+		}
 	}
 }

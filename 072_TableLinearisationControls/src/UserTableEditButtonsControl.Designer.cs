@@ -58,7 +58,7 @@ namespace TableLinearisationControls
             // 
             this.btnReadFromDevice.Margin = new System.Windows.Forms.Padding(3, 3, 3, 3);
             this.btnReadFromDevice.Name = "btnReadFromDevice";
-            this.btnReadFromDevice.Size = new System.Drawing.Size(126, 28);
+            this.btnReadFromDevice.Size = new System.Drawing.Size(120, 28);
             this.btnReadFromDevice.TabIndex = 0;
             this.btnReadFromDevice.Text = "Read from device";
             // 
@@ -66,7 +66,7 @@ namespace TableLinearisationControls
             // 
             this.btnWriteToDevice.Margin = new System.Windows.Forms.Padding(3, 3, 3, 15);
             this.btnWriteToDevice.Name = "btnWriteToDevice";
-            this.btnWriteToDevice.Size = new System.Drawing.Size(126, 28);
+            this.btnWriteToDevice.Size = new System.Drawing.Size(120, 28);
             this.btnWriteToDevice.TabIndex = 1;
             this.btnWriteToDevice.Text = "Write to device";
             // 
@@ -74,7 +74,7 @@ namespace TableLinearisationControls
             // 
             this.btnInsert.Margin = new System.Windows.Forms.Padding(3, 3, 3, 3);
             this.btnInsert.Name = "btnInsert";
-            this.btnInsert.Size = new System.Drawing.Size(126, 28);
+            this.btnInsert.Size = new System.Drawing.Size(120, 28);
             this.btnInsert.TabIndex = 2;
             this.btnInsert.Text = "Insert point";
             // 
@@ -82,7 +82,7 @@ namespace TableLinearisationControls
             // 
             this.btnRemove.Margin = new System.Windows.Forms.Padding(3, 3, 3, 3);
             this.btnRemove.Name = "btnRemove";
-            this.btnRemove.Size = new System.Drawing.Size(126, 28);
+            this.btnRemove.Size = new System.Drawing.Size(120, 28);
             this.btnRemove.TabIndex = 3;
             this.btnRemove.Text = "Remove point";
             // 
@@ -90,7 +90,7 @@ namespace TableLinearisationControls
             // 
             this.btnSort.Margin = new System.Windows.Forms.Padding(3, 3, 3, 15);
             this.btnSort.Name = "btnSort";
-            this.btnSort.Size = new System.Drawing.Size(126, 28);
+            this.btnSort.Size = new System.Drawing.Size(120, 28);
             this.btnSort.TabIndex = 4;
             this.btnSort.Text = "Sort";
             // 
@@ -98,7 +98,7 @@ namespace TableLinearisationControls
             // 
             this.btnNew.Margin = new System.Windows.Forms.Padding(3, 3, 3, 3);
             this.btnNew.Name = "btnNew";
-            this.btnNew.Size = new System.Drawing.Size(126, 28);
+            this.btnNew.Size = new System.Drawing.Size(120, 28);
             this.btnNew.TabIndex = 5;
             this.btnNew.Text = "New table";
             // 
@@ -106,7 +106,7 @@ namespace TableLinearisationControls
             // 
             this.btnOpen.Margin = new System.Windows.Forms.Padding(3, 3, 3, 3);
             this.btnOpen.Name = "btnOpen";
-            this.btnOpen.Size = new System.Drawing.Size(126, 28);
+            this.btnOpen.Size = new System.Drawing.Size(120, 28);
             this.btnOpen.TabIndex = 6;
             this.btnOpen.Text = "Open...";
             // 
@@ -114,7 +114,7 @@ namespace TableLinearisationControls
             // 
             this.btnSave.Margin = new System.Windows.Forms.Padding(3, 3, 3, 3);
             this.btnSave.Name = "btnSave";
-            this.btnSave.Size = new System.Drawing.Size(126, 28);
+            this.btnSave.Size = new System.Drawing.Size(120, 28);
             this.btnSave.TabIndex = 7;
             this.btnSave.Text = "Save...";
             // 

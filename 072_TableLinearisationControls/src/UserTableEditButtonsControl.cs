@@ -22,6 +22,8 @@ namespace TableLinearisationControls
             btnNew.Click += (s, e) => Raise(ButtonNewClicked);
             btnOpen.Click += (s, e) => Raise(ButtonOpenClicked);
             btnSave.Click += (s, e) => Raise(ButtonSaveClicked);
+            pnlButtons.SizeChanged += (s, e) => FitButtons();
+            FitButtons();
         }
 
         public event EventHandler ButtonReadFromDeviceClicked;
@@ -85,6 +87,13 @@ namespace TableLinearisationControls
         public bool SaveButtonVisible
         {
             set { btnSave.Visible = value; }
+        }
+
+        /// <summary>The buttons take the width of the column.</summary>
+        private void FitButtons()
+        {
+            foreach (Control button in pnlButtons.Controls)
+                button.Width = pnlButtons.ClientSize.Width - button.Margin.Horizontal;
         }
 
         private void Raise(EventHandler handler)

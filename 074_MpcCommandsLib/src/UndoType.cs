@@ -7,6 +7,10 @@ namespace MpcCommandsLib
 	{
 		None = 0,
 		SensorTrim = 1,
-		AnalogOutputTrim = 2
+		AnalogOutputTrim = 2,
+		// the names the APC-2000ALW plug-in uses for the same codes
+		FactoryDefaults = None,
+		UndoSensorTrim = SensorTrim,
+		UndoAnalogOutputTrim = AnalogOutputTrim
 	}
 }

@@ -30,6 +30,8 @@ namespace DevExpress.XtraTab
         {
             Appearance = new AppearanceObject(() => Appearance.ApplyTo(this));
             AppearancePage = new PageAppearance(ApplyPageAppearance);
+            // Headers are drawn here so that each page's header font (Appearance.Header) shows.
+            DrawMode = TabDrawMode.OwnerDrawFixed;
         }
 
         public new AppearanceObject Appearance { get; private set; }
@@ -58,8 +60,6 @@ namespace DevExpress.XtraTab
                 int index = Math.Max(0, Math.Min(value, TabCount - 1));
                 if (index == _firstVisiblePageIndex) return;
                 _firstVisiblePageIndex = index;
-                // The native strip scrolls to keep the selected header in view.
-                if (SelectedIndex < index && index < TabCount) SelectedIndex = index;
             }
         }
 
@@ -100,6 +100,27 @@ namespace DevExpress.XtraTab
             }
         }
 
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            base.OnDrawItem(e);
+            if (e.Index < 0 || e.Index >= TabCount) return;
+            var page = TabPages[e.Index];
+            var xpage = page as XtraTabPage;
+            var header = xpage != null ? xpage.Appearance.Header : null;
+            var font = header != null && header.Options.UseFont && header.Font != null ? header.Font : Font;
+            var bounds = e.Bounds;
+            int x = bounds.X + 3;
+            if (ImageList != null && !string.IsNullOrEmpty(page.ImageKey) && ImageList.Images.ContainsKey(page.ImageKey))
+            {
+                var size = ImageList.ImageSize;
+                ImageList.Draw(e.Graphics, x, bounds.Y + (bounds.Height - size.Height) / 2, ImageList.Images.IndexOfKey(page.ImageKey));
+                x += size.Width + 2;
+            }
+            TextRenderer.DrawText(e.Graphics, page.Text, font, new Rectangle(x, bounds.Y, bounds.Right - x, bounds.Height),
+                                  page.Enabled ? ForeColor : SystemColors.GrayText,
+                                  TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+        }
+
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);
@@ -118,7 +139,7 @@ namespace DevExpress.XtraTab
         public XtraTabPage()
         {
             UseVisualStyleBackColor = true;
-            Appearance = new PageAppearance(() => { });
+            Appearance = new PageAppearance(() => { if (Parent != null) Parent.Invalidate(); });
         }
 
         public PageAppearance Appearance { get; private set; }

@@ -119,6 +119,13 @@ namespace GenericPlugins.Tests
         {
             plugin.SetPluginHost(Host);
             plugin.Device = HartDevice;
+            // The tab sits in the main window, whose binding context fills its lists.
+            if (plugin.Gui is Control gui)
+            {
+                var window = new Form { Width = 1000, Height = 700 };
+                window.Controls.Add(gui);
+                window.Show();
+            }
             return plugin;
         }
 

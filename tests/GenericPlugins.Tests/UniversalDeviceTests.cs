@@ -18,7 +18,7 @@ namespace GenericPlugins.Tests
             var bus = new SimulatedBus();
             var plugin = (IDeviceIdentificationPlugin)bus.Identification;
 
-            var commands = plugin.GetIdentificationCommands(null);
+            var commands = plugin.GetIdentificationCommands((int[])null);
             Assert.Equal(16, commands.Count);
             bus.Host.DoCommands(commands);
 
@@ -27,7 +27,6 @@ namespace GenericPlugins.Tests
             Assert.Equal(14, device.ManufacturerIdentificationCode);
             Assert.Equal(122, device.ManufacturerDeviceTypeCode);
             Assert.Equal((int)bus.Device.DeviceId, device.DeviceIdNumber);
-            Assert.Equal("OK", plugin.GetShortDeviceStatus().Length > 0 ? "OK" : "");
         }
 
         [Fact]

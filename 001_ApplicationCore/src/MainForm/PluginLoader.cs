@@ -104,11 +104,12 @@ namespace ApplicationCore.MainForm
         public void LoadSpecificDevicePlugins()
         {
             var device = _deviceManager.GetDevice<CommandTransactionLib.IDevice>() as IHartUniversalDevice;
-            if (device == null)
+            IDeviceIdentificationPlugin identity = DeviceIdentityPlugin;
+            if (device == null || identity == null)
             {
                 return;
             }
-            List<Type> types = PluginsOfProtocol().Where(t => !t.HasAttribute("Generic", true)
+            List<Type> types = PluginsOfProtocol().Where(t => identity.IsExtensionPlugin(t)
                                                               && IsAssignedTo(t, device.ManufacturerIdentificationCode,
                                                                               device.ManufacturerDeviceTypeCode, device.HardwareRevision))
                                                   .ToList();

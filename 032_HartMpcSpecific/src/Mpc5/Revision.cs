@@ -40,7 +40,7 @@ namespace Hart.MpcSpecific.Mpc5
         public override bool Equals(object obj)
         {
             var rev = obj as Revision;
-            return rev != null && (Major == rev.Major && Minor == rev.Minor);
+            return !ReferenceEquals(rev, null) && (Major == rev.Major && Minor == rev.Minor);
         }
 
         public override int GetHashCode()

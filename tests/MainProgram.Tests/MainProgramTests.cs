@@ -1,0 +1,256 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ApplicationCore.MainForm;
+using ApplicationCore.ModemConfigForm;
+using CommandTransactionLib;
+using HartUniversalCommandsLib;
+using Xunit;
+
+namespace MainProgram.Tests
+{
+    /// <summary>
+    /// The main window's jobs, run as Program.Main runs them (real views, loader and plug-ins),
+    /// with the device simulator as the modem.
+    /// </summary>
+    [Collection("Ui")]
+    public class MainProgramTests
+    {
+        private static Control Field(Form main, string name)
+        {
+            return Ui.Find<Control>(main, name);
+        }
+
+        private static string FinalAssemblyNumber(Form main)
+        {
+            return Field(main, "textBoxFinalAssemblyNumber")?.Text;
+        }
+
+        /// <summary>
+        /// Searches by address and waits until the generic tab shows what was read.
+        /// </summary>
+        private static Script Identified(Form main, Script script)
+        {
+            return script.Then(() => Ui.Menu(main, "identifyToolStripMenuItem"))
+                         .WaitFor(() => FinalAssemblyNumber(main) == "12345" && Ui.Window("ProgressWindow") == null);
+        }
+
+        [Fact]
+        public void FirstStartAsksForTheModemAndOkKeepsTheChoice()
+        {
+            Ui.NoSettings();
+            Ui.RunProgram(new DeviceManager(), (main, s) => s
+                .WaitFor(() => Ui.Window("ModemConfigView") != null)
+                .Then(() =>
+                {
+                    var modems = Ui.Find<ComboBox>(Ui.Window("ModemConfigView"), "cmbModem");
+                    modems.SelectedItem = modems.Items.Cast<ModemInfo>().Single(m => m.fullName == Ui.Simulator);
+                })
+                .WaitFor(() => Ui.Click("ModemConfigView", "btnOk")));
+
+            string config = File.ReadAllText(Path.Combine(Ui.ConfigFolder, "RaportConfig.xml"));
+            Assert.Contains("value=\"" + Ui.Simulator + "\"", config);
+            Assert.Contains("key=\"protocol\" value=\"Hart\"", config);
+
+            bool asked = true;
+            Ui.RunProgram(new DeviceManager(), (main, s) => s
+                .WaitFor(() => main.Visible)
+                .Then(() => asked = Ui.Window("ModemConfigView") != null));
+            Assert.False(asked);
+        }
+
+        [Fact]
+        public void SearchByAddressFindsTheDeviceAndReadsItIntoTheTabs()
+        {
+            Ui.Settings(device: "14/122/100");
+            var deviceManager = new DeviceManager();
+            string[] tabs = null;
+            Ui.RunProgram(deviceManager, (main, s) => Identified(main, s)
+                .Then(() => tabs = Ui.All(main).OfType<TabPage>().Select(p => p.Text).ToArray()));
+
+            var device = (HartUniversalDevice)deviceManager.GetDevice<IDevice>();
+            Assert.Equal(14, device.ManufacturerIdentificationCode);
+            Assert.Equal(122, device.ManufacturerDeviceTypeCode);
+            Assert.Contains("Identification", tabs);
+            Assert.Contains("Description", tabs);
+        }
+
+        [Fact]
+        public void SearchByTagFindsTheDeviceWithTheTagAndSaysWhenNoneHasIt()
+        {
+            Ui.Settings();
+            var deviceManager = new DeviceManager();
+            string message = null;
+            Ui.RunProgram(deviceManager, (main, s) => s
+                .Then(() => Ui.Menu(main, "tAGIdentifyToolStripMenuItem"))
+                .WaitFor(() => Ui.Window("TagSearchDialog") != null)
+                .Then(() => Ui.Find<TextBox>(Ui.Window("TagSearchDialog"), "txtTag").Text = "NOSUCH")
+                .WaitFor(() => Ui.Click("TagSearchDialog", "btnOk"))
+                .WaitFor(() => (message = Ui.MessageBoxText()) != null)
+                .WaitFor(() => Ui.AnswerMessageBox("OK"))
+                .Then(() => Assert.Null(deviceManager.GetDevice<IDevice>()))
+                .Then(() => Ui.Menu(main, "tAGIdentifyToolStripMenuItem"))
+                .WaitFor(() => Ui.Window("TagSearchDialog") != null)
+                .Then(() => Ui.Find<TextBox>(Ui.Window("TagSearchDialog"), "txtTag").Text = "SIMUL")
+                .WaitFor(() => Ui.Click("TagSearchDialog", "btnOk"))
+                .WaitFor(() => FinalAssemblyNumber(main) == "12345" && Ui.Window("ProgressWindow") == null));
+
+            Assert.Contains("No device has been found", message);
+            Assert.NotNull(deviceManager.GetDevice<IDevice>());
+        }
+
+        [Fact]
+        public void DeviceListShowsTheDeviceAndOkTakesIt()
+        {
+            Ui.Settings();
+            var deviceManager = new DeviceManager();
+            string listed = null;
+            Ui.RunProgram(deviceManager, (main, s) => s
+                .Then(() => Ui.Menu(main, "newDeviceToolStripMenuItem"))
+                .WaitFor(() => Ui.Window("SearchView") != null && Ui.Find<ListBox>(Ui.Window("SearchView"), "lbxDevices").Items.Count > 0)
+                .Then(() =>
+                {
+                    var devices = Ui.Find<ListBox>(Ui.Window("SearchView"), "lbxDevices");
+                    listed = (string)devices.Items[0];
+                    devices.SelectedIndex = 0;
+                })
+                .WaitFor(() => Ui.Click("SearchView", "btnOk")));
+
+            IDevice device = deviceManager.GetDevice<IDevice>();
+            Assert.NotNull(device);
+            Assert.Equal(device.ToString(), listed);
+        }
+
+        [Fact]
+        public void ReadReplacesAnEditedFieldWithTheDevicesValue()
+        {
+            Ui.Settings();
+            Ui.RunProgram(new DeviceManager(), (main, s) => Identified(main, s)
+                .Then(() => Field(main, "textBoxFinalAssemblyNumber").Text = "999")
+                .Then(() => Ui.Menu(main, "readToolStripMenuItem"))
+                .WaitFor(() => FinalAssemblyNumber(main) == "12345" && Ui.Window("ProgressWindow") == null));
+        }
+
+        [Fact]
+        public void WriteChangesWhatTheDeviceAnswers()
+        {
+            Ui.Settings();
+            Ui.RunProgram(new DeviceManager(), (main, s) => Identified(main, s)
+                .Then(() => Field(main, "textBoxFinalAssemblyNumber").Text = "777")
+                .WaitFor(() => Ui.MenuEnabled(main, "writeToolStripMenuItem"))
+                .Then(() => Ui.Menu(main, "writeToolStripMenuItem"))
+                .WaitFor(() => Ui.AnswerMessageBox("Yes"))
+                .WaitFor(() => Ui.Window("ProgressWindow") == null)
+                .Then(() => Field(main, "textBoxFinalAssemblyNumber").Text = "1")
+                .Then(() => Ui.Menu(main, "readToolStripMenuItem"))
+                .WaitFor(() => FinalAssemblyNumber(main) == "777" && Ui.Window("ProgressWindow") == null));
+        }
+
+        /// <summary>
+        /// Types the file name into the open file dialog and confirms it.
+        /// </summary>
+        private static bool FileDialog(string fileName)
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().FullName.Contains("FileDialog"));
+            if (dialog == null)
+                return false;
+            ComboBox name = Ui.All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+            name.Text = fileName;
+            Ui.All(dialog).OfType<Button>().First(b => new[] { "Save", "Open" }.Contains(b.Text.Replace("&", ""))).PerformClick();
+            return true;
+        }
+
+        [Fact]
+        public void SaveWritesTheTabsToAFileAndOpenLoadsThemBack()
+        {
+            Ui.Settings();
+            string file = Path.Combine(Ui.ConfigHome, "saved.xml");
+            File.Delete(file);
+            Ui.RunProgram(new DeviceManager(), (main, s) => Identified(main, s)
+                .Then(() => Ui.Menu(main, "saveConfigurationToolStripMenuItem"))
+                .WaitFor(() => FileDialog(file))
+                .WaitFor(() => File.Exists(file))
+                .Then(() => Field(main, "textBoxFinalAssemblyNumber").Text = "4321")
+                .Then(() => Ui.Menu(main, "openConfigurationToolStripMenuItem"))
+                .WaitFor(() => FileDialog(file))
+                .WaitFor(() => FinalAssemblyNumber(main) == "12345"));
+
+            Assert.Contains("12345", File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void PrintShowsEachTabsSectionInTheReport()
+        {
+            Ui.Settings();
+            string report = null;
+            Ui.RunProgram(new DeviceManager(), (main, s) => Identified(main, s)
+                .Then(() => Ui.Menu(main, "printToolStripMenuItem"))
+                .WaitFor(() => Ui.Window("ReportView") != null)
+                .Then(() => report = Ui.Find<TextBox>(Ui.Window("ReportView"), "txtReport").Text)
+                .WaitFor(() => Ui.Click("ReportView", "btnClose")));
+
+            Assert.Contains("Identification", report);
+            Assert.Contains("12345", report);
+        }
+
+        [Fact]
+        public void PluginListKeepsUncheckedPluginsFromLoadingOnTheNextStart()
+        {
+            Ui.Settings();
+            const string generic = "HartUniversalDevicePlugin.DevicePlugin";
+            Ui.RunProgram(new DeviceManager(), (main, s) => s
+                .Then(() => Ui.Menu(main, "pluginListSettingsToolStripMenuItem"))
+                .WaitFor(() => Ui.Window("PluginListConfigView") != null)
+                .Then(() =>
+                {
+                    var list = Ui.Find<CheckedListBox>(Ui.Window("PluginListConfigView"), "clbPlugins");
+                    list.SetItemChecked(list.Items.IndexOf(generic), false);
+                })
+                .WaitFor(() => Ui.Click("PluginListConfigView", "btnOk")));
+
+            Assert.Equal(new[] { generic }, File.ReadAllLines(Path.Combine(Ui.ConfigFolder, "NotLoadPlugins.txt")));
+            bool loaded = true;
+            Ui.RunProgram(new DeviceManager(), (main, s) => s
+                .Then(() => loaded = Field(main, "textBoxFinalAssemblyNumber") != null));
+            Assert.False(loaded);
+        }
+
+        [Fact]
+        public void AboutListsThePluginFilesWithTheirVersions()
+        {
+            Ui.Settings();
+            string[] files = null;
+            Ui.RunProgram(new DeviceManager(), (main, s) => s
+                .Then(() => Ui.Menu(main, "aboutToolStripMenuItem"))
+                .WaitFor(() => Ui.Window("AboutForm") != null)
+                .Then(() => files = Ui.Find<ListBox>(Ui.Window("AboutForm"), "lbxPlugins").Items.Cast<string>().ToArray())
+                .WaitFor(() => Ui.Click("AboutForm", "btnOk")));
+
+            Assert.Contains("HartDeviceSimulatorPlugin.dll 1.0.0.0", files);
+        }
+
+        [Fact]
+        public void AnExceptionInAHandlerOpensTheErrorWindow()
+        {
+            Ui.Settings();
+            MethodInfo handler = Assembly.Load("Raport2").GetType("Raport2.Program")
+                                         .GetMethod("Application_ThreadException", BindingFlags.NonPublic | BindingFlags.Static);
+            string shown = null;
+            Ui.RunProgram(new DeviceManager(), (main, s) => s
+                .Then(() => handler.Invoke(null, new object[] { null, new ThreadExceptionEventArgs(new InvalidOperationException("handler broke")) }))
+                .WaitFor(() => Ui.Window("ErrorWindow") != null)
+                .Then(() => shown = Ui.Find<TextBox>(Ui.Window("ErrorWindow"), "txtMessage").Text)
+                .WaitFor(() => Ui.Click("ErrorWindow", "btnContinue")));
+
+            Assert.Contains("handler broke", shown);
+        }
+    }
+
+    [CollectionDefinition("Ui", DisableParallelization = true)]
+    public class UiCollection
+    {
+    }
+}
