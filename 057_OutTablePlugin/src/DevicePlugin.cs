@@ -9,6 +9,7 @@ using HartUniversalCommandsLib;
 using Li24HartCommandsLib;
 using TablePluginGui;
 using OutTablePlugin.Resources;
+using Resource = OutTablePlugin.Resources.Resource;
 using SerializeHelper;
 
 namespace OutTablePlugin

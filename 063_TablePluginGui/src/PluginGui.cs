@@ -11,7 +11,7 @@ using Point = System.Drawing.Point;
 
 namespace TablePluginGui
 {
-    public class PluginGui : XtraUserControl, IPluginView
+    public class PluginGui : XtraUserControl, IPluginView, IGui, IHelpSupportedGui
     {
         private IContainer components;
         private PlotView plotView;

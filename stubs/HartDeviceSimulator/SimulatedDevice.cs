@@ -337,7 +337,7 @@ namespace HartDeviceSimulator
 
         /// <summary>
         /// 148 (output table) and 149 (linearisation table): [sub, entry+1, x, y]; sub 0 reads the table
-        /// info, 1 reads an entry, 3 writes one (the entry after the last one appends). The reply adds
+        /// info, 1 reads an entry, 2 deletes one, 3 writes one (the entry after the last one appends). The reply adds
         /// [info status, records, max, min, table status].
         /// </summary>
         private Reply EditTable(byte command, byte[] request)
@@ -361,6 +361,15 @@ namespace HartDeviceSimulator
                     }
                     else
                         tableStatus = 0x80;  // bad entry value
+                    break;
+                case 2:
+                    if (IsWriteProtected)
+                        return Error(InWriteProtectMode);
+                    if (entry >= 0 && entry < table.Count)
+                        table.RemoveAt(entry);
+                    else
+                        tableStatus = 0x02;  // delete error
+                    ConfigurationChanged();
                     break;
                 case 3:
                     if (IsWriteProtected)

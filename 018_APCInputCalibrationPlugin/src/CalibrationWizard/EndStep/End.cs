@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System;
-using Interfaces;
 namespace APCInputCalibrationPlugin.CalibrationWizard.EndStep {
     public partial class End : UserControl, IEndView {
         public End() {

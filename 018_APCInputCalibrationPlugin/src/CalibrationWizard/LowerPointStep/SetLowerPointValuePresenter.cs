@@ -29,7 +29,7 @@ namespace APCInputCalibrationPlugin.CalibrationWizard.LowerPointStep
         {
             this.logic = logic;
             gui =new SetLowerPointValue();
-            nullProgressView = new NullProgressView((System.Windows.Forms.Control)gui);
+            nullProgressView = new APCInputCalibrationPlugin.NullProgressView((System.Windows.Forms.Control)gui);
             var lookUpDataSet = new LookUpDataSet();
             gui.SetDataSource(lookUpDataSet);
             gui.NewPvUnitCodeChange += gui_NewPvUnitCodeChange;

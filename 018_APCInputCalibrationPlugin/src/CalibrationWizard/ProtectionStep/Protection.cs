@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using DevExpress.XtraEditors;
 using CommonControls;
-using Interfaces;
 
 namespace APCInputCalibrationPlugin.CalibrationWizard.ProtectionStep {
     public partial class Protection : UserControl, IProtectionView {

@@ -117,7 +117,7 @@ namespace APCInputCalibrationPlugin.CalibrationWizard.UpperPointStep {
             // 
             // dataSetBindingSource
             // 
-            this.dataSetBindingSource.DataSource = typeof(APCInputCalibrationPlugin.LookUpDataSet);
+            this.dataSetBindingSource.DataSource = typeof(APCInputCalibrationPlugin.CalibrationWizard.UpperPointStep.LookUpDataSet);
             // 
             // SetUpperPointValue
             // 

@@ -2,10 +2,12 @@ using System;
 using HartUniversalCommandsLib;
 using CommonWizard;
 using CommandExeLib;
+using CommandTransactionLib;
 using System.Collections.Generic;
 using ConvertersLib;
 using CommonControls;
 using ValueWithUnitLib;
+using APCInputCalibrationPlugin.CalibrationWizard.LowerPointStep;
 
 namespace APCInputCalibrationPlugin.CalibrationWizard.UpperPointStep
 {

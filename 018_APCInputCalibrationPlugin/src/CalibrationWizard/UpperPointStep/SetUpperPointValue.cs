@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using CommonControls;
 using DevExpress.XtraEditors;
-using Interfaces;
 
 namespace APCInputCalibrationPlugin.CalibrationWizard.UpperPointStep {
     public partial class SetUpperPointValue : UserControl, ISetUpperPointValueStep {
