@@ -16,8 +16,24 @@ namespace Li24InputCalibrationPlugin
             Digits = digits;
         }
 
+        public SensorTypeAttribute(SensorTypes sensorType, SensorGroup group)
+            : this(sensorType)
+        {
+            Group = group;
+        }
+
         public SensorTypes SensorType { get; }
 
         public int Digits { get; }
+
+        public SensorGroup Group { get; }
+    }
+
+    /// <summary>The family of a sensor curve.</summary>
+    public enum SensorGroup
+    {
+        RTDs,
+        Thermocouples,
+        Others
     }
 }

@@ -28,5 +28,6 @@ namespace CalibrationRuner
     {
         Temperature,
         Pressure,
+        Replace,
     }
 }

@@ -9,6 +9,7 @@ using System.Resources;
 using Mpc5CommandsLib;
 using Mpc5CommandsLib.Commands;
 using Mpc5ExtendedStatusPlugin.Resources;
+using Resource = Mpc5ExtendedStatusPlugin.Resources.Resource;
 
 namespace Mpc5ExtendedStatusPlugin
 {

@@ -10,6 +10,7 @@ using TableLinearisationControls;
 using TankStructs;
 using HartUniversalCommandsLib;
 using OxyPlot.Series;
+using SerializeHelper;
 
 namespace MPCLinTablePlugin
 {

@@ -5,7 +5,7 @@ namespace SilProofTemperatureTestPlugin {
     using CalibrationRuner;
     using CommandTransactionLib;
     using CommonWizard;
-    using DLI24SilSpecificLib;
+    using Li24SilSpecificLib;
     using HartProcessVariablePlugin;
     using HartUniversalCommandsLib;
     using Li24HartCommandsLib;

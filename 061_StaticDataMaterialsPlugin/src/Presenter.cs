@@ -2,7 +2,6 @@ using System;
 using ConvertersLib;
 using InterfacesLib;
 using StaticDataMaterialLib;
-using StaticDataMaterialLib.StaticDataMaterialsDD;
 using StaticDataMaterialsPlugin.Resources;
 using StringRes = StaticDataMaterialLib.StringRes;
 

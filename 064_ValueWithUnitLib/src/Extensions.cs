@@ -29,6 +29,11 @@ namespace ValueWithUnitLib
             return Absolute.Factory.CreateValueWithUnit(value, unit);
         }
 
+        public static AbsoluteValueWithUnit CreateAbsoluteValueWithUnit(this float value, UnitsCodes unit)
+        {
+            return CreateAbsoluteValueWithUnit((double)value, unit);
+        }
+
         /// <summary>
         /// Used by absolute subtraction to build the relative result.
         /// </summary>

@@ -193,6 +193,13 @@ namespace HartDeviceSimulator
             _computed["sv"] = () => Float(Sv());
             _computed["tv"] = () => Float(Sv() + 6.5f);
             _computed["qv"] = () => Float(Current());
+            if (Identity.Family == DeviceFamily.Sil || Identity.Family == DeviceFamily.Li24Sil)
+            {
+                // The SIL devices report temperatures as TV and QV (microcontroller, transmitter).
+                Set("qvUnit", 32);
+                _computed["tv"] = () => Float(Sv() + 1.5f);
+                _computed["qv"] = () => Float(Sv() + 0.5f);
+            }
             _computed["current"] = () => Float(Current());
             _computed["percent"] = () => Float(Percent());
             _computed["status48"] = Status48;
@@ -716,6 +723,9 @@ namespace HartDeviceSimulator
 
         private float Pv()
         {
+            // The LI-24 SIL measures the temperature of its sensor (room temperature here).
+            if (Identity.Family == DeviceFamily.Li24Sil)
+                return Sv() + 1f - _zeroOffset;
             double t = (DateTime.Now - _start).TotalSeconds;
             float lrv = Converters.GetFloat(_fields["lrv"], 0);
             double wave = 0.5 + 0.35 * Math.Sin(2 * Math.PI * t / 40) + 0.02 * Math.Sin(2 * Math.PI * t / 3.1);

@@ -176,11 +176,12 @@ namespace GenericPlugins.Tests
         /// </summary>
         public static void WithDialog<T>(Action open, Action<T> onShown) where T : Form
         {
+            var before = Application.OpenForms.Cast<Form>().ToList();
             var timer = new Timer { Interval = 100 };
             bool done = false;
             timer.Tick += (s, e) =>
             {
-                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && !before.Contains(f));
                 if (form == null || done) return;
                 done = true;
                 timer.Stop();

@@ -121,13 +121,16 @@ namespace MainProgram.Tests
         {
             Invoke(() =>
             {
-                var viewFactory = new ViewFactory();
-                var presenter = new MainPresenter(viewFactory, deviceManager, "");
-                var mainForm = (Form)viewFactory.GetMainView();
                 var steps = new Script();
-                script(mainForm, steps);
-                steps.Then(() => mainForm.Close());
-                steps.Play(mainForm, seconds);
+                steps.Play(() =>
+                {
+                    var viewFactory = new ViewFactory();
+                    var presenter = new MainPresenter(viewFactory, deviceManager, "");
+                    var mainForm = (Form)viewFactory.GetMainView();
+                    script(mainForm, steps);
+                    steps.Then(() => mainForm.Close());
+                    return mainForm;
+                }, seconds);
             });
         }
 
@@ -241,7 +244,11 @@ namespace MainProgram.Tests
             return this;
         }
 
-        public void Play(Form mainForm, int seconds)
+        /// <summary>
+        /// Starts the timer, then builds the main window (so that a dialog opened while it is built
+        /// also ends at the time limit) and runs it.
+        /// </summary>
+        public void Play(Func<Form> mainForm, int seconds)
         {
             var watch = Stopwatch.StartNew();
             Ui.Error = null;
@@ -275,7 +282,9 @@ namespace MainProgram.Tests
                 timer.Stop();
             };
             timer.Start();
-            Application.Run(mainForm);
+            Form form = mainForm();
+            if (timedOut == null && Ui.Error == null)
+                Application.Run(form);
             timer.Stop();
             timer.Dispose();
             if (Ui.Error != null)

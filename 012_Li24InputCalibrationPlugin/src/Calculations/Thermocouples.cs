@@ -1,5 +1,4 @@
 using Li24HartCommandsLib;
-using Convert;
 
 namespace Li24InputCalibrationPlugin.Calculations
 {
@@ -17,7 +16,7 @@ namespace Li24InputCalibrationPlugin.Calculations
         /// Thermocouple type B.
         /// Limit of the operation: 0 .. 1820 Celc degrees.
         /// </summary>
-        [SensorType((SensorTypes)(-128), 0)]
+        [SensorType(unchecked((SensorTypes)(-128)), 0)]
         public static double TypeB(double t)
         {
             // Range split at 630.615; the lower polynomial has no constant term, so 0 degrees
@@ -46,7 +45,7 @@ namespace Li24InputCalibrationPlugin.Calculations
         /// <remarks>
         /// Limit of the operation: -210 .. 1000 Celc degrees.
         /// </remarks>
-        [SensorType((SensorTypes)(-125), 0)]
+        [SensorType(unchecked((SensorTypes)(-125)), 0)]
         public static double TypeE(double t)
         {
             // Both branches meet at 0 degrees with no constant term, so t = 0 returns 0 mV from
@@ -80,7 +79,7 @@ namespace Li24InputCalibrationPlugin.Calculations
         /// Thermocouple type J.
         /// Limit of the operation: -210 .. 960 Celc degrees.
         /// </summary>
-        [SensorType((SensorTypes)(-123), 0)]
+        [SensorType(unchecked((SensorTypes)(-123)), 0)]
         public static double TypeJ(double t)
         {
             // Above 760 the second polynomial carries a large constant, so a value just past the
@@ -109,7 +108,7 @@ namespace Li24InputCalibrationPlugin.Calculations
         /// <remarks>
         /// Limit of the operation: -210 .. 1370 Celc degrees.
         /// </remarks>
-        [SensorType((SensorTypes)(-122), 0)]
+        [SensorType(unchecked((SensorTypes)(-122)), 0)]
         public static double TypeK(double t)
         {
             // Negative range uses a plain polynomial; t = 0 returns 0 mV.
@@ -148,7 +147,7 @@ namespace Li24InputCalibrationPlugin.Calculations
         /// Thermocouple type N.
         /// Limit of the operation: -210 .. 1300 Celc degrees.
         /// </summary>
-        [SensorType((SensorTypes)(-121), 0)]
+        [SensorType(unchecked((SensorTypes)(-121)), 0)]
         public static double TypeN(double t)
         {
             // Split at 0 degrees; both branches have no constant term and give 0 mV at t = 0.
@@ -181,7 +180,7 @@ namespace Li24InputCalibrationPlugin.Calculations
         ///     c(i)*(t)^i
         /// end;
         /// </remarks>
-        [SensorType((SensorTypes)(-120), 0)]
+        [SensorType(unchecked((SensorTypes)(-120)), 0)]
         public static double TypeR(double t)
         {
             // Three ranges; the tests below are ordered so every finite t falls into exactly one.
@@ -219,7 +218,7 @@ namespace Li24InputCalibrationPlugin.Calculations
         /// <remarks>
         /// Limit of the operation: -50 .. 1768.1 Celc degrees.
         /// </remarks>
-        [SensorType((SensorTypes)(-119), 0)]
+        [SensorType(unchecked((SensorTypes)(-119)), 0)]
         public static double TypeS(double t)
         {
             // Same three-range layout as type R, with its own coefficients.
@@ -257,7 +256,7 @@ namespace Li24InputCalibrationPlugin.Calculations
         ///     c(i)*(t)^i
         /// end;
         /// </summary>
-        [SensorType((SensorTypes)(-118), 0)]
+        [SensorType(unchecked((SensorTypes)(-118)), 0)]
         public static double TypeT(double t)
         {
             // Split at 0 degrees; both branches share the linear coefficient and have no constant
@@ -284,7 +283,7 @@ namespace Li24InputCalibrationPlugin.Calculations
         /// <remarks>
         /// Limit of the operation: -200..900 Celc degrees.
         /// </remarks>
-        [SensorType((SensorTypes)(-91), 0)]
+        [SensorType(unchecked((SensorTypes)(-91)), 0)]
         public static double TypeL(double t)
         {
             // One polynomial for the whole range with a small constant term, so 0 degrees does not

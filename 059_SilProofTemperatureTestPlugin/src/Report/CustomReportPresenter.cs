@@ -10,10 +10,8 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using HartUniversalCommandsLib;
-using SilProofTemperatureTestPlugin.EvaluationTestItems;
 using SilProofTemperatureTestPlugin.Model;
 using SilProofTemperatureTestPlugin.Properties;
-using SilProofTemperatureTestPlugin.Report.Model;
 
 namespace SilProofTemperatureTestPlugin.Report
 {

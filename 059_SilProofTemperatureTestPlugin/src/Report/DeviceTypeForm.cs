@@ -39,6 +39,14 @@ namespace SilProofTemperatureTestPlugin.Report
         /// </summary>
         public String OperatorName { get { return operatorText.Text; } }
 
+        public String DeviceType { get { return deviceTypeTextBox.Text; } }
+
+        public String LowerRange { get { return lowerRangeText.Text; } }
+
+        public String UpperRange { get { return upperRangeText.Text; } }
+
+        public String Unit { get { return lblunits.Text; } }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)

@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using HartUniversalCommandsLib;
 using SilProofTestPlugin.Properties;
+using SilProofTemperatureTestPlugin.Report;
 
 namespace SilProofTestPlugin.Report
 {
@@ -80,7 +81,7 @@ namespace SilProofTestPlugin.Report
         protected virtual string GetContent()
         {
             // The doubled braces are not needed; {0} is filled with the concatenated table rows.
-            const string headerTemplate = @"<table border='1' cellspacing='0' cellpadding='2' width='100%'><thead><tr><th>Test</th><th>" + Resources.CustomReportPresenter_Result + @"</th><th>" + Resources.CustomReportPresenter_Comments + @"</th></tr></thead><tbody>{0}</tbody></table>";
+            string headerTemplate = @"<table border='1' cellspacing='0' cellpadding='2' width='100%'><thead><tr><th>Test</th><th>" + Resources.CustomReportPresenter_Result + @"</th><th>" + Resources.CustomReportPresenter_Comments + @"</th></tr></thead><tbody>{0}</tbody></table>";
 
             // These placeholders give every one of the four standard tests a row, marked NotRun,
             // even when that test was never executed.

@@ -11,7 +11,7 @@ namespace ValueWithUnitLib.Absolute
         /// The number is stored as given in the named unit. For example, 2.5 with unit_7_Barg gives
         /// a Bar holding 2.5.
         /// </summary>
-        public static AbsoluteValueWithUnit CreateValueWithUnit(double value, UnitsCodes unit)
+        public static AbsoluteValueWithUnit CreateValueWithUnit(this double value, UnitsCodes unit)
         {
             switch (unit)
             {

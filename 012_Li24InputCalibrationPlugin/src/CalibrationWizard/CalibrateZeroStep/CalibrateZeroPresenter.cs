@@ -6,6 +6,7 @@ using ConvertersLib;
 using Li24HartCommandsLib;
 using Li24InputCalibrationPlugin.CalibrationWizard.CalibrateGainStep;
 using Li24InputCalibrationPlugin.Properties;
+using Resource = Li24InputCalibrationPlugin.Properties.Resource;
 using Raport2;
 using ValueWithUnitLib;
 using Enum = ConvertersLib.Enum;

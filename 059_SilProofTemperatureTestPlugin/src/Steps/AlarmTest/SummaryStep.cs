@@ -78,8 +78,14 @@ namespace SilProofTemperatureTestPlugin.Steps.AlarmTest
         }
 
         public void Cancel() {
+            AddReport();
+        }
+
+        /// <summary>
+        /// The report entry is added when the wizard is left by Cancel or Next; Previous adds none.
+        /// </summary>
+        private void AddReport() {
             List<KeyValuePair<string, string>> table = BuildTable();
-            // The report entry is added only on Cancel; Next and Previous add none.
             var report = new BaseReport(_proofTestModel.AlarmTestName, _proofTestModel.AlarmTest, table);
             _proofTestModel.ExecutedReports.Add(report);
         }
@@ -101,6 +107,7 @@ namespace SilProofTemperatureTestPlugin.Steps.AlarmTest
 
         public void Next() {
             _worker.CancelAsync();
+            AddReport();
             _wizard.EndWizard();
         }
 

@@ -24,7 +24,7 @@ namespace SilProofTemperatureTestPlugin.Steps.SensorDisconectTest
       {
          StepDescription = Resources.SensorTestStepStart;
          // The test passes only if every circuit passed; an empty alert list counts as a pass.
-         var status = alerts.All(p => p.IsValid) ? TestStatus.Success : TestStatus.Fail;
+         var status = alerts.All(p => p.IsValid) ? TestStatus.Success : TestStatus.Failed;
 
          _proofTestModel = proofTestModel;
          _previousStep = previousStep;

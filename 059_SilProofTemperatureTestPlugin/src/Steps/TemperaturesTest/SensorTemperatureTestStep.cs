@@ -6,6 +6,7 @@ namespace SilProofTemperatureTestPlugin.Steps.TemperaturesTest
     using System.Collections.Generic;
     using System.Linq;
     using System.Windows.Forms;
+    using CommandTransactionLib;
     using CommonWizard;
     using HartUniversalCommandsLib;
     using Li24HartCommandsLib;

@@ -7,8 +7,6 @@ namespace SilProofTemperatureTestPlugin.Steps.TemperaturesTest
     using System.Linq;
     using System.Windows.Forms;
     using CommonWizard;
-    using Extentions;
-    using SilProofTemperatureTestPlugin.Responsse;
     using SilProofTemperatureTestPlugin.Steps.CurrentLoopAnalogOutputTest;
     using SilProofTemperatureTestPlugin.Steps.WriteProtect;
     using Report;
@@ -118,7 +116,7 @@ namespace SilProofTemperatureTestPlugin.Steps.TemperaturesTest
             // The summary text depends only on Fv, while the stored status requires all four
             // readings to pass.
             _view.Summary = FvPass ? SuccesSummary : FailedSummary;
-            _proofTestModel.TemperatureMeasurementTest = AllPass() ? TestStatus.Pass : TestStatus.Failed;
+            _proofTestModel.TemperatureMeasurementTest = AllPass() ? TestStatus.Success : TestStatus.Failed;
             // Runs on every load of the view, so showing the screen again adds another report
             // entry.
             _proofTestModel.ExecutedReports.Add(new BaseReport(_proofTestModel.TemperatureMeasurementTestName,

@@ -6,6 +6,8 @@ using CommandTransactionLib;
 
 using CommonsLib;
 
+using CommonWizard;
+
 using HartUniversalCommandsLib;
 
 using Mpc5CommandsLib;
@@ -90,7 +92,7 @@ namespace SilProofTestPlugin.Steps.AlarmTest
                                                                  // The test runs for 5000 ms. The view status and the
                                                                  // wizard buttons are set from the worker thread.
                                                                  bool testPassed = WriteToDacForSpecificAmountOfTime(5000, cmd);
-                                                                 _proofTestModel.AlarmTest = testPassed ? TestStatus.Passed : TestStatus.Failed;
+                                                                 _proofTestModel.AlarmTest = testPassed ? TestStatus.Success : TestStatus.Failed;
                                                                  _view.Status = Resources.AlarmTestStep_EndStatus;
                                                                  _wizard.ButtonNextEnabled = true;
                                                                  _wizard.ButtonPreviousEnabled = true;

@@ -133,7 +133,7 @@ namespace SilProofTestPlugin.Steps.CurrentLoopAnalogOutputTest
 			{
 				if (_mpc5Rev21)
 					return Resources.Check205Step_StepDescription;
-			    return _isSil212 ? Resources.Check22Step_ViewDescription_r212 : Resources.Check22Step_StepDescription;
+			    return _isSil212 ? Resources.Check22Step_StepDescription_r212 : Resources.Check22Step_StepDescription;
 			}
 		}
 

@@ -59,7 +59,7 @@ namespace SilProofTestPlugin.Steps.CurrentLoopAnalogOutputTest
             // The pass or fail result and the report entry are recorded when the step is built,
             // not when it is shown. Each SummaryStep that is built, such as after Previous and
             // then Next again, adds another report to ExecutedReports.
-            _proofTestModel.CurrentLoopAnalogOutputTest = IsPassTheTest() ? TestStatus.Passed : TestStatus.Failed;
+            _proofTestModel.CurrentLoopAnalogOutputTest = IsPassTheTest() ? TestStatus.Success : TestStatus.Failed;
             _proofTestModel.ExecutedReports.Add(new BaseReport(ProofTestModel.CurrentLoopAnalogOutputTestName, _proofTestModel.CurrentLoopAnalogOutputTest, sumaryResults)
             {
                 BonusInfo = _proofTestModel.OutputCalibration

@@ -53,7 +53,7 @@ namespace SilProofTestPlugin.Steps.PressureMeasurementTest
             _view = new SummaryScreen { Table = table };
             // Every construction adds another report entry, so going back and forward again
             // records the test twice.
-            _proofTestModel.PressureMeasurementTest = (IsPassTheTest() ? TestStatus.Pass : TestStatus.Failed);
+            _proofTestModel.PressureMeasurementTest = (IsPassTheTest() ? TestStatus.Success : TestStatus.Failed);
             _proofTestModel.ExecutedReports.
                 Add(new BaseReport(ProofTestModel.PressureMeasurementTestName, _proofTestModel.PressureMeasurementTest,
                                    table) { BonusInfo = _proofTestModel.InputCalibration ? String.Format(Properties.Resources.MaxCurrentError + " = {0} mA; " + Properties.Resources.CurrentLoopAnalogOutputTest_SummaryStep_TestAfterCalibration, PressureTolerance) : String.Format(Properties.Resources.MaxCurrentError + " = {0} mA", PressureTolerance) });

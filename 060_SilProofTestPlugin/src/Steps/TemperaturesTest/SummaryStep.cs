@@ -53,7 +53,7 @@ namespace SilProofTestPlugin.Steps.TemperaturesTest
             _view = new SummaryScreen { Table = table };
             // Every construction adds another report entry. Going back and then forward again
             // records the test a second time.
-            _proofTestModel.TemperatureMeasurementTest = IsPassTheTest() ? TestStatus.Pass : TestStatus.Failed;
+            _proofTestModel.TemperatureMeasurementTest = IsPassTheTest() ? TestStatus.Success : TestStatus.Failed;
             _proofTestModel.ExecutedReports.
                 Add(new BaseReport(ProofTestModel.TemperatureMeasurementTestName, _proofTestModel.TemperatureMeasurementTest,
                     table));
