@@ -16,6 +16,12 @@ namespace APC2kAlwDevicePlugin
             InitializeComponent();
             // gives the lookup bindings a data set instance to read their entries from
             dataSetBindingSource.DataSource = new AnalogInputDataSet();
+            // Mono's BindingSource drops a DataMember set before its DataSource (as the designer
+            // sets them), so the lists are handed to the lookups' sources directly.
+            var dataSet = (AnalogInputDataSet)dataSetBindingSource.DataSource;
+            valuesAIFBModeBindingSource.DataSource = dataSet.ValuesAifbMode;
+            bindingSourceAlarmCurrent.DataSource = dataSet.ValuesAlarmCurrent;
+            bindingSourceCurrentMode.DataSource = dataSet.ValuesCurrentMode;
 
             // Each control's Tag holds a resource value for that field, and the values are read
             // from Tag outside this class. Keep a control's Tag entry when renaming or replacing

@@ -1,4 +1,9 @@
 using Hart.Universal;
+using CjcTypes = Li24HartCommandsLib.CJCTypes;
+using InputRanges = Li24HartCommandsLib.InputRanges;
+using MeasureTypeCodes = Li24HartCommandsLib.MeasureTypeCodes;
+using SensorConnections = Li24HartCommandsLib.SensorConnections;
+using SensorTypes = Li24HartCommandsLib.SensorTypes;
 
 namespace Hart.MptSpecific.Commands
 {

@@ -221,17 +221,23 @@ namespace MainProgram.Tests
     }
 
     /// <summary>
-    /// Steps played by a timer; an action step counts as done when it starts, so the steps after
-    /// it run inside the modal dialog it opens.
+    /// Steps played by a timer, each after the one before it is done; the steps after an action
+    /// run inside the modal dialog it opens.
     /// </summary>
     internal class Script
     {
         private readonly List<Func<bool>> _steps = new List<Func<bool>>();
         private int _next;
 
+        private Control _invoker;
+
+        /// <summary>
+        /// Runs the action from the message queue, outside the timer's tick, so that the timer keeps
+        /// ticking in a modal dialog the action opens.
+        /// </summary>
         public Script Then(Action action)
         {
-            _steps.Add(() => { action(); return true; });
+            _steps.Add(() => { _invoker.BeginInvoke(action); return true; });
             return this;
         }
 
@@ -252,6 +258,8 @@ namespace MainProgram.Tests
         {
             var watch = Stopwatch.StartNew();
             Ui.Error = null;
+            _invoker = new Control();
+            IntPtr handle = _invoker.Handle;
             string timedOut = null;
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -287,6 +295,7 @@ namespace MainProgram.Tests
                 Application.Run(form);
             timer.Stop();
             timer.Dispose();
+            _invoker.Dispose();
             if (Ui.Error != null)
                 throw new Exception("Handler failed: " + Ui.Error.Message, Ui.Error);
             if (timedOut != null)

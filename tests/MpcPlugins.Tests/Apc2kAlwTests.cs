@@ -25,10 +25,7 @@ namespace MpcPlugins.Tests
             Assert.Equal("250.0", Ui.Text(gui, "tbxPressureTo"));
 
             Ui.Find<CommonControls.CheckEdit>(gui, "cheHartError").Checked = true;
-            var lk = Ui.Find<MyLookUpEdit>(gui, "cbxAlarmCurrent");
-            System.Console.WriteLine("DBG items=" + lk.Items.Count + " sel=" + lk.SelectedIndex + " ev=" + lk.EditValue + " it0=" + (lk.Items.Count > 0 ? lk.Items[0].GetType().FullName : "") + " ds=" + ((System.Windows.Forms.BindingSource)lk.Properties.DataSource).Count + " dm=" + ((System.Windows.Forms.BindingSource)lk.Properties.DataSource).DataMember + " lt=" + ((System.Windows.Forms.BindingSource)lk.Properties.DataSource).List.GetType());
-            lk.EditValue = "Low";
-            System.Console.WriteLine("DBG items=" + lk.Items.Count + " sel=" + lk.SelectedIndex + " ev=" + lk.EditValue + " it0=" + (lk.Items.Count > 0 ? lk.Items[0].GetType().FullName : "") + " ds=" + ((System.Windows.Forms.BindingSource)lk.Properties.DataSource).Count + " dm=" + ((System.Windows.Forms.BindingSource)lk.Properties.DataSource).DataMember + " lt=" + ((System.Windows.Forms.BindingSource)lk.Properties.DataSource).List.GetType());
+            Ui.Find<MyLookUpEdit>(gui, "cbxAlarmCurrent").EditValue = "Low";
             Ui.Find<TrackBarControl>(gui, "trackBarControl1").Value = 5;
             Assert.True(plugin.IsDataChanged);
             Ui.Click(gui, "btnWriteConfiguration");

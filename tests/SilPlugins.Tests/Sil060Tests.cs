@@ -1,6 +1,12 @@
-using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using CommandTransactionLib;
+using Mpc5CommandsLib;
+using SilProofTestPlugin;
+using SilProofTestPlugin.Steps.WriteProtect;
+using WriteProtectCommandsLib;
 using Xunit;
 
 namespace SilPlugins.Tests
@@ -10,38 +16,227 @@ namespace SilPlugins.Tests
     /// </summary>
     public class Sil060Tests
     {
+        private const string SilDevice = "14/118/16";
+
         internal static void ClickLink(Control root, string name)
         {
             var link = Ui.Find<LinkLabel>(root, name);
-            typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links.Count > 0 ? link.Links[0] : new LinkLabel.Link()) });
         }
 
-        [Fact]
-        public void CurrentLoopTestRunsToItsSummary()
-        {
-            var bus = new SimulatedBus("14/118/16");
-            var plugin = bus.Join(new SilProofTestPlugin.Plugin());
-            bus.Host.Read(plugin);
-            var gui = (Control)plugin.Gui;
+        internal static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
 
-            var script = new Script()
-                .Next()                 // HART 7 warning
-                .Next()                 // start
-                .Enter("20.66").NextWhenEnabled()
-                .Enter("3.28").NextWhenEnabled()
-                .Shot("WizardView", "/tmp/sil/060_cl_summary.png")
-                .Next()
-                .Answer("No");          // write protection back on?
-            script.Run(() => ClickLink(gui, "linkCurrentLoopAnalogOutputTest"));
-            Assert.Equal(SilProofTestPlugin.TestStatus.Success, GetModel(plugin).CurrentLoopAnalogOutputTest);
+        private static ProofTestModel Model(Plugin plugin) => Field<Presenter>(plugin, "_presenter").ProofTestModel;
+
+        private static Plugin Join(SimulatedBus bus)
+        {
+            var plugin = bus.Join(new Plugin());
+            bus.Host.DoCommands(plugin.GetReadCommands());
+            return plugin;
         }
 
-        internal static SilProofTestPlugin.ProofTestModel GetModel(SilProofTestPlugin.Plugin plugin)
+        private static Script CurrentLoop(string at2066, string at328) => CurrentLoop(new Script(), at2066, at328);
+
+        private static Script CurrentLoop(Script script, string at2066, string at328) => script
+            .Next()                 // HART 7 warning: the device is switched to the test mode
+            .Next()                 // start
+            .Enter(at2066).NextWhenEnabled()
+            .Enter(at328).NextWhenEnabled();
+
+        [Fact]
+        public void ReadCycleReadsProductCodeAndRevision()
         {
-            var presenter = (SilProofTestPlugin.Presenter)typeof(SilProofTestPlugin.Plugin)
-                .GetField("_presenter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(plugin);
-            return presenter.ProofTestModel;
+            var bus = new SimulatedBus(SilDevice);
+            var plugin = Join(bus);
+
+            var device = (Mpc5Device)plugin.Device;
+            Assert.Equal("APC-2000ALW SIL", device.ProductCode.Trim());
+            Assert.True(device.IsMpc5Rev21OrNewer());
+        }
+
+        [Fact]
+        public void CurrentLoopTestPassesAndUnlocksThePressureTest()
+        {
+            var bus = new SimulatedBus(SilDevice);
+            var plugin = Join(bus);
+            var gui = (Control)plugin.Gui;
+
+            CurrentLoop("20.66", "3.28")
+                .Shot("WizardView", "/tmp/sil/060_current_loop_summary.png")
+                .Next()
+                .Answer("No")           // write protection back on?
+                .Run(() => ClickLink(gui, "linkCurrentLoopAnalogOutputTest"));
+
+            Assert.Equal(TestStatus.Success, Model(plugin).CurrentLoopAnalogOutputTest);
+            Assert.True(Ui.Find<LinkLabel>(gui, "linkPressureMeasurementTest").Enabled);
+        }
+
+        /// <summary>
+        /// A reading counts when it differs from the device's own reading (PvIret) by less than
+        /// 0.16 mA, after rounding to three decimals; a failure offers the output trim first.
+        /// </summary>
+        [Theory]
+        [InlineData("20.819", TestStatus.Success)]
+        [InlineData("20.820", TestStatus.Failed)]
+        public void CurrentLoopReadingIsGradedAgainstTheDevicesReading(string at2066, TestStatus expected)
+        {
+            var bus = new SimulatedBus(SilDevice);
+            var plugin = Join(bus);
+            var gui = (Control)plugin.Gui;
+
+            var script = CurrentLoop(at2066, "3.28").Next();
+            if (expected == TestStatus.Failed)
+                script.Answer("No");    // trim the output now?
+            script.Answer("No").Run(() => ClickLink(gui, "linkCurrentLoopAnalogOutputTest"));
+
+            var model = Model(plugin);
+            Assert.Equal(expected, model.CurrentLoopAnalogOutputTest);
+            var row = model.ExecutedReports.Single(r => r.Name == ProofTestModel.CurrentLoopAnalogOutputTestName);
+            Assert.Equal(expected == TestStatus.Failed, row.Summary.Any(p => p.Key.StartsWith("!")));
+        }
+
+        [Fact]
+        public void PressureTestZeroesThePvAndGradesTheLoopReadings()
+        {
+            var bus = new SimulatedBus(SilDevice);
+            var plugin = Join(bus);
+            var gui = (Control)plugin.Gui;
+
+            new Script()
+                .OnStep("FirstStep", f => Ui.Click(f, "btnNext"))      // PV zero wizard
+                .Next()                                                 // start
+                .Enter("4.000").NextWhenEnabled()
+                .Enter("12.000").NextWhenEnabled()
+                .Enter("20.050").NextWhenEnabled()
+                .Next()
+                .Answer("No")           // calibrate the input?
+                .Answer("No")           // write protection back on?
+                .Run(() => ClickLink(gui, "linkPressureMeasurementTest"));
+
+            var model = Model(plugin);
+            Assert.Equal(TestStatus.Failed, model.PressureMeasurementTest);
+            var row = model.ExecutedReports.Single(r => r.Name == ProofTestModel.PressureMeasurementTestName);
+            Assert.Equal("!20.050 mA", row.Summary[3].Value);
+        }
+
+        /// <summary>
+        /// Each loop reading must be within 0.012 mA (after rounding to three decimals) of 4, 12
+        /// and 20 mA.
+        /// </summary>
+        [Theory]
+        [InlineData(4.011f, 12f, 20f, TestStatus.Success)]
+        [InlineData(3.988f, 12f, 20f, TestStatus.Failed)]
+        [InlineData(4f, 12.012f, 20f, TestStatus.Failed)]
+        [InlineData(4f, 12f, 19.988f, TestStatus.Failed)]
+        public void PressureReadingsAreGradedAgainst4_12_20mA(float at0, float at50, float at100, TestStatus expected)
+        {
+            var model = new ProofTestModel();
+            new SilProofTestPlugin.Steps.PressureMeasurementTest.SummaryStep(null, null, new WriteProtectModel(),
+                new PressureTestModel { PercentOfRange0 = at0, PercentOfRange50 = at50, PercentOfRange100 = at100 }, model);
+            Assert.Equal(expected, model.PressureMeasurementTest);
+        }
+
+        [Fact]
+        public void TemperatureTestComparesTheDeviceTemperaturesWithTheReference()
+        {
+            var bus = new SimulatedBus(SilDevice);
+            var plugin = Join(bus);
+            var gui = (Control)plugin.Gui;
+
+            new Script()
+                .Next()                 // start
+                .Enter("23").NextWhenEnabled()
+                .Next()
+                .Run(() => ClickLink(gui, "linkTemperatureMeasurementTest"));
+
+            Assert.Equal(TestStatus.Success, Model(plugin).TemperatureMeasurementTest);
+        }
+
+        /// <summary>
+        /// SV, TV and FV must each be within 5 °C of the reference.
+        /// </summary>
+        [Theory]
+        [InlineData(25f, 25f, 25f, TestStatus.Success)]
+        [InlineData(25.1f, 20f, 20f, TestStatus.Failed)]
+        [InlineData(20f, 14.9f, 20f, TestStatus.Failed)]
+        [InlineData(20f, 20f, 25.1f, TestStatus.Failed)]
+        public void TemperaturesAreGradedWithin5Degrees(float sv, float tv, float fv, TestStatus expected)
+        {
+            var model = new ProofTestModel();
+            new SilProofTestPlugin.Steps.TemperaturesTest.SummaryStep(null, null, new TemperatureTestModel
+            {
+                SV = sv, TV = tv, FV = fv,
+                PressureSensorTemperature = 20f, MainMicrocontrollerTemperature = 20f, TransmitterTemperature = 20f
+            }, model);
+            Assert.Equal(expected, model.TemperatureMeasurementTest);
+        }
+
+        [Fact]
+        public void AlarmTestPassesWhenTheDeviceGoesSilentAndAnswersAgain()
+        {
+            var bus = new SimulatedBus(SilDevice);
+            var plugin = Join(bus);
+            var gui = (Control)plugin.Gui;
+
+            new Script()
+                .Next()                 // start
+                .NextWhenEnabled()      // the alarm current is driven for 5 s
+                .On(f => f.GetType().Name == "WizardView" && Ui.All(f).Any(c => c.Text == SilProofTestPlugin.Properties.Resources.AlarmTest_SummaryStep_DeviceAnswered), f => { })
+                .Shot("WizardView", "/tmp/sil/060_alarm_summary.png")
+                .Next()
+                .Answer("No")
+                .Run(() => ClickLink(gui, "linkAlarmTest"));
+
+            var model = Model(plugin);
+            Assert.Equal(TestStatus.Success, model.AlarmTest);
+            Assert.NotNull(model.FinishTests);
+        }
+
+        [Fact]
+        public void TestsAreRefusedWhileContinuousReadingIsOn()
+        {
+            var bus = new SimulatedBus(SilDevice);
+            var plugin = Join(bus);
+            plugin.Visit(new ReadingOn());
+
+            var script = new Script().Answer("OK");
+            script.Run(() => ClickLink((Control)plugin.Gui, "linkTemperatureMeasurementTest"));
+
+            Assert.Equal(TestStatus.NotRun, Model(plugin).TemperatureMeasurementTest);
+            Assert.Equal(SilProofTestPlugin.Properties.Resources.MainPresenter_ContinousReadingMessage, script.Log.Single().Substring("MessageBox: ".Length));
+        }
+
+        private class ReadingOn : HartProcessVariablePlugin.IHartProcessVariablePluginAPI
+        {
+            public bool ContinousReading => true;
+            public string PVName { get; set; }
+            public string SVName { get; set; }
+            public string TVName { get; set; }
+            public string FVName { get; set; }
+        }
+
+        [Fact]
+        public void WriteProtectionIsLiftedWithTheCodeForTheTestAndTurnedOnAgain()
+        {
+            var bus = new SimulatedBus(SilDevice);
+            var code = new CustomerSecurityCode("00-00-00-00");
+            bus.Host.DoCommands(new[] { new HartUniversalCommandsLib.HartLongCommandTransaction(bus.Modem, bus.HartDevice, new Command247(new BrasatraDevice(bus.HartDevice), code, 1)) });
+            var plugin = Join(bus);
+            var gui = (Control)plugin.Gui;
+
+            // The code is asked before the wizard opens; a wrong code is asked again.
+            var script = new Script()
+                .On(f => f.GetType().Name == "EnterSecurityCodeDlg", f => { Ui.Type(f, "textBoxCode", "12-34-56-78"); Ui.Click(f, "btnOk"); })
+                .On(f => f.GetType().Name == "EnterSecurityCodeDlg", f => { Ui.Type(f, "textBoxCode", "00-00-00-00"); Ui.Click(f, "btnOk"); });
+            CurrentLoop(script, "20.66", "3.28")
+                .Next()
+                .Answer("Yes")          // write protection back on
+                .Run(() => ClickLink(gui, "linkCurrentLoopAnalogOutputTest"));
+
+            Assert.Equal(TestStatus.Success, Model(plugin).CurrentLoopAnalogOutputTest);
+            Assert.Equal(1, bus.ReadBack(d => d, d => new HartUniversalCommandsLib.Command15(d)).WriteProtectCode);
         }
     }
 }

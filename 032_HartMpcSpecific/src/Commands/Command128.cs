@@ -1,5 +1,6 @@
 using Hart.Universal;
 using Hart.Universal.Tables;
+using ConfigurationOfSeal = StaticDataMaterialLib.ConfigurationOfSeal;
 
 namespace Hart.MpcSpecific.Commands
 {

@@ -1,4 +1,9 @@
 using System;
+using SsModFlags = Mpc5StatusExtensionLib.SSModFlags;
+using SSModFlagsRev3 = Mpc5StatusExtensionLib.SSModFlagsRev3;
+using SSModFlagsSil = Mpc5StatusExtensionLib.SSModFlagsSil;
+using SsModFlagsSil21 = Mpc5StatusExtensionLib.SSModFlagsSil21;
+using SsModFlagsSil22 = Mpc5StatusExtensionLib.SSModFlagsSil22;
 
 namespace Hart.MpcSpecific.Mpc5
 {

@@ -1,3 +1,8 @@
+using TbDiagnosticsFlags = Mpc5StatusExtensionLib.TBDiagnosticsFlags;
+using TbDiagnosticsFlags37 = Mpc5StatusExtensionLib.TBDiagnosticsFlags37;
+using TbDiagnosticsFlagsSil21 = Mpc5StatusExtensionLib.TBDiagnosticsFlagsSil21;
+using TbDiagnosticsFlagsSil22 = Mpc5StatusExtensionLib.TBDiagnosticsFlagsSil22;
+
 namespace Hart.MpcSpecific.Mpc5
 {
     /// <summary>

@@ -58,6 +58,9 @@ namespace APCInputCalibrationPlugin.CalibrationWizard.LowerPointStep
         public void SetDataSource(LookUpDataSet lookUpDataSet)
         {
             dataSetBindingSource.DataSource = lookUpDataSet;
+            // Mono's BindingSource drops a DataMember set before its DataSource (as the designer
+            // sets them), so the units list is handed to the lookup's source directly.
+            bindingSourceUnitCodes.DataSource = lookUpDataSet.UnitsCodesValues;
         }
 
         /// <summary>

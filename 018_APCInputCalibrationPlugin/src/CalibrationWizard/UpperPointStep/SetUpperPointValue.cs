@@ -81,6 +81,9 @@ namespace APCInputCalibrationPlugin.CalibrationWizard.UpperPointStep {
         /// </summary>
         public void SetDataSource(LookUpDataSet lookUpDataSet) {
             dataSetBindingSource.DataSource = lookUpDataSet;
+            // Mono's BindingSource drops a DataMember set before its DataSource (as the designer
+            // sets them), so the units list is handed to the lookup's source directly.
+            bindingSourceUnitCodes.DataSource = lookUpDataSet.UnitsCodesValues;
         }
 
         private void SetTxt(string txt, Control ctrl) {

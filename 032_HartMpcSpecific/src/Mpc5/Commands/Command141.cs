@@ -1,5 +1,7 @@
 using Hart.MpcSpecific.Commands;
 using Hart.Universal;
+using AIFBModeFlags = Mpc5CommandsLib.AIFBModeFlags;
+using AlarmConfigFlags = MpcCommandsLib.AlarmConfigFlags;
 
 namespace Hart.MpcSpecific.Mpc5.Commands
 {

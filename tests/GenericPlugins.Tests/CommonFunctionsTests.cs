@@ -1,0 +1,225 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CommonWizard;
+using HartCommonFunctionsPlugin;
+using HartFrameLib;
+using HartUniversalCommandsLib;
+using InterfacesLib;
+using Xunit;
+
+namespace GenericPlugins.Tests
+{
+    /// <summary>
+    /// 036: each wizard of the common functions tab runs to its end against the simulated device.
+    /// </summary>
+    public class CommonFunctionsTests
+    {
+        [Fact]
+        public void DampingWizardWritesTheDamping()
+        {
+            var bus = new SimulatedBus();
+            var gui = Tab(bus);
+
+            RunWizard(gui, "btnSetDampingValue", wizard =>
+            {
+                Ui.Type(wizard, "txtProvidedDampingValue", "4.5");
+                Ui.Click(wizard, "btnSetDampingValue");
+                Assert.Equal("4.50", Ui.Text(wizard, "txtCurrentDampingValue"));
+                Next(wizard);
+            });
+
+            Assert.Equal(4.5f, bus.ReadBack(d => new Command15(d)).DampingValue, 3);
+        }
+
+        [Fact]
+        public void LoopTestFixesTheCurrentAndReleasesItAtTheEnd()
+        {
+            var bus = new SimulatedBus();
+            var gui = Tab(bus);
+            float fixedCurrent = 0;
+
+            RunWizard(gui, "btnSetFixedCurrent", wizard =>
+            {
+                Next(wizard);
+                Ui.Type(wizard, "txtMeasuredCurrent", "12");
+                Ui.Click(wizard, "btnSend");
+                fixedCurrent = bus.ReadBack(d => new Command2(d)).Current;
+                Next(wizard);
+                Pump(() => Ui.Text(wizard, "txtCurrentValue") == 12f.ToString("0.000"));
+                Next(wizard);
+            });
+
+            Assert.Equal(12f, fixedCurrent, 3);
+            var after = bus.ReadBack(d => new Command2(d));
+            Assert.NotEqual(12f, after.Current, 3);
+            Assert.Equal((FieldDeviceStatusFlags)0, after.FieldDeviceStatus.Value & FieldDeviceStatusFlags.PrimaryVariableAnalogOutputFixed);
+        }
+
+        [Fact]
+        public void DacTrimSendsTheMeasuredZeroAndGainCurrents()
+        {
+            var bus = new SimulatedBus();
+            var gui = Tab(bus);
+
+            RunWizard(gui, "btnTrimDac", wizard =>
+            {
+                Next(wizard);                      // warning -> 4 mA
+                Next(wizard);                      // fixes 4 mA -> zero trim
+                Ui.Type(wizard, "txtMeasuredCurrent", "4.012");
+                Ui.Click(wizard, "btnSend");
+                Next(wizard);                      // -> 20 mA
+                Next(wizard);                      // fixes 20 mA -> gain trim
+                Ui.Type(wizard, "txtMeasuredCurrent", "19.987");
+                Ui.Click(wizard, "btnSend");
+                Next(wizard);                      // leaves fixed mode -> end
+                Next(wizard);
+            });
+
+            Assert.Equal(4.012f, Field(bus, "dacZero"), 3);
+            Assert.Equal(19.987f, Field(bus, "dacGain"), 3);
+            Assert.Equal((FieldDeviceStatusFlags)0, bus.ReadBack(d => new Command2(d)).FieldDeviceStatus.Value & FieldDeviceStatusFlags.PrimaryVariableAnalogOutputFixed);
+        }
+
+        [Fact]
+        public void RangeWizardSetsLowerAndUpperRangeToTheAppliedValues()
+        {
+            var bus = new SimulatedBus();
+            var gui = Tab(bus);
+            float lower = 0, upper = 0;
+
+            RunWizard(gui, "btnSetRange", wizard =>
+            {
+                Next(wizard);
+                Pump(() => Ui.Text(wizard, "txtPV").Length > 0);
+                Ui.Click(wizard, "btnSetZero");
+                lower = bus.ReadBack(d => new Command15(d)).LowerRangeValue;
+                Next(wizard);
+                Thread.Sleep(1500);
+                Ui.Click(wizard, "btnSetZero");
+                upper = bus.ReadBack(d => new Command15(d)).UpperRangeValue;
+                Next(wizard);
+                Next(wizard);
+            });
+
+            Assert.NotEqual(0f, lower);
+            Assert.NotEqual(100f, upper);
+            Assert.NotEqual(lower, upper);
+        }
+
+        [Fact]
+        public void PvZeroWizardZeroesThePrimaryVariable()
+        {
+            var bus = new SimulatedBus();
+            var gui = Tab(bus);
+            Assert.True(Math.Abs(bus.ReadBack(d => new Command1(d)).PrimaryVariable) > 10f);
+
+            RunWizard(gui, "btnSetPVZero", wizard =>
+            {
+                Ui.Click(wizard, "btnSetPvZero");
+                Next(wizard);
+            });
+
+            Assert.InRange(bus.ReadBack(d => new Command1(d)).PrimaryVariable, -8f, 8f);
+        }
+
+        [Fact]
+        public void DeviceResetReleasesAFixedCurrentAndConfigurationFlagResetClearsTheFlag()
+        {
+            var bus = new SimulatedBus();
+            var gui = Tab(bus);
+            bus.ReadBack(d => new Command40(d, 8f));
+            bus.ReadBack(d => new Command34(d, 2f));
+            Assert.NotEqual((FieldDeviceStatusFlags)0, bus.ReadBack(d => new Command48(d)).FieldDeviceStatus.Value & FieldDeviceStatusFlags.ConfigurationChanged);
+
+            Confirm(() => Ui.Click(gui, "btnReset"));
+            Assert.NotEqual(8f, bus.ReadBack(d => new Command2(d)).Current, 3);
+
+            Confirm(() => Ui.Click(gui, "btnConfigurationChangedFlag"));
+            Assert.Equal((FieldDeviceStatusFlags)0, bus.HartDevice.FieldDeviceStatus.Value & FieldDeviceStatusFlags.ConfigurationChanged);
+        }
+
+        [Fact]
+        public void LoopTestIsRefusedDuringContinuousReading()
+        {
+            var bus = new SimulatedBus();
+            var plugin = new HartCommonFunctionsPlugin.DevicePlugin();
+            var gui = Tab(bus, plugin);
+            var reading = bus.Join(new HartProcessVariablePlugin.DevicePlugin());
+            reading.Accept(plugin);
+            Ui.Find<CheckBox>((Control)reading.Gui, "checkEditContinuousReading").Checked = true;
+
+            Ui.WithDialog<Form>(() => Ui.Click(gui, "btnSetFixedCurrent"), box => Assert.IsNotType<WizardView>(box));
+
+            Ui.Find<CheckBox>((Control)reading.Gui, "checkEditContinuousReading").Checked = false;
+        }
+
+        private static Control Tab(SimulatedBus bus, HartCommonFunctionsPlugin.DevicePlugin plugin = null)
+        {
+            var gui = (Control)bus.Join(plugin ?? new HartCommonFunctionsPlugin.DevicePlugin()).Gui;
+            Assert.True(Ui.Find<Button>(gui, "btnSetDampingValue").Enabled);
+            return gui;
+        }
+
+        private static void RunWizard(Control gui, string button, Action<WizardView> steps)
+        {
+            bool ended = false;
+            Ui.WithDialog<WizardView>(() => Ui.Click(gui, button), wizard =>
+            {
+                steps(wizard);
+                ended = !wizard.Visible;
+                if (!ended)
+                    wizard.Close();
+            });
+            Assert.True(ended, "the wizard did not end");
+        }
+
+        private static void Next(WizardView wizard)
+        {
+            Ui.Click(wizard, "btnNext");
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Answers Yes to the question the tab asks before a device function.
+        /// </summary>
+        private static void Confirm(Action open)
+        {
+            Ui.WithDialog<Form>(open, box =>
+            {
+                var yes = Descendants(box).OfType<Button>().First(b => b.DialogResult == DialogResult.Yes);
+                yes.PerformClick();
+            });
+        }
+
+        private static IEnumerable<Control> Descendants(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                yield return c;
+                foreach (var d in Descendants(c)) yield return d;
+            }
+        }
+
+        private static float Field(SimulatedBus bus, string name)
+        {
+            var fields = (Dictionary<string, byte[]>)bus.Device.GetType()
+                .GetField("_fields", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(bus.Device);
+            return ConvertersLib.Converters.GetFloat(fields[name], 0);
+        }
+
+        private static void Pump(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(10);
+            while (!done())
+            {
+                Assert.True(DateTime.Now < until, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+    }
+}

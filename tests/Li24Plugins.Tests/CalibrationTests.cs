@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ConvertersLib;
+using HartDeviceSimulator;
+using InterfacesLib;
+using PluginGuiInterface;
+using Xunit;
+
+namespace Li24Plugins.Tests
+{
+    /// <summary>
+    /// The input-calibration wizards, opened from their menu items and run to the end on the
+    /// simulated device: protection code, lower trim point, upper trim point.
+    /// </summary>
+    public class CalibrationTests
+    {
+        /// <summary>What the simulated device stored for a calibration command: unit and value.</summary>
+        private static Tuple<byte, float> Stored(SimulatedBus bus, byte command)
+        {
+            var fields = (Dictionary<string, byte[]>)typeof(SimulatedDevice)
+                .GetField("_fields", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(bus.Device);
+            var data = fields["cal" + command];
+            return Tuple.Create(data[0], Converters.GetFloat(data, 1));
+        }
+
+        private static ToolStripMenuItem MenuItem(IPlugin plugin) =>
+            ((IMenuSupportedGui)plugin.Gui).GetMenuItems().OfType<ToolStripMenuItem>().Single();
+
+        private static WizardDriver WriteTrimPoint(WizardDriver driver, string value) => driver
+            .Step(w => WizardDriver.Find<TextBox>(w, "newPvValueTextBox") != null)
+            .Do(w => WizardDriver.Find<TextBox>(w, "newPvValueTextBox").Text = value)
+            .Step(w => WizardDriver.Find<Control>(w, "writeNewPvValue").Enabled)
+            .Do(w => WizardDriver.Click(w, "writeNewPvValue"));
+
+        private static WizardDriver PassProtection() => new WizardDriver()
+            .Step(w => WizardDriver.Find<TextBox>(w, "captchaTextBox") != null)
+            .Do(w => WizardDriver.Find<TextBox>(w, "captchaTextBox").Text = WizardDriver.Captcha(w))
+            .Do(w => WizardDriver.Click(w, "btnNext"));
+
+        [Fact]
+        public void Li24WizardWritesBothTrimPoints()
+        {
+            var bus = new SimulatedBus("188/122/12");
+            var plugin = bus.Join(new Li24InputCalibrationPlugin.DevicePlugin());
+
+            var driver = PassProtection();
+            WriteTrimPoint(driver, "1.5").Step(w => Stored(bus, 202).Item2 != 0f).Do(w => WizardDriver.Click(w, "btnNext"));
+            WriteTrimPoint(driver, "80").Step(w => Stored(bus, 203).Item2 != 0f).Do(w => WizardDriver.Click(w, "btnNext"));
+
+            Assert.True(driver.Play(() => MenuItem(plugin).PerformClick()));
+            Assert.Equal(1.5f, Stored(bus, 202).Item2);
+            Assert.Equal(80f, Stored(bus, 203).Item2);
+        }
+
+        /// <summary>
+        /// The APT2000 wizard calibrates SV1 (commands 220, 221); an upper point closer than 10 to
+        /// the lower one is refused with a message and not written.
+        /// </summary>
+        [Fact]
+        public void Apt2000WizardWritesBothTrimPointsAtLeastTheMinimumSpanApart()
+        {
+            var bus = new SimulatedBus("188/121/8");
+            var plugin = bus.Join(new APT2kInputCalibrationPlugin.DevicePlugin());
+            string refused = null;
+
+            var driver = PassProtection();
+            WriteTrimPoint(driver, "75").Step(w => Stored(bus, 220).Item2 == 75f).Do(w => WizardDriver.Click(w, "btnNext"));
+            WriteTrimPoint(driver, "80")
+                .Step(w => (refused = MessageBoxText()) != null)
+                .Do(w => AnswerMessageBox("OK"));
+            WriteTrimPoint(driver, "90").Step(w => Stored(bus, 221).Item2 == 90f).Do(w => WizardDriver.Click(w, "btnNext"));
+
+            Assert.True(driver.Play(() => MenuItem(plugin).PerformClick()));
+            Assert.NotNull(refused);
+            Assert.Equal(75f, Stored(bus, 220).Item2);
+            Assert.Equal(90f, Stored(bus, 221).Item2);
+        }
+
+        private static Form MessageBox() =>
+            Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+
+        private static string MessageBoxText() => MessageBox()?.Text;
+
+        private static void AnswerMessageBox(string answer)
+        {
+            var button = MessageBox().Controls.Cast<Control>().OfType<Button>().First(b => b.Text.Replace("&", "") == answer);
+            button.PerformClick();
+        }
+    }
+}
