@@ -44,8 +44,55 @@ namespace APC2kAlwDevicePlugin
         private IPluginHost _host;
         private StartPointRad _startPointRad;
         private IHartProcessVariablePluginAPI _hartProcessVariablePlugin;
-        private static readonly UnitsCodes[] UnitsSet;
-        private static readonly HartUniversalCommandsLib.TransferFunctionCodes[] TransferFunctionCodes;
+        // The pressure units and transfer functions offered on the common practice tab; the same
+        // sets as the APC-2000 plug-in gives it.
+        private static readonly UnitsCodes[] UnitsSet =
+        {
+            UnitsCodes.InH2O68F,
+            UnitsCodes.InH2O4C,
+            UnitsCodes.FtH2O68F,
+            UnitsCodes.FtH2O4C,
+            UnitsCodes.mmH2O68F,
+            UnitsCodes.mmH2O4C,
+            UnitsCodes.mH2O4C,
+            UnitsCodes.InHg32F,
+            UnitsCodes.kPa,
+            UnitsCodes.MPa,
+            UnitsCodes.hPa,
+            UnitsCodes.bar,
+            UnitsCodes.mbar,
+            UnitsCodes.mmHg,
+            UnitsCodes.Torr,
+            UnitsCodes.psi,
+            UnitsCodes.gf_cm2,
+            UnitsCodes.kgf_cm2,
+            UnitsCodes.atm,
+            UnitsCodes.dP_InH2O68F,
+            UnitsCodes.dP_InH2O4C,
+            UnitsCodes.dP_FtH2O68F,
+            UnitsCodes.dP_FtH2O4C,
+            UnitsCodes.dP_mmH2O68F,
+            UnitsCodes.dP_mmH2O4C,
+            UnitsCodes.dP_mH2O4C,
+            UnitsCodes.dP_InHg32F,
+            UnitsCodes.dP_kPa,
+            UnitsCodes.dP_MPa,
+            UnitsCodes.dP_hPa,
+            UnitsCodes.dP_bar,
+            UnitsCodes.dP_mbar,
+            UnitsCodes.dP_mmHg,
+            UnitsCodes.dP_Torr,
+            UnitsCodes.dP_psi,
+            UnitsCodes.dP_gfcm2,
+            UnitsCodes.dP_kgfcm2,
+            UnitsCodes.dP_atm,
+            UnitsCodes.InHg0C,
+            UnitsCodes.dP_InHg0C,
+            UnitsCodes.dP_cmWC4C,
+            UnitsCodes.dP_cmWC20C
+        };
+        private static readonly HartUniversalCommandsLib.TransferFunctionCodes[] TransferFunctionCodes =
+            (HartUniversalCommandsLib.TransferFunctionCodes[])Enum.GetValues(typeof(HartUniversalCommandsLib.TransferFunctionCodes));
         private ILCDConfiguratorPluginAPI _lcdConfigPlugin;
         private IHartUniversalDevicePluginAPI _hartUniversalDevicePlugin;
 

@@ -12,7 +12,6 @@ namespace LCDCommandsLib
 		IntegralLCD = 1,
 		DigitalLED = 2,
 		Analog4_20 = 3,
-		AnalogLED4_20  = 4,
-		IntegralLcd = IntegralLCD
+		AnalogLED4_20  = 4 
 	}
 }

@@ -661,7 +661,7 @@ namespace LCDConfiguratorPlugin
             {
                 case LcdMeterConfiguration.NotInstalled:
                     return Resources.NotInstalled;
-                case LcdMeterConfiguration.IntegralLcd:
+                case LcdMeterConfiguration.IntegralLCD:
                     return Resources.IntegralLCD;
                 default:
                     return Resources.NotInstalled;
@@ -672,7 +672,7 @@ namespace LCDConfiguratorPlugin
         {
             if (value == Resources.IntegralLCD)
             {
-                return LcdMeterConfiguration.IntegralLcd;
+                return LcdMeterConfiguration.IntegralLCD;
             }
             return LcdMeterConfiguration.NotInstalled;
         }

@@ -81,6 +81,10 @@ namespace HartDeviceSimulator
             }
             if (identity.Family != DeviceFamily.Generic)
                 AddWriteProtectCommands();
+            // The MPC families report their limit, output and hot-start bits (11-15 of the
+            // transmitter status word) active low: set, they report no fault.
+            if (_stub != null)
+                _fields["status48"][2] = 0xF8;
             foreach (var field in _fields)
                 _factory[field.Key] = (byte[])field.Value.Clone();
         }
@@ -314,7 +318,8 @@ namespace HartDeviceSimulator
             Set("compensation", Concat(new byte[] { 32 }, Float(0f), new byte[] { 32 }, Float(0f), Float(0f),
                 new byte[] { 37 }, Float(0f), Float(0f)));
             Set("input", 0, 0, 0, 0, 0);
-            Set("lcdConfig", 0, 0, 0, 0, 0, 0);
+            // local operation enabled, integral LCD, normal orientation, contrast 10, current on LCD1, XX.XXX
+            Set("lcdConfig", 0, 1, 2, 10, 0, 3);
             Set("lcdUser", Concat(Encoding.ASCII.GetBytes("UNIT   "), Float(0f), Float(1f)));
             foreach (byte calibration in new byte[] { 202, 203, 220, 221, 222, 223 })
             {
@@ -459,7 +464,8 @@ namespace HartDeviceSimulator
             Set("limits", Concat(new byte[] { 12 }, Float(250f), new byte[] { 12 }, Float(-100f),
                 new byte[] { 32 }, Float(-40f), new byte[] { 32 }, Float(85f)));
             SetFloat("startPointRad", 0f);
-            Set("lcdConfig", 0, 0, 0, 0, 0, 0);
+            // local operation enabled, integral LCD, normal orientation, contrast 10, current on LCD1, XX.XXX
+            Set("lcdConfig", 0, 1, 2, 10, 0, 3);
             Set("lcdUser", mpc2Lcd
                 ? Concat(Encoding.ASCII.GetBytes("UNIT           "), new byte[] { 0 },
                     Converters.IEE754_2_MSP430(0f), Converters.IEE754_2_MSP430(1f))

@@ -165,9 +165,10 @@ namespace GenericPlugins.Tests
         public static void Click(Control root, string name)
         {
             var button = Find<Control>(root, name);
-            if (button is Button b) b.PerformClick();
-            else typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                                .Invoke(button, new object[] { EventArgs.Empty });
+            if (!button.Enabled)
+                throw new InvalidOperationException(name + " is disabled");
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                           .Invoke(button, new object[] { EventArgs.Empty });
         }
 
         /// <summary>

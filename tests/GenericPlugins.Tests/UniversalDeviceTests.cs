@@ -72,6 +72,26 @@ namespace GenericPlugins.Tests
             Assert.Equal(777u, bus.ReadBack(d => new Command14(d)).SensorSerialNumber);
         }
 
+        [Fact]
+        public void SavedConfigurationIsRecognisedOnlyForTheDeviceItWasTakenFrom()
+        {
+            var bus = new SimulatedBus();
+            var plugin = bus.Join(new DevicePlugin());
+            var stream = new System.IO.MemoryStream();
+            new SerializeHelper.ProxyViewKeeper(new[] { (SerializeHelper.SerializeProxyDevice)plugin.DeviceProxy })
+                .Save(stream, typeof(HartUniversalDeviceSerializeProxy));
+            stream.Position = 0;
+            var keeper = SerializeHelper.ProxyViewKeeper.Load(stream, typeof(HartUniversalDeviceSerializeProxy));
+            var identify = (IDeviceIdentificationPlugin)bus.Identification;
+
+            Assert.True(identify.Verify(keeper));
+            var created = (HartUniversalDevice)identify.CreateDevice(keeper);
+            Assert.Equal(bus.HartDevice.Address, created.Address);
+
+            var other = new SimulatedBus("14/121/8");
+            Assert.False(((IDeviceIdentificationPlugin)other.Identification).Verify(keeper));
+        }
+
         [Theory]
         [InlineData("textBoxPreambles", "2", false)]
         [InlineData("textBoxPreambles", "3", true)]

@@ -38,7 +38,7 @@ namespace Li24Plugins.Tests
         private static WizardDriver PassProtection() => new WizardDriver()
             .Step(w => WizardDriver.Find<TextBox>(w, "captchaTextBox") != null)
             .Do(w => WizardDriver.Find<TextBox>(w, "captchaTextBox").Text = WizardDriver.Captcha(w))
-            .Do(w => WizardDriver.Click(w, "btnNext"));
+            .Next();
 
         [Fact]
         public void Li24WizardWritesBothTrimPoints()
@@ -47,7 +47,7 @@ namespace Li24Plugins.Tests
             var plugin = bus.Join(new Li24InputCalibrationPlugin.DevicePlugin());
 
             var driver = PassProtection();
-            WriteTrimPoint(driver, "1.5").Step(w => Stored(bus, 202).Item2 != 0f).Do(w => WizardDriver.Click(w, "btnNext"));
+            WriteTrimPoint(driver, "1.5").Step(w => Stored(bus, 202).Item2 != 0f).Next();
             WriteTrimPoint(driver, "80").Step(w => Stored(bus, 203).Item2 != 0f).Do(w => WizardDriver.Click(w, "btnNext"));
 
             Assert.True(driver.Play(() => MenuItem(plugin).PerformClick()));
@@ -67,7 +67,7 @@ namespace Li24Plugins.Tests
             string refused = null;
 
             var driver = PassProtection();
-            WriteTrimPoint(driver, "75").Step(w => Stored(bus, 220).Item2 == 75f).Do(w => WizardDriver.Click(w, "btnNext"));
+            WriteTrimPoint(driver, "75").Step(w => Stored(bus, 220).Item2 == 75f).Next();
             WriteTrimPoint(driver, "80")
                 .Step(w => (refused = MessageBoxText()) != null)
                 .Do(w => AnswerMessageBox("OK"));
@@ -87,7 +87,7 @@ namespace Li24Plugins.Tests
         private static void AnswerMessageBox(string answer)
         {
             var button = MessageBox().Controls.Cast<Control>().OfType<Button>().First(b => b.Text.Replace("&", "") == answer);
-            button.PerformClick();
+            button.BeginInvoke((Action)button.PerformClick);
         }
     }
 }

@@ -23,6 +23,14 @@ namespace Li24Plugins.Tests
 
         public WizardDriver Do(Action<WizardView> action) => Step(w => { action(w); return true; });
 
+        /// <summary>Clicks Next and waits until the wizard shows the following step.</summary>
+        public WizardDriver Next()
+        {
+            object shown = null;
+            return Do(w => { shown = CurrentStep(w); Click(w, "btnNext"); })
+                .Step(w => CurrentStep(w) != shown);
+        }
+
         /// <summary>Runs <paramref name="open"/> and plays the steps; true when the wizard closed after all of them.</summary>
         public bool Play(Action open, int seconds = 30)
         {
@@ -42,6 +50,8 @@ namespace Li24Plugins.Tests
                 }
                 while (next < _steps.Count && _steps[next](view))
                     next++;
+                if (next == _steps.Count)
+                    timer.Stop();
             };
             timer.Start();
             try { open(); }
@@ -52,7 +62,9 @@ namespace Li24Plugins.Tests
         public static T Find<T>(Control root, string name) where T : Control =>
             root.Controls.Find(name, true).OfType<T>().FirstOrDefault();
 
-        public static void Click(Control root, string name) => SimulatedBusUi.Click(root, name);
+        /// <summary>Clicks after the timer's tick returns, so a dialog the click opens does not stop the script.</summary>
+        public static void Click(Control root, string name) =>
+            root.BeginInvoke((Action)(() => SimulatedBusUi.Click(root, name)));
 
         /// <summary>The step the wizard shows (the presenter behind its Next button).</summary>
         public static object CurrentStep(WizardView view)

@@ -221,19 +221,17 @@ namespace MainProgram.Tests
     }
 
     /// <summary>
-    /// Steps played by a timer, each after the one before it is done; the steps after an action
-    /// run inside the modal dialog it opens.
+    /// Steps played from a driver thread into the window thread, each after the one before it is
+    /// done; the steps after an action run inside the modal dialog it opens.
     /// </summary>
     internal class Script
     {
         private readonly List<Func<bool>> _steps = new List<Func<bool>>();
-        private int _next;
-
         private Control _invoker;
 
         /// <summary>
-        /// Runs the action from the message queue, outside the timer's tick, so that the timer keeps
-        /// ticking in a modal dialog the action opens.
+        /// Runs the action without waiting for it, so that the steps after it can answer a modal
+        /// dialog it opens.
         /// </summary>
         public Script Then(Action action)
         {
@@ -251,57 +249,53 @@ namespace MainProgram.Tests
         }
 
         /// <summary>
-        /// Starts the timer, then builds the main window (so that a dialog opened while it is built
-        /// also ends at the time limit) and runs it.
+        /// Builds the main window, runs it and plays the steps; at the time limit every window is
+        /// closed.
         /// </summary>
         public void Play(Func<Form> mainForm, int seconds)
         {
-            var watch = Stopwatch.StartNew();
             Ui.Error = null;
             _invoker = new Control();
             IntPtr handle = _invoker.Handle;
-            string timedOut = null;
-            var timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            string failure = null;
+            int done = 0;
+            var driver = new Thread(() =>
             {
-                if (timedOut != null)
-                    return;
-                if (Ui.Error != null || watch.Elapsed.TotalSeconds > seconds)
+                var watch = Stopwatch.StartNew();
+                while (done < _steps.Count && Ui.Error == null && watch.Elapsed.TotalSeconds < seconds)
                 {
-                    timedOut = "Step " + _next + " of " + _steps.Count + " not done after " + seconds + " s; open: "
-                               + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.Name + "/" + f.GetType().Name + "/" + f.Text))
-                               + " " + Ui.MessageBoxText();
-                    foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
-                        form.Dispose();
-                    return;
-                }
-                while (_next < _steps.Count)
-                {
-                    int current = _next;
-                    Func<bool> step = _steps[current];
-                    _next++;
-                    if (!step())
+                    Thread.Sleep(50);
+                    try
                     {
-                        if (_next == current + 1)
-                            _next = current;
-                        return;
+                        if ((bool)_invoker.Invoke(_steps[done]))
+                            done++;
+                    }
+                    catch (Exception e)
+                    {
+                        Ui.Error = e.InnerException ?? e;
                     }
                 }
-                timer.Stop();
-            };
-            timer.Start();
-            Form form = mainForm();
-            if (timedOut == null && Ui.Error == null)
-                Application.Run(form);
-            timer.Stop();
-            timer.Dispose();
+                if (done < _steps.Count)
+                {
+                    _invoker.Invoke(new Action(() =>
+                    {
+                        failure = "Step " + done + " of " + _steps.Count + " not done after " + seconds + " s; open: "
+                                  + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.Name + "/" + f.GetType().Name + "/" + f.Text))
+                                  + " " + Ui.MessageBoxText();
+                        foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                            form.Dispose();
+                    }));
+                }
+            }) { IsBackground = true };
+            Form main = mainForm();
+            driver.Start();
+            Application.Run(main);
+            driver.Join(5000);
             _invoker.Dispose();
             if (Ui.Error != null)
-                throw new Exception("Handler failed: " + Ui.Error.Message, Ui.Error);
-            if (timedOut != null)
-                throw new TimeoutException(timedOut);
-            if (_next < _steps.Count)
-                throw new Exception("Program ended at step " + _next + " of " + _steps.Count);
+                throw new Exception("Step failed: " + Ui.Error.Message, Ui.Error);
+            if (failure != null)
+                throw new TimeoutException(failure);
         }
     }
 }

@@ -138,6 +138,17 @@ namespace MpcPlugins.Tests
             Xunit.Assert.False(transaction.Status.IsError, transaction.Status.ToString());
         }
 
+        /// <summary>
+        /// Puts bytes into the transmitter-specific status the device reports with command 48, as a
+        /// fault of the device would (offset 0..5).
+        /// </summary>
+        public void SetTransmitterStatus(int offset, params byte[] bytes)
+        {
+            var fields = (System.Collections.Generic.Dictionary<string, byte[]>)typeof(SimulatedDevice)
+                .GetField("_fields", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Device);
+            bytes.CopyTo(fields["status48"], offset);
+        }
+
         public SimulatedDevice Device { get; }
         public SimulatedModem Modem { get; }
         public TestHost Host { get; }
@@ -234,6 +245,24 @@ namespace MpcPlugins.Tests
                 var button = All(box).OfType<Button>().First(b => b.Text.Replace("&", "") == answer);
                 button.PerformClick();
             });
+        }
+
+        /// <summary>
+        /// The ticked entries of a status list.
+        /// </summary>
+        public static string[] Checked(Control root, string name) =>
+            Find<Control>(root, name).Controls.Find("checkedListBox1", true).OfType<CheckedListBox>().First()
+                .CheckedItems.Cast<object>().Select(o => o.ToString()).ToArray();
+
+        /// <summary>
+        /// Types a value into a cell of a grid and leaves the cell, as the user edits a table.
+        /// </summary>
+        public static void EditCell(Control root, string gridName, int row, int column, string text)
+        {
+            var grid = Find<DataGridView>(root, gridName);
+            grid.Rows[row].Cells[column].Value = text;
+            typeof(DataGridView).GetMethod("OnCellEndEdit", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(column, row) });
         }
 
         public static IEnumerable<Control> All(Control root)
