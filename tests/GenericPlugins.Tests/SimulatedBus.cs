@@ -152,7 +152,15 @@ namespace GenericPlugins.Tests
     {
         public static T Find<T>(Control root, string name) where T : Control
         {
+            // A wizard shows its next step once the device has answered: wait for it.
+            var watch = System.Diagnostics.Stopwatch.StartNew();
             var found = root.Controls.Find(name, true).OfType<T>().FirstOrDefault();
+            while (found == null && watch.ElapsedMilliseconds < 10000)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+                found = root.Controls.Find(name, true).OfType<T>().FirstOrDefault();
+            }
             if (found == null)
                 throw new InvalidOperationException("No control " + name + " in " + root.Name);
             return found;

@@ -154,8 +154,8 @@ namespace MainProgram.Tests
         /// </summary>
         private static bool FileDialog(string fileName)
         {
-            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().FullName.Contains("FileDialog"));
-            if (dialog == null)
+            Form dialog = Form.ActiveForm;
+            if (dialog == null || !dialog.GetType().FullName.Contains("FileDialog"))
                 return false;
             ComboBox name = Ui.All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
             name.Text = fileName;

@@ -60,5 +60,31 @@ namespace MpcPlugins.Tests
             Assert.Equal(5f, held.SensorLowerTrimPoint);
             Assert.Equal(95f, held.SensorUpperTrimPoint);
         }
+    
+        [Theory]
+        [InlineData("12.5", true)]
+        [InlineData("-3", true)]
+        [InlineData("", false)]
+        [InlineData("1,2.3", false)]
+        [InlineData("ten", false)]
+        public void ATrimPointIsAppliedOnlyWhenItIsANumber(string text, bool applicable)
+        {
+            var bus = new SimulatedBus("14/123/24");
+            var logic = new APCInputCalibrationPlugin.CalibrationWizard.WizardLogic(bus.Modem, (Mpc5CommandsLib.Mpc5Device)bus.HartDevice, bus.Host);
+            var wizard = new WizardView();
+            var step = new APCInputCalibrationPlugin.CalibrationWizard.LowerPointStep.SetLowerPointValuePresenter(logic);
+            new WizardPresenter(wizard, step);
+            wizard.Show();
+
+            Ui.Type(wizard, "tbxNewPvValue", "7");
+            Ui.Type(wizard, "tbxNewPvValue", text);
+
+            Assert.Equal(applicable, Ui.Find<Control>(wizard, "btnSetNewPvValue").Enabled);
+            Assert.Equal(!applicable, Ui.Find<CommonControls.TextBox>(wizard, "tbxNewPvValue").IsNotValid);
+            // Next stays off until a point has been applied to the device.
+            Assert.False(Ui.Find<Control>(wizard, "btnNext").Enabled);
+            step.Cancel();
+            wizard.Dispose();
+        }
     }
 }

@@ -9,46 +9,59 @@ namespace SilPlugins.Tests
     /// <summary>
     /// Plays the operator's part in the modal windows a plug-in opens (wizards, message boxes,
     /// dialogs): each action waits until its window is shown, then runs on the window's message loop.
+    /// An action on the wizard that acted last waits until the wizard shows another step, unless it
+    /// is meant for the same step.
     /// </summary>
     internal class Script
     {
-        private readonly Queue<KeyValuePair<Func<Form, bool>, Action<Form>>> _actions = new Queue<KeyValuePair<Func<Form, bool>, Action<Form>>>();
+        private class Step
+        {
+            public Func<Form, bool> Find;
+            public Action<Form> Action;
+            public bool SameStep;
+            public bool Passive;
+        }
+
+        private readonly Queue<Step> _steps = new Queue<Step>();
         private readonly List<string> _log = new List<string>();
 
-        /// <summary>Adds an action on the first visible window that <paramref name="find"/> accepts.</summary>
-        public Script On(Func<Form, bool> find, Action<Form> action)
+        public IList<string> Log => _log;
+
+        public Script On(Func<Form, bool> find, Action<Form> action, bool sameStep = false, bool passive = false)
         {
-            _actions.Enqueue(new KeyValuePair<Func<Form, bool>, Action<Form>>(find, action));
+            _steps.Enqueue(new Step { Find = find, Action = action, SameStep = sameStep, Passive = passive });
             return this;
         }
 
-        public Script OnWizard(Action<Form> action) => On(f => f.GetType().Name == "WizardView", action);
+        private static bool IsWizard(Form f) => f.GetType().Name == "WizardView";
 
-        /// <summary>Waits until the wizard's step area shows a control of the given type, then acts.</summary>
-        public Script OnStep(string screenType, Action<Form> action) =>
-            On(f => f.GetType().Name == "WizardView" && Ui.All(f).Any(c => c.GetType().Name == screenType && c.Visible), action);
+        private static Control StepControl(Form f) =>
+            IsWizard(f) ? Ui.Find<Control>(f, "pnlStep").Controls.Cast<Control>().FirstOrDefault() : null;
 
-        public Script Next() => OnWizard(f => Ui.Click(f, "btnNext"));
+        /// <summary>Presses Next on the wizard's next step.</summary>
+        public Script Next() => On(IsWizard, f => Ui.Click(f, "btnNext"));
 
         /// <summary>Waits until Next is enabled (work of another thread finished) and presses it.</summary>
         public Script NextWhenEnabled() =>
-            On(f => f.GetType().Name == "WizardView" && Ui.Find<Control>(f, "btnNext").Enabled, f => Ui.Click(f, "btnNext"));
+            On(f => IsWizard(f) && Ui.Find<Control>(f, "btnNext").Enabled, f => Ui.Click(f, "btnNext"), sameStep: true);
+
+        /// <summary>Waits for a step showing <paramref name="text"/> somewhere on it.</summary>
+        public Script WaitForText(string text) =>
+            On(f => IsWizard(f) && Ui.All(f).Any(c => c.Text == text), f => { }, sameStep: true, passive: true);
 
         /// <summary>Types a reading into a check screen and sends it.</summary>
-        public Script Enter(string value) => OnStep("CheckStepScreen", f =>
+        public Script Enter(string value) => On(f => IsWizard(f) && StepControl(f)?.GetType().Name == "CheckStepScreen", f =>
         {
-            var screen = Ui.All(f).First(c => c.GetType().Name == "CheckStepScreen");
+            var screen = StepControl(f);
             Ui.Find<Control>(screen, "txtCurrent").Text = value;
             Ui.Click(screen, "btnSend");
         });
 
         public Script Answer(string button) => On(f => f.GetType().Name.Contains("MessageBox"), box =>
         {
-            _log.Add("MessageBox: " + Ui.All(box).OfType<Label>().Select(l => l.Text).FirstOrDefault());
+            _log.Add(string.Join(" ", Ui.All(box).OfType<Label>().Select(l => l.Text)));
             Ui.All(box).OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
         });
-
-        public Script Do(Func<Form, bool> find, Action<Form> action) => On(find, action);
 
         /// <summary>Saves a picture of the screen while the window is shown (for looking at it).</summary>
         public Script Shot(string typeName, string path) => On(f => f.GetType().Name == typeName, f =>
@@ -56,9 +69,7 @@ namespace SilPlugins.Tests
             Application.DoEvents();
             using (var p = System.Diagnostics.Process.Start("import", "-window root " + path))
                 p.WaitForExit();
-        });
-
-        public IList<string> Log => _log;
+        }, sameStep: true, passive: true);
 
         /// <summary>Runs <paramref name="open"/> (which shows the windows) and plays the actions.</summary>
         public void Run(Action open, int timeoutMs = 60000)
@@ -66,28 +77,36 @@ namespace SilPlugins.Tests
             var timer = new Timer { Interval = 50 };
             bool pending = false;
             Exception failure = null;
+            Form lastForm = null;
+            Control lastStep = null;
             var end = DateTime.Now.AddMilliseconds(timeoutMs);
             timer.Tick += (s, e) =>
             {
-                if (pending || _actions.Count == 0) return;
+                if (pending || _steps.Count == 0) return;
                 if (DateTime.Now > end)
                 {
-                    failure = new TimeoutException("Waiting for a window; " + _actions.Count + " actions left; open: " +
+                    failure = new TimeoutException("Waiting for a window; " + _steps.Count + " actions left; open: " +
                         string.Join(", ", Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(f => f.GetType().Name + " '" + f.Text + "'")));
-                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).Reverse().ToList())
+                    _steps.Clear();
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).Reverse().ToList())
                         f.BeginInvoke((Action)f.Close);
-                    _actions.Clear();
                     return;
                 }
-                var next = _actions.Peek();
-                var form = Application.OpenForms.Cast<Form>().Where(f => f.Visible).LastOrDefault(next.Key);
+                var next = _steps.Peek();
+                var form = Application.OpenForms.Cast<Form>().Where(f => f.Visible && next.Find(f)
+                    && (next.SameStep || f != lastForm || StepControl(f) != lastStep)).LastOrDefault();
                 if (form == null) return;
-                _actions.Dequeue();
+                _steps.Dequeue();
                 pending = true;
                 form.BeginInvoke((Action)(() =>
                 {
                     pending = false;
-                    try { next.Value(form); }
+                    if (!next.Passive)
+                    {
+                        lastForm = form;
+                        lastStep = StepControl(form);
+                    }
+                    try { next.Action(form); }
                     catch (Exception ex) { failure = failure ?? ex; }
                 }));
             };
@@ -95,7 +114,7 @@ namespace SilPlugins.Tests
             try { open(); }
             finally { timer.Stop(); timer.Dispose(); }
             if (failure != null) throw new Exception("Script failed", failure);
-            Assert.True(_actions.Count == 0, _actions.Count + " actions were not played");
+            Assert.True(_steps.Count == 0, _steps.Count + " actions were not played");
         }
     }
 }

@@ -105,7 +105,7 @@ namespace SilPlugins.Tests
             var gui = (Control)plugin.Gui;
 
             new Script()
-                .OnStep("FirstStep", f => Ui.Click(f, "btnNext"))      // PV zero wizard
+                .Next()                 // PV zero wizard
                 .Next()                                                 // start
                 .Enter("4.000").NextWhenEnabled()
                 .Enter("12.000").NextWhenEnabled()
@@ -183,7 +183,7 @@ namespace SilPlugins.Tests
             new Script()
                 .Next()                 // start
                 .NextWhenEnabled()      // the alarm current is driven for 5 s
-                .On(f => f.GetType().Name == "WizardView" && Ui.All(f).Any(c => c.Text == SilProofTestPlugin.Properties.Resources.AlarmTest_SummaryStep_DeviceAnswered), f => { })
+                .WaitForText(SilProofTestPlugin.Properties.Resources.AlarmTest_SummaryStep_DeviceAnswered)
                 .Shot("WizardView", "/tmp/sil/060_alarm_summary.png")
                 .Next()
                 .Answer("No")
@@ -205,7 +205,7 @@ namespace SilPlugins.Tests
             script.Run(() => ClickLink((Control)plugin.Gui, "linkTemperatureMeasurementTest"));
 
             Assert.Equal(TestStatus.NotRun, Model(plugin).TemperatureMeasurementTest);
-            Assert.Equal(SilProofTestPlugin.Properties.Resources.MainPresenter_ContinousReadingMessage, script.Log.Single().Substring("MessageBox: ".Length));
+            Assert.Contains(SilProofTestPlugin.Properties.Resources.MainPresenter_ContinousReadingMessage, script.Log.Single());
         }
 
         private class ReadingOn : HartProcessVariablePlugin.IHartProcessVariablePluginAPI
