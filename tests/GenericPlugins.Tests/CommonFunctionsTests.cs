@@ -9,6 +9,7 @@ using HartCommonFunctionsPlugin;
 using HartFrameLib;
 using HartUniversalCommandsLib;
 using InterfacesLib;
+using PluginTests;
 using Xunit;
 
 namespace GenericPlugins.Tests
@@ -27,7 +28,7 @@ namespace GenericPlugins.Tests
             RunWizard(gui, "btnSetDampingValue", wizard =>
             {
                 Ui.Type(wizard, "txtProvidedDampingValue", "4.5");
-                Ui.Click(wizard, "btnSetDampingValue");
+                Ui.Click(wizard, "btnSetDampingValue", mustBeEnabled: true);
                 Assert.Equal("4.50", Ui.Text(wizard, "txtCurrentDampingValue"));
                 Next(wizard);
             });
@@ -46,11 +47,11 @@ namespace GenericPlugins.Tests
             {
                 Next(wizard);
                 Ui.Type(wizard, "txtMeasuredCurrent", "12");
-                Ui.Click(wizard, "btnSend");
+                Ui.Click(wizard, "btnSend", mustBeEnabled: true);
                 fixedCurrent = bus.ReadBack(d => new Command2(d)).Current;
                 Next(wizard);
                 // Leaving the second step releases the current; the last step shows the live one.
-                Pump(() => Ui.Text(wizard, "txtCurrentValue").Length > 0);
+                Ui.PumpUntil(() => Ui.Text(wizard, "txtCurrentValue").Length > 0, 10000, failOnTimeout: true);
                 Next(wizard);
             });
 
@@ -71,11 +72,11 @@ namespace GenericPlugins.Tests
                 Next(wizard);                      // warning -> 4 mA
                 Next(wizard);                      // fixes 4 mA -> zero trim
                 Ui.Type(wizard, "txtMeasuredCurrent", "4.012");
-                Ui.Click(wizard, "btnSend");
+                Ui.Click(wizard, "btnSend", mustBeEnabled: true);
                 Next(wizard);                      // -> 20 mA
                 Next(wizard);                      // fixes 20 mA -> gain trim
                 Ui.Type(wizard, "txtMeasuredCurrent", "19.987");
-                Ui.Click(wizard, "btnSend");
+                Ui.Click(wizard, "btnSend", mustBeEnabled: true);
                 Next(wizard);                      // leaves fixed mode -> end
                 Next(wizard);
             });
@@ -95,12 +96,12 @@ namespace GenericPlugins.Tests
             RunWizard(gui, "btnSetRange", wizard =>
             {
                 Next(wizard);
-                Pump(() => Ui.Text(wizard, "txtPV").Length > 0);
-                Ui.Click(wizard, "btnSetZero");
+                Ui.PumpUntil(() => Ui.Text(wizard, "txtPV").Length > 0, 10000, failOnTimeout: true);
+                Ui.Click(wizard, "btnSetZero", mustBeEnabled: true);
                 lower = bus.ReadBack(d => new Command15(d)).LowerRangeValue;
                 Next(wizard);
                 Thread.Sleep(1500);
-                Ui.Click(wizard, "btnSetZero");
+                Ui.Click(wizard, "btnSetZero", mustBeEnabled: true);
                 upper = bus.ReadBack(d => new Command15(d)).UpperRangeValue;
                 Next(wizard);
                 Next(wizard);
@@ -120,7 +121,7 @@ namespace GenericPlugins.Tests
 
             RunWizard(gui, "btnSetPVZero", wizard =>
             {
-                Ui.Click(wizard, "btnSetPvZero");
+                Ui.Click(wizard, "btnSetPvZero", mustBeEnabled: true);
                 Next(wizard);
             });
 
@@ -136,10 +137,10 @@ namespace GenericPlugins.Tests
             bus.ReadBack(d => new Command34(d, 2f));
             Assert.NotEqual((FieldDeviceStatusFlags)0, bus.ReadBack(d => new Command48(d)).FieldDeviceStatus.Value & FieldDeviceStatusFlags.ConfigurationChanged);
 
-            Confirm(() => Ui.Click(gui, "btnReset"));
+            Confirm(() => Ui.Click(gui, "btnReset", mustBeEnabled: true));
             Assert.NotEqual(8f, bus.ReadBack(d => new Command2(d)).Current, 3);
 
-            Confirm(() => Ui.Click(gui, "btnConfigurationChangedFlag"));
+            Confirm(() => Ui.Click(gui, "btnConfigurationChangedFlag", mustBeEnabled: true));
             Assert.Equal((FieldDeviceStatusFlags)0, bus.HartDevice.FieldDeviceStatus.Value & FieldDeviceStatusFlags.ConfigurationChanged);
         }
 
@@ -154,7 +155,7 @@ namespace GenericPlugins.Tests
             Ui.Find<CheckBox>((Control)reading.Gui, "checkEditContinuousReading").Checked = true;
 
             Form shown = null;
-            Ui.WithDialog<Form>(() => Ui.Click(gui, "btnSetFixedCurrent"), box => { shown = box; box.Close(); });
+            Ui.WithDialog<Form>(() => Ui.Click(gui, "btnSetFixedCurrent", mustBeEnabled: true), box => { shown = box; box.Close(); });
             Assert.IsNotType<WizardView>(shown);
 
             Ui.Find<CheckBox>((Control)reading.Gui, "checkEditContinuousReading").Checked = false;
@@ -170,7 +171,7 @@ namespace GenericPlugins.Tests
         private static void RunWizard(Control gui, string button, Action<WizardView> steps)
         {
             bool ended = false;
-            Ui.WithDialog<WizardView>(() => Ui.Click(gui, button), wizard =>
+            Ui.WithDialog<WizardView>(() => Ui.Click(gui, button, mustBeEnabled: true), wizard =>
             {
                 steps(wizard);
                 ended = !wizard.Visible;
@@ -182,7 +183,7 @@ namespace GenericPlugins.Tests
 
         private static void Next(WizardView wizard)
         {
-            Ui.Click(wizard, "btnNext");
+            Ui.Click(wizard, "btnNext", mustBeEnabled: true);
             Application.DoEvents();
         }
 
@@ -212,17 +213,6 @@ namespace GenericPlugins.Tests
             var fields = (Dictionary<string, byte[]>)bus.Device.GetType()
                 .GetField("_fields", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(bus.Device);
             return ConvertersLib.Converters.GetFloat(fields[name], 0);
-        }
-
-        private static void Pump(Func<bool> done)
-        {
-            var until = DateTime.Now.AddSeconds(10);
-            while (!done())
-            {
-                Assert.True(DateTime.Now < until, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
         }
     }
 }

@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using CommonControls;
 using HartCommonPracticeDevicePlugin;
 using HartUniversalCommandsLib;
+using PluginTests;
 using Xunit;
 
 namespace GenericPlugins.Tests
@@ -18,7 +19,7 @@ namespace GenericPlugins.Tests
             var plugin = bus.Join(new DevicePlugin());
             var gui = (Control)plugin.Gui;
 
-            Ui.Click(gui, "btnReadConfiguration");
+            Ui.Click(gui, "btnReadConfiguration", mustBeEnabled: true);
             Assert.Equal("100.000", Ui.Text(gui, "txtUpperRangeValue"));
             Assert.Equal("850.000", Ui.Text(gui, "txtUpperSensorLimit"));
 
@@ -29,7 +30,7 @@ namespace GenericPlugins.Tests
             Ui.Type(gui, "txtDampingValue", "2.5");
             Ui.Find<MyLookUpEdit>(gui, "cmbTransferFunction").EditValue = TransferFunctionCodes.Square_root;
             Assert.True(plugin.IsDataValid);
-            Ui.Click(gui, "btnWriteConfiguration");
+            Ui.Click(gui, "btnWriteConfiguration", mustBeEnabled: true);
 
             var held = bus.ReadBack(d => new Command15(d));
             Assert.Equal(UnitsCodes.Kelvin, held.PVUnitsCode);
@@ -52,7 +53,7 @@ namespace GenericPlugins.Tests
             var bus = new SimulatedBus();
             var plugin = bus.Join(new DevicePlugin());
             var gui = (Control)plugin.Gui;
-            Ui.Click(gui, "btnReadConfiguration");
+            Ui.Click(gui, "btnReadConfiguration", mustBeEnabled: true);
 
             Ui.Type(gui, field, text);
 
@@ -65,7 +66,7 @@ namespace GenericPlugins.Tests
             var bus = new SimulatedBus();
             var plugin = bus.Join(new DevicePlugin());
             var gui = (Control)plugin.Gui;
-            Ui.Click(gui, "btnReadConfiguration");
+            Ui.Click(gui, "btnReadConfiguration", mustBeEnabled: true);
 
             // 850 degC is 1123.15 K: 1123 K lies inside the limits, 1124 K beyond them.
             Ui.Find<MyLookUpEdit>(gui, "cmbPVUnits").EditValue = UnitsCodes.Kelvin;

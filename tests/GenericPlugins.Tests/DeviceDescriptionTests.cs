@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using HartDeviceDescriptionPlugin;
 using HartUniversalCommandsLib;
+using PluginTests;
 using Xunit;
 
 namespace GenericPlugins.Tests
@@ -18,7 +19,7 @@ namespace GenericPlugins.Tests
             var plugin = bus.Join(new DevicePlugin());
             var gui = (Control)plugin.Gui;
 
-            Ui.Click(gui, "btnReadConfiguration");
+            Ui.Click(gui, "btnReadConfiguration", mustBeEnabled: true);
             Assert.Equal("SIMUL", Ui.Text(gui, "textBoxTag"));
             Assert.Equal("HART DEVICE SIMULATOR", Ui.Text(gui, "textBoxMessage"));
 
@@ -27,7 +28,7 @@ namespace GenericPlugins.Tests
             Ui.Type(gui, "textBoxMessage", "CHECKED BY QA");
             Ui.Type(gui, "maskedTextBox1", "2021-03-05");
             Assert.True(plugin.IsDataChanged);
-            Ui.Click(gui, "btnWriteConfiguration");
+            Ui.Click(gui, "btnWriteConfiguration", mustBeEnabled: true);
 
             var held = bus.ReadBack(d => new Command13(d));
             Assert.Equal("PT-101", held.Tag.ToString().TrimEnd());
@@ -47,7 +48,7 @@ namespace GenericPlugins.Tests
             var bus = new SimulatedBus();
             var plugin = bus.Join(new DevicePlugin());
             var gui = (Control)plugin.Gui;
-            Ui.Click(gui, "btnReadConfiguration");
+            Ui.Click(gui, "btnReadConfiguration", mustBeEnabled: true);
 
             Ui.Type(gui, field, text);
 

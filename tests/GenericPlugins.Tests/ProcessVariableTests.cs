@@ -9,6 +9,7 @@ using HartProcessVariablePlugin;
 using HartProcessVariablePlugin.ChartOxyPlot;
 using HartProcessVariablePlugin.LogFile;
 using OxyPlot;
+using PluginTests;
 using Xunit;
 
 namespace GenericPlugins.Tests
@@ -25,7 +26,7 @@ namespace GenericPlugins.Tests
             var plugin = bus.Join(new DevicePlugin());
             var gui = (Control)plugin.Gui;
 
-            Ui.Click(gui, "btnRefresh");
+            Ui.Click(gui, "btnRefresh", mustBeEnabled: true);
 
             float current = float.Parse(Ui.Text(gui, "txtCurrent"), CultureInfo.CurrentCulture);
             Assert.InRange(current, 3.8f, 20.5f);
@@ -49,11 +50,11 @@ namespace GenericPlugins.Tests
             Assert.True(((IHartProcessVariablePluginAPI)plugin).ContinousReading);
             Ui.Find<CheckBox>(gui, "checkSeparateView").Checked = true;
             var window = Application.OpenForms.OfType<SeparateView>().Single();
-            Pump(() => series.GetPoints(VariableTypes.PV).Count >= 4 && window.Controls[0].Text.Length > 0);
+            Ui.PumpUntil(() => series.GetPoints(VariableTypes.PV).Count >= 4 && window.Controls[0].Text.Length > 0, 10000, failOnTimeout: true);
 
             Ui.Find<CheckBox>(gui, "checkEditContinuousReading").Checked = false;
             Assert.False(((IHartProcessVariablePluginAPI)plugin).ContinousReading);
-            Pump(() => !Ui.Find<CheckBox>(gui, "checkSeparateView").Enabled);
+            Ui.PumpUntil(() => !Ui.Find<CheckBox>(gui, "checkSeparateView").Enabled, 10000, failOnTimeout: true);
             int points = series.GetPoints(VariableTypes.PV).Count;
             Thread.Sleep(300);
             Application.DoEvents();
@@ -70,7 +71,7 @@ namespace GenericPlugins.Tests
             var gui = (PluginGui)plugin.Gui;
             var series = Series(gui.oxyPlotControl1);
             Ui.Find<CheckBox>(gui, "checkEditContinuousReading").Checked = true;
-            Pump(() => series.GetPoints(VariableTypes.PV).Count >= 3);
+            Ui.PumpUntil(() => series.GetPoints(VariableTypes.PV).Count >= 3, 10000, failOnTimeout: true);
             Ui.Find<CheckBox>(gui, "checkEditContinuousReading").Checked = false;
             Thread.Sleep(200);
             Application.DoEvents();
@@ -131,17 +132,6 @@ namespace GenericPlugins.Tests
         private static void Private<T>(object owner, string field, out T value)
         {
             value = (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        private static void Pump(Func<bool> done)
-        {
-            var until = DateTime.Now.AddSeconds(10);
-            while (!done())
-            {
-                Assert.True(DateTime.Now < until, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
         }
 
         private class Close : System.Collections.Generic.IEqualityComparer<double>

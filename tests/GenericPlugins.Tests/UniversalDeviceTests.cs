@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using HartUniversalCommandsLib;
 using HartUniversalDevicePlugin;
 using InterfacesLib;
+using PluginTests;
 using Xunit;
 
 namespace GenericPlugins.Tests
@@ -53,7 +54,7 @@ namespace GenericPlugins.Tests
             var plugin = bus.Join(new DevicePlugin());
             var gui = (Control)plugin.Gui;
 
-            Ui.Click(gui, "btnReadConfiguration");
+            Ui.Click(gui, "btnReadConfiguration", mustBeEnabled: true);
             Assert.Equal("0", Ui.Text(gui, "textBoxPollingAddress"));
             Assert.Equal(bus.Device.DeviceId.ToString("000000"), Ui.Text(gui, "textBoxDeviceID"));
             Assert.Equal("123456", Ui.Text(gui, "textBoxSensorSerialNumber"));
@@ -64,7 +65,7 @@ namespace GenericPlugins.Tests
             Ui.Type(gui, "textBoxSensorSerialNumber", "777");
             Assert.True(plugin.IsDataChanged);
             Assert.True(plugin.IsDataValid);
-            Ui.Click(gui, "btnWriteConfiguration");
+            Ui.Click(gui, "btnWriteConfiguration", mustBeEnabled: true);
 
             Assert.Equal(3, bus.Device.PollingAddress);
             Assert.Equal(7, bus.Device.Preambles);
@@ -110,7 +111,7 @@ namespace GenericPlugins.Tests
             var bus = new SimulatedBus();
             var plugin = bus.Join(new DevicePlugin());
             var gui = (Control)plugin.Gui;
-            Ui.Click(gui, "btnReadConfiguration");
+            Ui.Click(gui, "btnReadConfiguration", mustBeEnabled: true);
 
             Ui.Type(gui, field, text);
 

@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using HartUniversalCommandsLib;
+using PluginTests;
 using WriteProtectPlugin;
 using WriteProtectPlugin.Dialogs;
 using Xunit;
@@ -39,12 +40,12 @@ namespace GenericPlugins.Tests
             var bus = new SimulatedBus();
             var gui = (Control)bus.Join(new DevicePlugin()).Gui;
 
-            Ui.WithDialog<ChangeSecurityCodeDlg>(() => Ui.Click(gui, "btnChangePassword"), dialog =>
+            Ui.WithDialog<ChangeSecurityCodeDlg>(() => Ui.Click(gui, "btnChangePassword", mustBeEnabled: true), dialog =>
             {
                 Ui.Type(dialog, "textBoxOldCode", "00000000");
                 Ui.Type(dialog, "textBoxNewCode", "ABCDEF12");
                 Ui.Type(dialog, "textBoxRepeatedCode", "ABCDEF12");
-                Ui.Click(dialog, "btnOk");
+                Ui.Click(dialog, "btnOk", mustBeEnabled: true);
             });
 
             SetProtection(gui, Blocked, "00000000");
@@ -64,15 +65,15 @@ namespace GenericPlugins.Tests
             var gui = (Control)bus.Join(new DevicePlugin()).Gui;
             bool closed = false;
 
-            Ui.WithDialog<ChangeSecurityCodeDlg>(() => Ui.Click(gui, "btnChangePassword"), dialog =>
+            Ui.WithDialog<ChangeSecurityCodeDlg>(() => Ui.Click(gui, "btnChangePassword", mustBeEnabled: true), dialog =>
             {
                 Ui.Type(dialog, "textBoxOldCode", "00000000");
                 Ui.Type(dialog, "textBoxNewCode", code);
                 Ui.Type(dialog, "textBoxRepeatedCode", repeated);
-                Ui.Click(dialog, "btnOk");
+                Ui.Click(dialog, "btnOk", mustBeEnabled: true);
                 closed = !dialog.Visible;
                 if (!closed)
-                    Ui.Click(dialog, "btnCancel");
+                    Ui.Click(dialog, "btnCancel", mustBeEnabled: true);
             });
 
             Assert.Equal(accepted, closed);
@@ -90,12 +91,12 @@ namespace GenericPlugins.Tests
             bool stayedOpen = false;
 
             Ui.Find<ComboBox>(gui, "comboWriteProtect").SelectedIndex = Blocked;
-            Ui.WithDialog<EnterSecurityCodeDlg>(() => Ui.Click(gui, "btnSetProtection"), dialog =>
+            Ui.WithDialog<EnterSecurityCodeDlg>(() => Ui.Click(gui, "btnSetProtection", mustBeEnabled: true), dialog =>
             {
                 Ui.Type(dialog, "textBoxCode", "12AB");
-                Ui.Click(dialog, "btnOk");
+                Ui.Click(dialog, "btnOk", mustBeEnabled: true);
                 stayedOpen = dialog.Visible;
-                Ui.Click(dialog, "btnCancel");
+                Ui.Click(dialog, "btnCancel", mustBeEnabled: true);
             });
 
             Assert.True(stayedOpen);
@@ -105,10 +106,10 @@ namespace GenericPlugins.Tests
         private static void SetProtection(Control gui, byte code, string securityCode)
         {
             Ui.Find<ComboBox>(gui, "comboWriteProtect").SelectedIndex = code;
-            Ui.WithDialog<EnterSecurityCodeDlg>(() => Ui.Click(gui, "btnSetProtection"), dialog =>
+            Ui.WithDialog<EnterSecurityCodeDlg>(() => Ui.Click(gui, "btnSetProtection", mustBeEnabled: true), dialog =>
             {
                 Ui.Type(dialog, "textBoxCode", securityCode);
-                Ui.Click(dialog, "btnOk");
+                Ui.Click(dialog, "btnOk", mustBeEnabled: true);
             });
         }
 

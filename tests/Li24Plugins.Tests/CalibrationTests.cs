@@ -41,12 +41,21 @@ namespace Li24Plugins.Tests
             .Next();
 
         [Fact]
-        public void Li24WizardWritesBothTrimPoints()
+        public void Li24WizardAsksForTheProtectionCodeAndWritesBothTrimPoints()
         {
             var bus = new SimulatedBus("188/122/12");
             var plugin = bus.Join(new Li24InputCalibrationPlugin.DevicePlugin());
 
-            var driver = PassProtection();
+            // A wrong code keeps the wizard on the protection step and marks the code box.
+            object protection = null;
+            var driver = new WizardDriver()
+                .Step(w => WizardDriver.Find<TextBox>(w, "captchaTextBox") != null)
+                .Do(w => { protection = WizardDriver.CurrentStep(w); WizardDriver.Find<TextBox>(w, "captchaTextBox").Text = "WRONG"; })
+                .Do(w => WizardDriver.Click(w, "btnNext"))
+                .Step(w => WizardDriver.Find<TextBox>(w, "captchaTextBox").BackColor == System.Drawing.Color.LightPink)
+                .Do(w => Assert.Same(protection, WizardDriver.CurrentStep(w)))
+                .Do(w => WizardDriver.Find<TextBox>(w, "captchaTextBox").Text = WizardDriver.Captcha(w))
+                .Next();
             WriteTrimPoint(driver, "1.5").Step(w => Stored(bus, 202).Item2 != 0f).Next();
             WriteTrimPoint(driver, "80").Step(w => Stored(bus, 203).Item2 != 0f).Do(w => WizardDriver.Click(w, "btnNext"));
 

@@ -21,6 +21,7 @@ namespace Li24Plugins.Tests
             return this;
         }
 
+
         public WizardDriver Do(Action<WizardView> action) => Step(w => { action(w); return true; });
 
         /// <summary>Clicks Next and waits until the wizard shows the following step.</summary>
@@ -35,6 +36,7 @@ namespace Li24Plugins.Tests
         public bool Play(Action open, int seconds = 30)
         {
             int next = 0;
+            Exception failure = null;
             var started = DateTime.Now;
             var timer = new Timer { Interval = 150 };
             timer.Tick += (s, e) =>
@@ -48,14 +50,29 @@ namespace Li24Plugins.Tests
                     view.Close();
                     return;
                 }
-                while (next < _steps.Count && _steps[next](view))
-                    next++;
+                try
+                {
+                    while (next < _steps.Count && _steps[next](view))
+                        next++;
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                    timer.Stop();
+                    view.Close();
+                    return;
+                }
                 if (next == _steps.Count)
                     timer.Stop();
             };
             timer.Start();
             try { open(); }
             finally { timer.Stop(); timer.Dispose(); }
+            if (next != _steps.Count)
+                Console.WriteLine("WIZARD ENDED AT STEP " + next + " of " + _steps.Count + " after " + (DateTime.Now - started).TotalMilliseconds + " ms; "
+                    + string.Join(",", Application.OpenForms.OfType<WizardView>().Select(v => v.Visible + "/" + v.DialogResult)));
+            if (failure != null)
+                throw new Exception("Step " + next + " failed: " + failure.Message, failure);
             return next == _steps.Count;
         }
 

@@ -154,8 +154,8 @@ namespace MainProgram.Tests
         /// </summary>
         private static bool FileDialog(string fileName)
         {
-            Form dialog = Form.ActiveForm;
-            if (dialog == null || !dialog.GetType().FullName.Contains("FileDialog"))
+            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
+            if (dialog == null)
                 return false;
             ComboBox name = Ui.All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
             name.Text = fileName;

@@ -4,6 +4,7 @@ using DevExpress.XtraEditors;
 using HartCommonPracticeDevicePlugin;
 using Mpc5CommandsLib;
 using MpcCommandsLib;
+using PluginTests;
 using Xunit;
 
 namespace MpcPlugins.Tests

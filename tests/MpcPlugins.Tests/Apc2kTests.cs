@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using CommonControls;
 using DevExpress.XtraEditors;
 using MpcCommandsLib;
+using PluginTests;
 using Xunit;
 
 namespace MpcPlugins.Tests

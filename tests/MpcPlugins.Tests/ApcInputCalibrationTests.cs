@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using CommonWizard;
 using MpcCommandsLib;
 using PluginGuiInterface;
+using PluginTests;
 using Xunit;
 
 namespace MpcPlugins.Tests

@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using CommonControls;
 using HartUniversalCommandsLib;
 using LCDCommandsLib;
+using PluginTests;
 using Xunit;
 
 namespace MpcPlugins.Tests

@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using MPCLinTableCommandsLib;
+using PluginTests;
 using Xunit;
 
 namespace MpcPlugins.Tests

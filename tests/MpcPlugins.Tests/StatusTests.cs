@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using PluginTests;
 using Xunit;
 
 namespace MpcPlugins.Tests

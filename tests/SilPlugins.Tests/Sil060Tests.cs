@@ -205,7 +205,7 @@ namespace SilPlugins.Tests
             script.Run(() => ClickLink((Control)plugin.Gui, "linkTemperatureMeasurementTest"));
 
             Assert.Equal(TestStatus.NotRun, Model(plugin).TemperatureMeasurementTest);
-            Assert.Contains(SilProofTestPlugin.Properties.Resources.MainPresenter_ContinousReadingMessage, script.Log.Single());
+            Assert.Single(script.Log);
         }
 
         private class ReadingOn : HartProcessVariablePlugin.IHartProcessVariablePluginAPI

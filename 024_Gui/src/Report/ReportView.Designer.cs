@@ -50,6 +50,7 @@ namespace Gui.Report
             this.txtReport.ReadOnly = true;
             this.txtReport.ScrollBars = System.Windows.Forms.ScrollBars.Both;
             this.txtReport.Size = new System.Drawing.Size(560, 400);
+            this.txtReport.TabStop = false;
             this.txtReport.WordWrap = false;
             // 
             // btnPrint

@@ -9,7 +9,8 @@ using HartUniversalCommandsLib;
 using InterfacesLib;
 using Progress;
 
-namespace MpcPlugins.Tests
+// The test support code that the plug-in test projects share: each links this file in.
+namespace PluginTests
 {
     /// <summary>
     /// A plug-in host on the simulated device's modem: it runs the commands it is given at once, in
@@ -111,21 +112,60 @@ namespace MpcPlugins.Tests
     }
 
     /// <summary>
+    /// Where the universal device plug-in that finds the device stays once it has found it.
+    /// </summary>
+    internal enum IdentificationHost
+    {
+        /// <summary>On the bus's host: it takes part in the host's reads and writes, as the program's identification tab does.</summary>
+        Shared,
+        /// <summary>Found through the bus's host, then taken off it: it takes no part in the reads.</summary>
+        Detached,
+        /// <summary>On a host of its own: neither its commands nor its tab touch the bus's host.</summary>
+        Own,
+    }
+
+    /// <summary>
     /// A simulated device on its modem, found the way the program finds it (command 0 on polling
     /// address 0 through the universal device plug-in), with a host for the plug-ins.
     /// </summary>
     internal class SimulatedBus
     {
-        public SimulatedBus(string identityKey)
+        public SimulatedBus(string identityKey = "14/122/100", IdentificationHost identificationHost = IdentificationHost.Shared)
         {
             Device = new SimulatedDevice(DeviceIdentity.Find(identityKey));
             Modem = new SimulatedModem(Device);
             Host = new TestHost(Modem);
-            var identification = new HartUniversalDevicePlugin.DevicePlugin();
-            ((IDevicePlugin)identification).SetPluginHost(Host);
-            var identify = (IDeviceIdentificationPlugin)identification;
-            Host.DoCommands(identify.GetIdentificationCommands(new[] { 0 }));
+            Identification = new HartUniversalDevicePlugin.DevicePlugin();
+            var host = identificationHost == IdentificationHost.Own ? new TestHost(Modem) : Host;
+            ((IDevicePlugin)Identification).SetPluginHost(host);
+            var identify = (IDeviceIdentificationPlugin)Identification;
+            host.DoCommands(identify.GetIdentificationCommands(new[] { 0 }));
             HartDevice = (HartUniversalDevice)identify.Device;
+            if (identificationHost == IdentificationHost.Detached)
+                ((IDevicePlugin)Identification).SetPluginHost(null);
+        }
+
+        public SimulatedDevice Device { get; }
+        public SimulatedModem Modem { get; }
+        public TestHost Host { get; }
+        public HartUniversalDevicePlugin.DevicePlugin Identification { get; }
+        public HartUniversalDevice HartDevice { get; }
+
+        /// <summary>
+        /// A plug-in joined to the host and the device, as the program's plug-in loader joins it.
+        /// </summary>
+        public T Join<T>(T plugin) where T : IDevicePlugin
+        {
+            plugin.SetPluginHost(Host);
+            plugin.Device = HartDevice;
+            // The tab sits in the main window, whose binding context fills its lists.
+            if (plugin.Gui is Control gui)
+            {
+                var window = new Form { Width = 1000, Height = 700 };
+                window.Controls.Add(gui);
+                window.Show();
+            }
+            return plugin;
         }
 
         /// <summary>
@@ -144,36 +184,19 @@ namespace MpcPlugins.Tests
         /// </summary>
         public void SetTransmitterStatus(int offset, params byte[] bytes)
         {
-            var fields = (System.Collections.Generic.Dictionary<string, byte[]>)typeof(SimulatedDevice)
+            var fields = (Dictionary<string, byte[]>)typeof(SimulatedDevice)
                 .GetField("_fields", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Device);
             bytes.CopyTo(fields["status48"], offset);
-        }
-
-        public SimulatedDevice Device { get; }
-        public SimulatedModem Modem { get; }
-        public TestHost Host { get; }
-        public HartUniversalDevice HartDevice { get; }
-
-        /// <summary>
-        /// A plug-in joined to the host and the device, as the program's plug-in loader joins it;
-        /// a tab is shown in a window.
-        /// </summary>
-        public T Join<T>(T plugin) where T : IDevicePlugin
-        {
-            plugin.SetPluginHost(Host);
-            plugin.Device = HartDevice;
-            if (plugin.Gui is Control gui)
-            {
-                var window = new Form { Width = 1000, Height = 700 };
-                window.Controls.Add(gui);
-                window.Show();
-            }
-            return plugin;
         }
 
         /// <summary>
         /// Runs one command on a new device object of the same address and returns that device:
         /// what the simulated device holds, independent of the plug-ins' device.
+        /// </summary>
+        public HartUniversalDevice ReadBack(Func<HartUniversalDevice, HartCommand> command) => ReadBack(d => d, command);
+
+        /// <summary>
+        /// The same on a device-specific object that <paramref name="wrap"/> makes of the new device.
         /// </summary>
         public TDevice ReadBack<TDevice>(Func<HartUniversalDevice, TDevice> wrap, Func<TDevice, HartCommand> command)
         {
@@ -192,9 +215,20 @@ namespace MpcPlugins.Tests
     /// </summary>
     internal static class Ui
     {
-        public static T Find<T>(Control root, string name) where T : Control
+        /// <summary>
+        /// The control <paramref name="name"/> below <paramref name="root"/>. A wizard shows its next step
+        /// once the device has answered: a control not there yet is waited for up to <paramref name="waitMs"/>.
+        /// </summary>
+        public static T Find<T>(Control root, string name, int waitMs = 10000) where T : Control
         {
+            var watch = System.Diagnostics.Stopwatch.StartNew();
             var found = root.Controls.Find(name, true).OfType<T>().FirstOrDefault();
+            while (found == null && watch.ElapsedMilliseconds < waitMs)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+                found = root.Controls.Find(name, true).OfType<T>().FirstOrDefault();
+            }
             if (found == null)
                 throw new InvalidOperationException("No control " + name + " in " + root.Name);
             return found;
@@ -204,20 +238,53 @@ namespace MpcPlugins.Tests
 
         public static string Text(Control root, string name) => Find<Control>(root, name).Text;
 
-        public static void Click(Control root, string name) => Click(Find<Control>(root, name));
+        /// <summary>
+        /// Clicks the control <paramref name="name"/>: a button is pressed as the user presses it (nothing
+        /// happens where it is disabled or hidden). <paramref name="mustBeEnabled"/>: a disabled control is
+        /// an error, and the click runs directly on any control.
+        /// </summary>
+        public static void Click(Control root, string name, bool mustBeEnabled = false)
+        {
+            var control = Find<Control>(root, name);
+            if (!mustBeEnabled)
+            {
+                Click(control);
+                return;
+            }
+            if (!control.Enabled)
+                throw new InvalidOperationException(name + " is disabled");
+            OnClick(control);
+        }
 
         public static void Click(Control control)
         {
             if (control is Button b) b.PerformClick();
-            else typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                                .Invoke(control, new object[] { EventArgs.Empty });
+            else OnClick(control);
+        }
+
+        private static void OnClick(Control control) =>
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                           .Invoke(control, new object[] { EventArgs.Empty });
+
+        /// <summary>
+        /// Runs <paramref name="onShown"/> on the next modal form of type T that opens while
+        /// <paramref name="open"/> runs (a timer of the modal loop finds it); <paramref name="onlyNew"/>:
+        /// not one of the forms that were open before.
+        /// </summary>
+        public static void WithDialog<T>(Action open, Action<T> onShown, bool onlyNew = true) where T : Form
+        {
+            var before = onlyNew ? Application.OpenForms.Cast<Form>().ToList() : new List<Form>();
+            WithDialog(f => f is T && !before.Contains(f), open, f => onShown((T)f), "No " + typeof(T).Name + " was shown");
         }
 
         /// <summary>
         /// Runs <paramref name="onShown"/> on the next modal form that <paramref name="find"/>
         /// accepts while <paramref name="open"/> runs (a timer of the modal loop finds it).
         /// </summary>
-        public static void WithDialog(Func<Form, bool> find, Action open, Action<Form> onShown)
+        public static void WithDialog(Func<Form, bool> find, Action open, Action<Form> onShown) =>
+            WithDialog(find, open, onShown, "No dialog was shown");
+
+        private static void WithDialog(Func<Form, bool> find, Action open, Action<Form> onShown, string notShown)
         {
             var timer = new Timer { Interval = 100 };
             bool done = false;
@@ -232,7 +299,7 @@ namespace MpcPlugins.Tests
             timer.Start();
             try { open(); }
             finally { timer.Stop(); timer.Dispose(); }
-            Xunit.Assert.True(done, "No dialog was shown");
+            Xunit.Assert.True(done, notShown);
         }
 
         /// <summary>
@@ -277,13 +344,19 @@ namespace MpcPlugins.Tests
 
         /// <summary>
         /// Lets the message loop run until <paramref name="condition"/> holds (work that other
-        /// threads hand to the window with Invoke).
+        /// threads hand to the window with Invoke); <paramref name="failOnTimeout"/>: the test fails
+        /// when it does not hold within <paramref name="timeoutMs"/>.
         /// </summary>
-        public static void PumpUntil(Func<bool> condition, int timeoutMs = 5000)
+        public static void PumpUntil(Func<bool> condition, int timeoutMs = 5000, bool failOnTimeout = false)
         {
             var end = DateTime.Now.AddMilliseconds(timeoutMs);
-            while (!condition() && DateTime.Now < end)
+            while (!condition())
             {
+                if (DateTime.Now >= end)
+                {
+                    Xunit.Assert.False(failOnTimeout, "timed out");
+                    return;
+                }
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
             }
