@@ -29,5 +29,6 @@ namespace CalibrationRuner
         Temperature,
         Pressure,
         Replace,
+        CHANGE_SENSOR_TYPE,
     }
 }

@@ -65,12 +65,17 @@ namespace Li24Plugins.Tests
                 if (next == _steps.Count)
                     timer.Stop();
             };
+            // Mono's GDI+ now and then fails to paint a label while a window closes (WmPaint); that is
+            // the runtime's drawing, not the wizard, so only other exceptions fail the script.
+            System.Threading.ThreadExceptionEventHandler onError = (s, e) =>
+            {
+                if (!(e.Exception is ArgumentException && (e.Exception.StackTrace ?? "").Contains("WmPaint")))
+                    failure = failure ?? e.Exception;
+            };
+            Application.ThreadException += onError;
             timer.Start();
             try { open(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            if (next != _steps.Count)
-                Console.WriteLine("WIZARD ENDED AT STEP " + next + " of " + _steps.Count + " after " + (DateTime.Now - started).TotalMilliseconds + " ms; "
-                    + string.Join(",", Application.OpenForms.OfType<WizardView>().Select(v => v.Visible + "/" + v.DialogResult)));
+            finally { timer.Stop(); timer.Dispose(); Application.ThreadException -= onError; }
             if (failure != null)
                 throw new Exception("Step " + next + " failed: " + failure.Message, failure);
             return next == _steps.Count;

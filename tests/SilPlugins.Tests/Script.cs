@@ -82,16 +82,21 @@ namespace SilPlugins.Tests
             var end = DateTime.Now.AddMilliseconds(timeoutMs);
             timer.Tick += (s, e) =>
             {
-                if (pending || _steps.Count == 0) return;
                 if (DateTime.Now > end)
                 {
-                    failure = new TimeoutException("Waiting for a window; " + _steps.Count + " actions left; open: " +
-                        string.Join(", ", Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(f => f.GetType().Name + " '" + f.Text + "'")));
+                    if (failure == null)
+                    {
+                        failure = new TimeoutException("Waiting for a window; " + _steps.Count + " actions left; open: " +
+                            string.Join(", ", Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(f => f.GetType().Name + " '" + f.Text + "'")));
+                        using (var p = System.Diagnostics.Process.Start("import", "-window root /tmp/script_timeout.png"))
+                            p.WaitForExit();
+                    }
                     _steps.Clear();
                     foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).Reverse().ToList())
-                        f.BeginInvoke((Action)f.Close);
+                        f.Close();
                     return;
                 }
+                if (pending || _steps.Count == 0) return;
                 var next = _steps.Peek();
                 var form = Application.OpenForms.Cast<Form>().Where(f => f.Visible && next.Find(f)
                     && (next.SameStep || f != lastForm || StepControl(f) != lastStep)).LastOrDefault();

@@ -76,10 +76,9 @@ namespace Li24InputCalibrationPlugin.CalibrationWizard.CalibrateZeroStep
             // 
             // currentPvUnitCodeLabel
             // 
-            this.currentPvUnitCodeLabel.AutoSize = true;
             this.currentPvUnitCodeLabel.Location = new System.Drawing.Point(276, 24);
             this.currentPvUnitCodeLabel.Name = "currentPvUnitCodeLabel";
-            this.currentPvUnitCodeLabel.Size = new System.Drawing.Size(13, 13);
+            this.currentPvUnitCodeLabel.Size = new System.Drawing.Size(150, 13);
             this.currentPvUnitCodeLabel.TabIndex = 2;
             this.currentPvUnitCodeLabel.Text = "";
             // 

@@ -37,6 +37,7 @@ namespace Li24InputCalibrationPlugin.CalibrationWizard.ProtectionStep
             // warningLabel
             // 
             this.warningLabel.AllowHtmlString = true;
+            this.warningLabel.AutoSize = false;
             this.warningLabel.Location = new System.Drawing.Point(10, 10);
             this.warningLabel.Name = "warningLabel";
             this.warningLabel.Size = new System.Drawing.Size(570, 39);
