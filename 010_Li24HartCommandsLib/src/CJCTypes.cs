@@ -15,6 +15,14 @@ namespace Li24HartCommandsLib {
         Differential = NoCJC,
         Internal = WithCJC,
         External = ExternalCJC,
-        Two_TCs__Two_External_CJCs = RemoteCJC
+        Two_TCs__Two_External_CJCs = RemoteCJC,
+
+        /// <summary>
+        /// Names the D72 tab uses for the same codes.
+        /// </summary>
+        CJC_TYPE_ALARM = NoCJC,
+        CJC_TYPE_INTERNAL_CJC = WithCJC,
+        SENSOR_IS_TC2_USES_TC1 = ExternalCJC,
+        CJC_TYPE_REMOTE_CJC = RemoteCJC
     };    
 }

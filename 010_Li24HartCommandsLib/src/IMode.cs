@@ -19,6 +19,12 @@ namespace Li24HartCommandsLib {
         ALARM_LIMITS_CUSTOM = 0x10,
 
         [System.ComponentModel.Description("Alarm current last value")]
-        ALARM_CURRENT_LAST_VALUE = 0x08
+        ALARM_CURRENT_LAST_VALUE = 0x08,
+
+        /// <summary>
+        /// No bit set: alarm current low (the D72 tab's name for it).
+        /// </summary>
+        [System.ComponentModel.Description("Alarm current low")]
+        AnalogAlarmLow = 0x00
     };
 }

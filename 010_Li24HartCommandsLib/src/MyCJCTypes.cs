@@ -29,7 +29,28 @@ namespace Li24HartCommandsLib {
         TCX2_USER_VALUE_CJC = 5,
 
         [System.ComponentModel.Description("2x TC, Remote CJC")]
-        TCX2_REMOTE_CJC = 7
+        TCX2_REMOTE_CJC = 7,
+
+        /// <summary>
+        /// The CJC as the D72 tab reports it: the device's CJC type together with its sensor
+        /// connection. Values of their own, so every name above keeps its value.
+        /// </summary>
+        [System.ComponentModel.Description("No CJC")]
+        CJC_TYPE_ALARM = 8,
+        [System.ComponentModel.Description("Internal CJC")]
+        CJC_TYPE_INTERNAL_CJC,
+        [System.ComponentModel.Description("Remote CJC")]
+        CJC_TYPE_REMOTE_CJC,
+        [System.ComponentModel.Description("No CJC")]
+        INTERNAL_CJC_FIXED_4WIRE,
+        [System.ComponentModel.Description("Internal CJC")]
+        INTERNAL_CJC_VAR_4WIRE,
+        [System.ComponentModel.Description("Remote CJC")]
+        REMOTE_CJC_EXT_4WIRE,
+        [System.ComponentModel.Description("User CJC value")]
+        FILE_CJC_4WIRE,
+        [System.ComponentModel.Description("User CJC value")]
+        FILE_CJC
 
     };    
 }

@@ -53,6 +53,17 @@ namespace Li24HartCommandsLib {
         OUTPUT_CURRENT_FIXED = 0x4000,
 
         [System.ComponentModel.Description("Hot start occure")]
-        HOT_START_OCCURE = 0x8000
+        HOT_START_OCCURE = 0x8000,
+
+        /// <summary>
+        /// Names the D72 tab hides from or adds to its alarm list. All sixteen bits are taken
+        /// above, so these carry no bit: they never show as set and change no mask.
+        /// </summary>
+        ALARMPRIMARY_ENABLED = 0,
+        UPPERTLAM_PRIMARY_ENABLED = 0,
+        LOWERTLAM_PRIMARY_ENABLED = 0,
+        DisplayTextProcessError = 0,
+        DisplayDataError = 0,
+        ModelLock = 0
     };
 }

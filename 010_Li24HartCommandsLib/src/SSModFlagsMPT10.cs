@@ -53,6 +53,11 @@ namespace Li24HartCommandsLib {
         OUTPUT_CURRENT_FIXED = 0x4000,
 
         [System.ComponentModel.Description("Hot start occure")]
-        HOT_START_OCCURE = 0x8000
+        HOT_START_OCCURE = 0x8000,
+
+        /// <summary>
+        /// Name the D72 tab hides from its alarm list; all sixteen bits are taken, so it has none.
+        /// </summary>
+        MeasurementRangeViolation = 0
     };
 }

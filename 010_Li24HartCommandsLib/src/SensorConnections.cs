@@ -36,6 +36,15 @@ namespace Li24HartCommandsLib {
         [System.ComponentModel.Description("2 x 3 wire")]
         twoDifferentialSensors321 = _2x3_Wire,
         [System.ComponentModel.Description("2 x 3 wire")]
-        SensorConnectionOr4WireSensorSV1 = _2x3_Wire
+        SensorConnectionOr4WireSensorSV1 = _2x3_Wire,
+        /// <summary>
+        /// Names the D72 tab uses for the 4-wire connection.
+        /// </summary>
+        [System.ComponentModel.Description("4 wire")]
+        SENSOR_RTD_CONNECTION_4WIRE = _4_Wire,
+        [System.ComponentModel.Description("4 wire")]
+        SENSOR_CONNECTION_4_WIRE_AMPLIFIED_VOLT = _4_Wire,
+        [System.ComponentModel.Description("4 wire")]
+        SENSOR_CONNECTION_4_WIRE_AMPLIFIED_AMP = _4_Wire
     }; // End of SensorConnections enum
 }

@@ -459,7 +459,7 @@ namespace HartDeviceSimulator
             Set("curTrimUnit", 39);
             SetFloat("curTrimLow", 4f);
             SetFloat("curTrimHigh", 20f);
-            Set("alarmFilter", 0, 0, 2, 0);
+            Set("alarmFilter", 0, 0, 4, 0);
             Set("productCode", Encoding.ASCII.GetBytes(ProductCode().PadRight(16)));
             Set("limits", Concat(new byte[] { 12 }, Float(250f), new byte[] { 12 }, Float(-100f),
                 new byte[] { 32 }, Float(-40f), new byte[] { 32 }, Float(85f)));

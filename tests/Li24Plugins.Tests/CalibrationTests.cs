@@ -7,6 +7,7 @@ using ConvertersLib;
 using HartDeviceSimulator;
 using InterfacesLib;
 using PluginGuiInterface;
+using PluginTests;
 using Xunit;
 
 namespace Li24Plugins.Tests
@@ -43,7 +44,7 @@ namespace Li24Plugins.Tests
         [Fact]
         public void Li24WizardAsksForTheProtectionCodeAndWritesBothTrimPoints()
         {
-            var bus = new SimulatedBus("188/122/12");
+            var bus = new SimulatedBus("188/122/12", IdentificationHost.Detached);
             var plugin = bus.Join(new Li24InputCalibrationPlugin.DevicePlugin());
 
             // A wrong code keeps the wizard on the protection step and marks the code box.
@@ -71,7 +72,7 @@ namespace Li24Plugins.Tests
         [Fact]
         public void Apt2000WizardWritesBothTrimPointsAtLeastTheMinimumSpanApart()
         {
-            var bus = new SimulatedBus("188/121/8");
+            var bus = new SimulatedBus("188/121/8", IdentificationHost.Detached);
             var plugin = bus.Join(new APT2kInputCalibrationPlugin.DevicePlugin());
             string refused = null;
 

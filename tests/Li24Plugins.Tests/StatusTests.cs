@@ -1,4 +1,5 @@
 using HartUniversalCommandsLib;
+using PluginTests;
 using Xunit;
 
 namespace Li24Plugins.Tests
@@ -12,18 +13,18 @@ namespace Li24Plugins.Tests
         [Fact]
         public void ReadShowsTheDeviceStatus()
         {
-            var bus = new SimulatedBus("14/122/100");
+            var bus = new SimulatedBus("14/122/100", IdentificationHost.Detached);
             var plugin = bus.Join(new Li24HartStatusPlugin.DevicePlugin());
             var gui = (System.Windows.Forms.Control)plugin.Gui;
-            var fixedList = SimulatedBusUi.Find<StatusCheckBoxList.StatusCheckBoxList>(gui, "listAnalogChannelFixed");
+            var fixedList = Ui.Find<StatusCheckBoxList.StatusCheckBoxList>(gui, "listAnalogChannelFixed");
 
-            SimulatedBusUi.Click(gui, "btnReadConfiguration");
+            Ui.Click(gui, "btnReadConfiguration");
             Assert.Equal(0u, fixedList.Status);
 
             bus.ReadBack(d => new Command40(d, 12f));
-            SimulatedBusUi.Click(gui, "btnReadConfiguration");
+            Ui.Click(gui, "btnReadConfiguration");
             Assert.Equal(1u, fixedList.Status);
-            Assert.False(string.IsNullOrEmpty(SimulatedBusUi.Text(gui, "txtPVStatus")));
+            Assert.False(string.IsNullOrEmpty(Ui.Text(gui, "txtPVStatus")));
         }
     }
 }

@@ -4,6 +4,7 @@ using CommonsLib;
 using HartUniversalCommandsLib;
 using InterfacesLib;
 using Li24HartCommandsLib;
+using PluginTests;
 using TablePluginGui;
 using Xunit;
 
@@ -35,14 +36,14 @@ namespace Li24Plugins.Tests
 
         private static void Select(PluginGui gui, int row)
         {
-            var grid = SimulatedBusUi.Find<DataGridView>(gui, "grid");
+            var grid = Ui.Find<DataGridView>(gui, "grid");
             grid.CurrentCell = grid.Rows[row].Cells[grid.ColumnCount - 1];
         }
 
         [Fact]
         public void InputTableIsReadEditedAndWritten()
         {
-            var bus = new SimulatedBus("14/122/100");
+            var bus = new SimulatedBus("14/122/100", IdentificationHost.Detached);
             IDevicePlugin plugin = bus.Join(new InTablePlugin.DevicePlugin());
             var gui = (PluginGui)plugin.Gui;
 
@@ -50,7 +51,7 @@ namespace Li24Plugins.Tests
             Assert.Equal(new[] { new[] { 0f, 0f }, new[] { 100f, 100f } }, Table(gui));
 
             Select(gui, 1);
-            SimulatedBusUi.Click(gui, "btnInsert");
+            Ui.Click(gui, "btnInsert");
             Assert.True(plugin.IsDataChanged);
             bus.Host.Write(plugin);
 
@@ -62,16 +63,16 @@ namespace Li24Plugins.Tests
         [Fact]
         public void OutputTableIsReadEditedAndWrittenWithItsButtons()
         {
-            var bus = new SimulatedBus("14/121/8");
+            var bus = new SimulatedBus("14/121/8", IdentificationHost.Detached);
             IDevicePlugin plugin = bus.Join(new OutTablePlugin.DevicePlugin());
             var gui = (PluginGui)plugin.Gui;
 
-            SimulatedBusUi.Click(gui, "btnReadFromDevice");
+            Ui.Click(gui, "btnReadFromDevice");
             Assert.Equal(new[] { new[] { 0f, 4f }, new[] { 100f, 20f } }, Table(gui));
 
             Select(gui, 1);
-            SimulatedBusUi.Click(gui, "btnInsert");
-            SimulatedBusUi.Click(gui, "btnWriteToDevice");
+            Ui.Click(gui, "btnInsert");
+            Ui.Click(gui, "btnWriteToDevice");
 
             Assert.Equal(new[] { new[] { 0f, 4f }, new[] { 50f, 12f }, new[] { 100f, 20f } }, DeviceTable(bus, true));
             Assert.Equal(Table(gui), DeviceTable(bus, true));
@@ -84,24 +85,24 @@ namespace Li24Plugins.Tests
         [Fact]
         public void WriteSendsOnlyAChangedValidTableAndDeletesSurplusEntries()
         {
-            var bus = new SimulatedBus("14/122/100");
+            var bus = new SimulatedBus("14/122/100", IdentificationHost.Detached);
             IDevicePlugin plugin = bus.Join(new OutTablePlugin.DevicePlugin());
             var gui = (PluginGui)plugin.Gui;
             bus.Host.Read(plugin);
             Assert.Empty(plugin.GetWriteCommands());
 
             Select(gui, 1);
-            SimulatedBusUi.Click(gui, "btnInsert");
+            Ui.Click(gui, "btnInsert");
             bus.Host.Write(plugin);
             Assert.Equal(3, DeviceTable(bus, true).Length);
 
             Select(gui, 1);
-            SimulatedBusUi.Click(gui, "btnRemove");
+            Ui.Click(gui, "btnRemove");
             bus.Host.Write(plugin);
             Assert.Equal(new[] { new[] { 0f, 4f }, new[] { 100f, 20f } }, DeviceTable(bus, true));
 
             Select(gui, 0);
-            SimulatedBusUi.Click(gui, "btnRemove");
+            Ui.Click(gui, "btnRemove");
             Assert.True(plugin.IsDataChanged);
             Assert.False(plugin.IsDataValid);
             Assert.Empty(plugin.GetWriteCommands());

@@ -1,5 +1,6 @@
 using HartUniversalCommandsLib;
 using InterfacesLib;
+using PluginTests;
 using Xunit;
 
 namespace Li24Plugins.Tests
@@ -15,17 +16,17 @@ namespace Li24Plugins.Tests
         [Fact]
         public void RestoresFactorySettingsOnlyAfterConfirmation()
         {
-            var bus = new SimulatedBus("14/122/100");
+            var bus = new SimulatedBus("14/122/100", IdentificationHost.Detached);
             var plugin = bus.Join(new Li24UndoSettingsPlugin.DevicePlugin());
             var gui = (System.Windows.Forms.Control)plugin.Gui;
             bus.ReadBack(d => new Command34(d, 5f));
             Assert.Equal(5f, DeviceDamping(bus));
 
-            string asked = Dialogs.AnswerMessageBox(() => SimulatedBusUi.Click(gui, "btnRestoreFactorySettings"), "No");
+            string asked = Dialogs.AnswerMessageBox(() => Ui.Click(gui, "btnRestoreFactorySettings"), "No");
             Assert.Contains("factory settings", asked);
             Assert.Equal(5f, DeviceDamping(bus));
 
-            Dialogs.AnswerMessageBox(() => SimulatedBusUi.Click(gui, "btnRestoreFactorySettings"), "Yes");
+            Dialogs.AnswerMessageBox(() => Ui.Click(gui, "btnRestoreFactorySettings"), "Yes");
             Assert.Equal(1f, DeviceDamping(bus));
         }
     }

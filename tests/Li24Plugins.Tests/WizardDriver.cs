@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CommonWizard;
+using PluginTests;
 
 namespace Li24Plugins.Tests
 {
@@ -86,7 +87,7 @@ namespace Li24Plugins.Tests
 
         /// <summary>Clicks after the timer's tick returns, so a dialog the click opens does not stop the script.</summary>
         public static void Click(Control root, string name) =>
-            root.BeginInvoke((Action)(() => SimulatedBusUi.Click(root, name)));
+            root.BeginInvoke((Action)(() => Ui.Click(root, name)));
 
         /// <summary>The step the wizard shows (the presenter behind its Next button).</summary>
         public static object CurrentStep(WizardView view)

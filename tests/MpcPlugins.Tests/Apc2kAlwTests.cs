@@ -17,7 +17,7 @@ namespace MpcPlugins.Tests
         [Fact]
         public void TabReadsAndWritesAlarmsFiltrationStartPointAndResetsToFactorySettings()
         {
-            var bus = new SimulatedBus("14/123/24");
+            var bus = new SimulatedBus("14/123/24", eventAggregator: true);
             var plugin = bus.Join(new APC2kAlwDevicePlugin.DevicePlugin());
             var gui = (Control)plugin.Gui;
 

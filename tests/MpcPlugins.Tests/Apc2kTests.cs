@@ -15,7 +15,7 @@ namespace MpcPlugins.Tests
         [Fact]
         public void TabReadsAndWritesLongTagAlarmsAndFiltrationAndResetsToFactorySettings()
         {
-            var bus = new SimulatedBus("14/127/10");
+            var bus = new SimulatedBus("14/127/10", eventAggregator: true);
             var plugin = bus.Join(new APC2kDevicePlugin.DevicePlugin());
             var gui = (Control)plugin.Gui;
 

@@ -28,7 +28,7 @@ namespace MpcPlugins.Tests
         [Fact]
         public void WizardTrimsLowerAndUpperPointAndShowsThemAtTheEnd()
         {
-            var bus = new SimulatedBus("14/123/24");
+            var bus = new SimulatedBus("14/123/24", eventAggregator: true);
             var plugin = bus.Join(new APCInputCalibrationPlugin.DevicePlugin());
             var menuItem = ((IMenuSupportedGui)plugin.Gui).GetMenuItems()[1];
             string lower = null, upper = null;
@@ -70,7 +70,7 @@ namespace MpcPlugins.Tests
         [InlineData("ten", false)]
         public void ATrimPointIsAppliedOnlyWhenItIsANumber(string text, bool applicable)
         {
-            var bus = new SimulatedBus("14/123/24");
+            var bus = new SimulatedBus("14/123/24", eventAggregator: true);
             var logic = new APCInputCalibrationPlugin.CalibrationWizard.WizardLogic(bus.Modem, (Mpc5CommandsLib.Mpc5Device)bus.HartDevice, bus.Host);
             var wizard = new WizardView();
             var step = new APCInputCalibrationPlugin.CalibrationWizard.LowerPointStep.SetLowerPointValuePresenter(logic);

@@ -15,7 +15,7 @@ namespace MpcPlugins.Tests
         [Fact]
         public void TabReadsAndWritesTheLcdSettings()
         {
-            var bus = new SimulatedBus("14/123/24");
+            var bus = new SimulatedBus("14/123/24", eventAggregator: true);
             var plugin = bus.Join(new LCDConfiguratorPlugin.DevicePlugin());
             var gui = (Control)plugin.Gui;
 

@@ -15,7 +15,7 @@ namespace MpcPlugins.Tests
         [Fact]
         public void TabReadsEditsAndWritesTheTable()
         {
-            var bus = new SimulatedBus("188/123/24");
+            var bus = new SimulatedBus("188/123/24", eventAggregator: true);
             var plugin = bus.Join(new MPCLinTablePlugin.DevicePlugin());
             var gui = (Control)plugin.Gui;
 
@@ -37,7 +37,7 @@ namespace MpcPlugins.Tests
         [Fact]
         public void ATableWhoseXFallsIsNotWrittenUntilItIsSorted()
         {
-            var bus = new SimulatedBus("188/123/24");
+            var bus = new SimulatedBus("188/123/24", eventAggregator: true);
             var plugin = bus.Join(new MPCLinTablePlugin.DevicePlugin());
             var gui = (Control)plugin.Gui;
             Ui.Click(gui, "btnReadFromDevice");

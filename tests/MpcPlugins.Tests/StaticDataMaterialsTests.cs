@@ -12,7 +12,7 @@ namespace MpcPlugins.Tests
         [Fact]
         public void TabShowsTheMaterialsTheDeviceReports()
         {
-            var bus = new SimulatedBus("14/123/24");
+            var bus = new SimulatedBus("14/123/24", eventAggregator: true);
             var plugin = bus.Join(new StaticDataMaterialsPlugin.DevicePlugin());
             var gui = (Control)plugin.Gui;
 

@@ -12,7 +12,7 @@ namespace MpcPlugins.Tests
         [Fact]
         public void Mpc1TabShowsTheStatusBitsOfTheDevice()
         {
-            var bus = new SimulatedBus("188/127/10");
+            var bus = new SimulatedBus("188/127/10", eventAggregator: true);
             var plugin = bus.Join(new Mpc1ExtendedStatusPlugin.DevicePlugin());
             var gui = (Control)plugin.Gui;
 
@@ -30,7 +30,7 @@ namespace MpcPlugins.Tests
         [Fact]
         public void Mpc3TabShowsTheStatusBitsOfTheDevice()
         {
-            var bus = new SimulatedBus("14/125/56");
+            var bus = new SimulatedBus("14/125/56", eventAggregator: true);
             var plugin = bus.Join(new Mpc3ExtendedStatusPlugin.DevicePlugin());
             var gui = (Control)plugin.Gui;
 
@@ -46,7 +46,7 @@ namespace MpcPlugins.Tests
         [Fact]
         public void Mpc5TabShowsTheStatusBitsOfTheDevice()
         {
-            var bus = new SimulatedBus("14/123/24");
+            var bus = new SimulatedBus("14/123/24", eventAggregator: true);
             var plugin = bus.Join(new Mpc5ExtendedStatusPlugin.DevicePlugin());
             var gui = (Control)plugin.Gui;
 

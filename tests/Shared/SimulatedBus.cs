@@ -15,12 +15,9 @@ namespace PluginTests
     /// <summary>
     /// A plug-in host on the simulated device's modem: it runs the commands it is given at once, in
     /// order, and then calls the update method, as the program's host does after its progress dialog.
-    /// It also passes published events to its subscribers (056 subscribes to the host).
     /// </summary>
-    internal class TestHost : IPluginHost, IEventAggregator
+    internal class TestHost : IPluginHost
     {
-        private readonly List<object> subscribers = new List<object>();
-
         public TestHost(IModem modem)
         {
             Modem = modem;
@@ -91,6 +88,19 @@ namespace PluginTests
             }
             return ok;
         }
+    }
+
+    /// <summary>
+    /// A test host that also passes published events to its subscribers, as the program's host does
+    /// (056 subscribes to the host).
+    /// </summary>
+    internal class AggregatingTestHost : TestHost, IEventAggregator
+    {
+        private readonly List<object> subscribers = new List<object>();
+
+        public AggregatingTestHost(IModem modem) : base(modem)
+        {
+        }
 
         public IDisposable Subscribe(object item)
         {
@@ -130,13 +140,16 @@ namespace PluginTests
     /// </summary>
     internal class SimulatedBus
     {
-        public SimulatedBus(string identityKey = "14/122/100", IdentificationHost identificationHost = IdentificationHost.Shared)
+        /// <param name="eventAggregator">The hosts are also event aggregators (<see cref="AggregatingTestHost"/>).</param>
+        public SimulatedBus(string identityKey = "14/122/100", IdentificationHost identificationHost = IdentificationHost.Shared,
+                            bool eventAggregator = false)
         {
             Device = new SimulatedDevice(DeviceIdentity.Find(identityKey));
             Modem = new SimulatedModem(Device);
-            Host = new TestHost(Modem);
+            Func<TestHost> newHost = () => eventAggregator ? new AggregatingTestHost(Modem) : new TestHost(Modem);
+            Host = newHost();
             Identification = new HartUniversalDevicePlugin.DevicePlugin();
-            var host = identificationHost == IdentificationHost.Own ? new TestHost(Modem) : Host;
+            var host = identificationHost == IdentificationHost.Own ? newHost() : Host;
             ((IDevicePlugin)Identification).SetPluginHost(host);
             var identify = (IDeviceIdentificationPlugin)Identification;
             host.DoCommands(identify.GetIdentificationCommands(new[] { 0 }));

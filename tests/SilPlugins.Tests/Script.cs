@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using PluginTests;
 using Xunit;
 
 namespace SilPlugins.Tests
@@ -20,6 +21,7 @@ namespace SilPlugins.Tests
             public Action<Form> Action;
             public bool SameStep;
             public bool Passive;
+            public Func<Form, bool> RepeatWhile;
         }
 
         private readonly Queue<Step> _steps = new Queue<Step>();
@@ -41,6 +43,9 @@ namespace SilPlugins.Tests
         /// <summary>Presses Next on the wizard's next step.</summary>
         public Script Next() => On(IsWizard, f => Ui.Click(f, "btnNext"));
 
+        /// <summary>Clicks a button of the wizard's next step.</summary>
+        public Script Click(string button) => On(IsWizard, f => Ui.Click(StepControl(f), button));
+
         /// <summary>Waits until Next is enabled (work of another thread finished) and presses it.</summary>
         public Script NextWhenEnabled() =>
             On(f => IsWizard(f) && Ui.Find<Control>(f, "btnNext").Enabled, f => Ui.Click(f, "btnNext"), sameStep: true);
@@ -56,6 +61,26 @@ namespace SilPlugins.Tests
             Ui.Find<Control>(screen, "txtCurrent").Text = value;
             Ui.Click(screen, "btnSend");
         });
+
+        /// <summary>
+        /// Answers every message box with <paramref name="button"/> until a window that
+        /// <paramref name="until"/> accepts is shown (a test that reports each of several failures).
+        /// </summary>
+        public Script AnswerUntil(string button, Func<Form, bool> until)
+        {
+            Func<Form, bool> isBox = f => f.GetType().Name.Contains("MessageBox");
+            _steps.Enqueue(new Step
+            {
+                Find = f => isBox(f) || until(f),
+                RepeatWhile = isBox,
+                Passive = true,
+                SameStep = true,
+                Action = box => Ui.All(box).OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick()
+            });
+            return this;
+        }
+
+        public static bool NextEnabled(Form f) => IsWizard(f) && Ui.Find<Control>(f, "btnNext").Enabled;
 
         public Script Answer(string button) => On(f => f.GetType().Name.Contains("MessageBox"), box =>
         {
@@ -99,9 +124,19 @@ namespace SilPlugins.Tests
                 if (pending || _steps.Count == 0) return;
                 var next = _steps.Peek();
                 var form = Application.OpenForms.Cast<Form>().Where(f => f.Visible && next.Find(f)
-                    && (next.SameStep || f != lastForm || StepControl(f) != lastStep)).LastOrDefault();
+                    && (next.SameStep || f != lastForm || (IsWizard(f) && StepControl(f) != lastStep))).LastOrDefault();
                 if (form == null) return;
-                _steps.Dequeue();
+                if (next.RepeatWhile != null && !next.RepeatWhile(form))
+                {
+                    _steps.Dequeue();
+                    return;
+                }
+                if (next.RepeatWhile == null)
+                    _steps.Dequeue();
+                else if (form == lastForm)
+                    return;
+                else
+                    lastForm = form;
                 pending = true;
                 form.BeginInvoke((Action)(() =>
                 {

@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using CommandTransactionLib;
 using Mpc5CommandsLib;
+using PluginTests;
 using SilProofTestPlugin;
 using SilProofTestPlugin.Steps.WriteProtect;
 using WriteProtectCommandsLib;
@@ -48,7 +49,7 @@ namespace SilPlugins.Tests
         [Fact]
         public void ReadCycleReadsProductCodeAndRevision()
         {
-            var bus = new SimulatedBus(SilDevice);
+            var bus = new SimulatedBus(SilDevice, IdentificationHost.Own, eventAggregator: true);
             var plugin = Join(bus);
 
             var device = (Mpc5Device)plugin.Device;
@@ -59,7 +60,7 @@ namespace SilPlugins.Tests
         [Fact]
         public void CurrentLoopTestPassesAndUnlocksThePressureTest()
         {
-            var bus = new SimulatedBus(SilDevice);
+            var bus = new SimulatedBus(SilDevice, IdentificationHost.Own, eventAggregator: true);
             var plugin = Join(bus);
             var gui = (Control)plugin.Gui;
 
@@ -82,7 +83,7 @@ namespace SilPlugins.Tests
         [InlineData("20.820", TestStatus.Failed)]
         public void CurrentLoopReadingIsGradedAgainstTheDevicesReading(string at2066, TestStatus expected)
         {
-            var bus = new SimulatedBus(SilDevice);
+            var bus = new SimulatedBus(SilDevice, IdentificationHost.Own, eventAggregator: true);
             var plugin = Join(bus);
             var gui = (Control)plugin.Gui;
 
@@ -100,12 +101,12 @@ namespace SilPlugins.Tests
         [Fact]
         public void PressureTestZeroesThePvAndGradesTheLoopReadings()
         {
-            var bus = new SimulatedBus(SilDevice);
+            var bus = new SimulatedBus(SilDevice, IdentificationHost.Own, eventAggregator: true);
             var plugin = Join(bus);
             var gui = (Control)plugin.Gui;
 
             new Script()
-                .Next()                 // PV zero wizard
+                .Click("btnSetPvZero").NextWhenEnabled()    // PV zero wizard
                 .Next()                                                 // start
                 .Enter("4.000").NextWhenEnabled()
                 .Enter("12.000").NextWhenEnabled()
@@ -141,7 +142,7 @@ namespace SilPlugins.Tests
         [Fact]
         public void TemperatureTestComparesTheDeviceTemperaturesWithTheReference()
         {
-            var bus = new SimulatedBus(SilDevice);
+            var bus = new SimulatedBus(SilDevice, IdentificationHost.Own, eventAggregator: true);
             var plugin = Join(bus);
             var gui = (Control)plugin.Gui;
 
@@ -176,7 +177,7 @@ namespace SilPlugins.Tests
         [Fact]
         public void AlarmTestPassesWhenTheDeviceGoesSilentAndAnswersAgain()
         {
-            var bus = new SimulatedBus(SilDevice);
+            var bus = new SimulatedBus(SilDevice, IdentificationHost.Own, eventAggregator: true);
             var plugin = Join(bus);
             var gui = (Control)plugin.Gui;
 
@@ -197,7 +198,7 @@ namespace SilPlugins.Tests
         [Fact]
         public void TestsAreRefusedWhileContinuousReadingIsOn()
         {
-            var bus = new SimulatedBus(SilDevice);
+            var bus = new SimulatedBus(SilDevice, IdentificationHost.Own, eventAggregator: true);
             var plugin = Join(bus);
             plugin.Visit(new ReadingOn());
 
@@ -220,7 +221,7 @@ namespace SilPlugins.Tests
         [Fact]
         public void WriteProtectionIsLiftedWithTheCodeForTheTestAndTurnedOnAgain()
         {
-            var bus = new SimulatedBus(SilDevice);
+            var bus = new SimulatedBus(SilDevice, IdentificationHost.Own, eventAggregator: true);
             var code = new CustomerSecurityCode("00-00-00-00");
             bus.Host.DoCommands(new[] { new HartUniversalCommandsLib.HartLongCommandTransaction(bus.Modem, bus.HartDevice, new Command247(new BrasatraDevice(bus.HartDevice), code, 1)) });
             var plugin = Join(bus);
@@ -228,8 +229,8 @@ namespace SilPlugins.Tests
 
             // The code is asked before the wizard opens; a wrong code is asked again.
             var script = new Script()
-                .On(f => f.GetType().Name == "EnterSecurityCodeDlg", f => { Ui.Type(f, "textBoxCode", "12-34-56-78"); Ui.Click(f, "btnOk"); })
-                .On(f => f.GetType().Name == "EnterSecurityCodeDlg", f => { Ui.Type(f, "textBoxCode", "00-00-00-00"); Ui.Click(f, "btnOk"); });
+                .On(f => f.GetType().Name == "EnterSecurityCodeDlg", f => { Ui.Type(f, "textBoxCode", "12345678"); Ui.Click(f, "btnOk"); })
+                .On(f => f.GetType().Name == "EnterSecurityCodeDlg", f => { Ui.Type(f, "textBoxCode", "00000000"); Ui.Click(f, "btnOk"); });
             CurrentLoop(script, "20.66", "3.28")
                 .Next()
                 .Answer("Yes")          // write protection back on
@@ -237,6 +238,50 @@ namespace SilPlugins.Tests
 
             Assert.Equal(TestStatus.Success, Model(plugin).CurrentLoopAnalogOutputTest);
             Assert.Equal(1, bus.ReadBack(d => d, d => new HartUniversalCommandsLib.Command15(d)).WriteProtectCode);
+        }
+    }
+}
+
+namespace SilPlugins.Tests
+{
+    /// <summary>
+    /// 060's report: the table of results, read from the presenter that builds the report page.
+    /// </summary>
+    public class Sil060ReportTests
+    {
+        private class ReportProbe : SilProofTestPlugin.Report.CustomReportPresenter
+        {
+            public ReportProbe(SilProofTemperatureTestPlugin.Report.ReportView view, SilProofTestPlugin.ProofTestModel model) : base(view, model) { }
+
+            public string Table => GetContent();
+        }
+
+        [Fact]
+        public void ReportListsEveryTestWithItsResult()
+        {
+            var bus = new SimulatedBus("14/118/16", IdentificationHost.Own, eventAggregator: true);
+            var plugin = bus.Join(new SilProofTestPlugin.Plugin());
+            bus.Host.DoCommands(plugin.GetReadCommands());
+            var model = Sil060Tests.Field<SilProofTestPlugin.Presenter>(plugin, "_presenter").ProofTestModel;
+            new Script()
+                .Next()
+                .Enter("20").NextWhenEnabled()
+                .Next()
+                .Run(() => Sil060Tests.ClickLink((Control)plugin.Gui, "linkTemperatureMeasurementTest"));
+
+            string table = null;
+            new Script()
+                .On(f => f.GetType().Name == "DeviceTypeForm", f =>
+                {
+                    Assert.Equal("APC-2000ALW SIL", Ui.Find<TextBox>(f, "deviceTypeTextBox").Text.Trim());
+                    Ui.Click(f, "button1");
+                })
+                .Run(() => table = new ReportProbe(new SilProofTemperatureTestPlugin.Report.ReportView(), model).Table);
+
+            foreach (var name in new[] { SilProofTestPlugin.ProofTestModel.CurrentLoopAnalogOutputTestName, SilProofTestPlugin.ProofTestModel.PressureMeasurementTestName, SilProofTestPlugin.ProofTestModel.TemperatureMeasurementTestName, SilProofTestPlugin.ProofTestModel.AlarmTestName })
+                Assert.Contains("<tr><td>" + name + "</td>", table);
+            Assert.Contains("<tr><td>" + SilProofTestPlugin.ProofTestModel.TemperatureMeasurementTestName + "</td><td>Ok</td>", table);
+            Assert.Single(model.ExecutedReports);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ZaltaTor.ViewModels;
@@ -11,14 +12,37 @@ namespace ZaltaTor.Extensions
     /// </summary>
     public static class BindingHelper
     {
+        /// <summary>
+        /// Mono's bindings do not follow INotifyPropertyChanged, so a changed model property is
+        /// read into the control where the control shows another value (a value the control has
+        /// just pushed into the model is left as it is).
+        /// </summary>
+        public static void FollowChanges(Control control, INotifyPropertyChanged model)
+        {
+            model.PropertyChanged += (s, a) =>
+            {
+                foreach (Binding binding in control.DataBindings)
+                {
+                    if (binding.DataSource != model || binding.BindingMemberInfo.BindingField != a.PropertyName)
+                        continue;
+                    var shown = TypeDescriptor.GetProperties(control)[binding.PropertyName].GetValue(control);
+                    var held = TypeDescriptor.GetProperties(model)[a.PropertyName].GetValue(model);
+                    if (!Equals(shown, held))
+                        binding.ReadValue();
+                }
+            };
+        }
+
         public static void LabelBinding<T>(this Label control, LabelViewModel<T> model)
         {
+            FollowChanges(control, model);
             control.DataBindings.Add("Text", model, "Value", false, DataSourceUpdateMode.OnPropertyChanged);
             control.DataBindings.Add("BackColor", model, "BackgroundColor", false, DataSourceUpdateMode.OnPropertyChanged);
         }
 
         public static void TextBinding<T>(this TextBox control, TextBoxViewModel<T> model)
         {
+            FollowChanges(control, model);
             control.DataBindings.Add("Text", model, "Text", false, DataSourceUpdateMode.OnPropertyChanged);
             control.DataBindings.Add("BackColor", model, "BackgroundColor", false, DataSourceUpdateMode.OnPropertyChanged);
             control.DataBindings.Add("Enabled", model, "IsEnabled", false, DataSourceUpdateMode.OnPropertyChanged);
@@ -26,6 +50,7 @@ namespace ZaltaTor.Extensions
 
         public static void CheckBoxBinding(this CheckBox control, CheckBoxViewModel model)
         {
+            FollowChanges(control, model);
             control.DataBindings.Add("Checked", model, "IsChecked", false, DataSourceUpdateMode.OnPropertyChanged);
             control.DataBindings.Add("BackColor", model, "BackgroundColor", false, DataSourceUpdateMode.OnPropertyChanged);
         }
@@ -36,6 +61,7 @@ namespace ZaltaTor.Extensions
         /// </summary>
         public static void LookUpEditBinding(this LookUpEdit control, LookUpViewModel model)
         {
+            FollowChanges(control, model);
             control.Properties.DataSource = model.SourceStringList;
             control.DataBindings.Add("EditValue", model, "SelectedItem",true, DataSourceUpdateMode.OnPropertyChanged);
             control.DataBindings.Add("BackColor", model, "BackgroundColor", true, DataSourceUpdateMode.OnPropertyChanged);
@@ -47,6 +73,7 @@ namespace ZaltaTor.Extensions
         /// </summary>
         public static void AlarmLookUpEditBinding(this LookUpEdit control, LookUpViewModel model)
         {
+            FollowChanges(control, model);
             model.PropertyChanged +=  (s, a) =>
             {               
                 if(!a.PropertyName.Equals("SourceStringList"))
@@ -63,6 +90,7 @@ namespace ZaltaTor.Extensions
 
         public static void ExtendedGroupBoxBinding(this RadioGroup control, GroupBoxViewModel model)
         {
+            FollowChanges(control, model);
             control.Properties.Items.Clear();
             control.Properties.Items.Assign(model.ItemsCollection);
             control.DataBindings.Add("SelectedIndex", model, "SelectedItemIndex", false, DataSourceUpdateMode.OnPropertyChanged);
@@ -75,6 +103,7 @@ namespace ZaltaTor.Extensions
         /// </summary>
         public static void GroupBoxBinding(this RadioGroup control, GroupBoxViewModel model)
         {
+            FollowChanges(control, model);
             model.PropertyChanged += (s, a) =>
             {
                 if(!a.PropertyName.Equals("ButtonsList"))
@@ -89,6 +118,7 @@ namespace ZaltaTor.Extensions
 
         public static void PictureBoxBinding(this PictureBox control, PictureBoxViewModel model)
         {
+            FollowChanges(control, model);
             control.DataBindings.Add("Image", model, "SetImage", true, DataSourceUpdateMode.OnPropertyChanged);
         }
 

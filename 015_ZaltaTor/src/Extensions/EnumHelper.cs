@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using ZaltaTor.Properties;
 using static ConvertersLib.Enum;
+using static ConvertersLib.EnumExtensions;
 
 namespace ZaltaTor.Extensions
 {

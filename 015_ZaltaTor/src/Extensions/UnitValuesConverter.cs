@@ -13,12 +13,12 @@ namespace ZaltaTor.Extensions
         /// </summary>
         public static float ConvertRelativeToNewValue(float value, UnitsCodes oldUnit, UnitsCodes newUnit)
         {
-            return Convert.ToSingle((decimal)((ValueWithUnitLib.ValueWithUnit)CreateRelativeValueWithUnit((double)Convert.ToDecimal(value), oldUnit).GetInUnit(newUnit)).Value);
+            return Convert.ToSingle((decimal)((ValueWithUnitLib.ValueWithUnit)ValueWithUnitLib.Extensions.CreateRelativeValueWithUnit((double)Convert.ToDecimal(value), oldUnit).GetInUnit(newUnit)).Value);
         }
 
         public static float ConvertAbsoluteToNewValue(float value, UnitsCodes oldUnit, UnitsCodes newUnit)
         {
-            return Convert.ToSingle((decimal)((ValueWithUnitLib.ValueWithUnit)CreateAbsoluteValueWithUnit((double)Convert.ToDecimal(value), oldUnit).GetInUnit(newUnit)).Value);
+            return Convert.ToSingle((decimal)((ValueWithUnitLib.ValueWithUnit)ValueWithUnitLib.Extensions.CreateAbsoluteValueWithUnit((double)Convert.ToDecimal(value), oldUnit).GetInUnit(newUnit)).Value);
         }
     }
 }

@@ -150,12 +150,12 @@ namespace ZaltaTor.Models
         {
             switch (value)
             {
-                case IMode.AnalogAlarmCustom:
+                case IMode.ALARM_CURRENT_CUSTOM:
                     return MyIModes.ALARM_CURRENT_CUSTOM;
-                case IMode.AnalogAlarmLastValue:
+                case IMode.ALARM_CURRENT_LAST_VALUE:
                     return MyIModes.ALARM_CURRENT_LAST_VALUE;
                 default:
-                    return value == IMode.AnalogAlarmHi ? MyIModes.ALARM_CURRENT_HI : MyIModes.ALARM_CURRENT_LOW;
+                    return value == IMode.ALARM_CURRENT_HI ? MyIModes.ALARM_CURRENT_HI : MyIModes.ALARM_CURRENT_LOW;
             }
         }
 
@@ -173,14 +173,14 @@ namespace ZaltaTor.Models
 
             if (AlarmsGroup.SelectedItemEnumText.Equals("ALARM_CURRENT_LOW") && Namur.IsChecked)
             {
-                return IMode.NamurCurrentLow;
+                return IMode.NAMUR_MODE;
             }
 
             // Relies on the group's enum text matching an IMode member name. Parse throws if it
             // does not.
             var mode = (IMode) ConvertersLib.Enum.Parse(typeof(IMode), AlarmsGroup.SelectedItemEnumText);
             if (Namur.IsChecked)
-                mode |= IMode.NamurCommon;
+                mode |= IMode.NAMUR_MODE;
 
             return mode;
         }
@@ -204,7 +204,7 @@ namespace ZaltaTor.Models
                 else if (_mode.ToString().Contains("NAMUR"))
                 {
                     Namur.SetValueFromDevice(true);
-                    AlarmsGroup.SetValueFromDevice(GetMyIModeFromDevice(Device.Li24HartDevice.IMode).ToString());
+                    AlarmsGroup.SetValueFromDevice(GetMyIModeFromDevice(_mode & ~IMode.NAMUR_MODE).ToString());
                 }
                 else if (_mode.Equals(IMode.AnalogAlarmLow))
                 {

@@ -1,0 +1,22 @@
+// Stand-in for System.DirectoryServices.AccountManagement.UserPrincipal (the .NET Framework's
+// directory account of the signed-in user, absent under Mono): the signed-in user of this machine.
+using System;
+
+namespace System.DirectoryServices.AccountManagement
+{
+    public class UserPrincipal
+    {
+        private UserPrincipal(string displayName)
+        {
+            DisplayName = displayName;
+        }
+
+        /// <summary>The user the program runs as.</summary>
+        public static UserPrincipal Current
+        {
+            get { return new UserPrincipal(Environment.UserName); }
+        }
+
+        public string DisplayName { get; }
+    }
+}
