@@ -88,14 +88,6 @@ namespace SilPlugins.Tests
             Ui.All(box).OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
         });
 
-        /// <summary>Saves a picture of the screen while the window is shown (for looking at it).</summary>
-        public Script Shot(string typeName, string path) => On(f => f.GetType().Name == typeName, f =>
-        {
-            Application.DoEvents();
-            using (var p = System.Diagnostics.Process.Start("import", "-window root " + path))
-                p.WaitForExit();
-        }, sameStep: true, passive: true);
-
         /// <summary>Runs <paramref name="open"/> (which shows the windows) and plays the actions.</summary>
         public void Run(Action open, int timeoutMs = 60000)
         {
@@ -113,8 +105,6 @@ namespace SilPlugins.Tests
                     {
                         failure = new TimeoutException("Waiting for a window; " + _steps.Count + " actions left; open: " +
                             string.Join(", ", Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(f => f.GetType().Name + " '" + f.Text + "'")));
-                        using (var p = System.Diagnostics.Process.Start("import", "-window root /tmp/script_timeout.png"))
-                            p.WaitForExit();
                     }
                     _steps.Clear();
                     foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).Reverse().ToList())

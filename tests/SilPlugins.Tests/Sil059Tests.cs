@@ -52,7 +52,6 @@ namespace SilPlugins.Tests
             Assert.Equal("-", Provider(plugin).DeviceName);
 
             Run(new Script()
-                .Shot("DeviceTypeSelectorView", "/tmp/sil/059_tab_selector.png")
                 .On(f => f.GetType().Name == "DeviceTypeSelectorView", f =>
                 {
                     Ui.Find<ComboBox>(f, "cmbDeviceType").SelectedIndex = (int)SilDeviceType.Li24AlwExi;
@@ -76,7 +75,6 @@ namespace SilPlugins.Tests
                 .Enter("22.00").NextWhenEnabled()
                 .Enter("3.00").NextWhenEnabled()
                 .Enter("3.60").NextWhenEnabled()
-                .Shot("WizardView", "/tmp/sil/059_current_loop_summary.png")
                 .Next()
                 .Answer("No"),                          // write protection back on?
                 plugin, "linkCurrentLoopAnalogOutputTest");
@@ -191,7 +189,6 @@ namespace SilPlugins.Tests
                 .Click("btnStart")
                 .AnswerUntil("OK", Script.NextEnabled)  // each circuit whose current did not fall
                 .NextWhenEnabled()
-                .Shot("WizardView", "/tmp/sil/059_sensor_summary.png")
                 .Next()
                 .Answer("No"),
                 plugin, "linkSensorTest", 120000);
@@ -221,9 +218,8 @@ namespace SilPlugins.Tests
             new Script()
                 .On(f => f.GetType().Name == "DeviceTypeForm", f => Ui.Click(f, "button1"))
                 .Run(() => html = new sil059::SilProofTemperatureTestPlugin.Report.CustomReportPresenter(Provider(plugin), Model(plugin)).BuildHtml());
-            File.WriteAllText("/tmp/sil/report059.html", html);
 
-            // The report window (its page needs a browser engine, which Mono lacks) saves the PDF.
+            // The report window saves the PDF.
             new Script()
                 .On(f => f.GetType().Name == "DeviceTypeForm", f => Ui.Click(f, "button1"))
                 .On(f => f.GetType().Name == "ReportView", f =>
@@ -244,7 +240,9 @@ namespace SilPlugins.Tests
                 Assert.Contains("<tr><td>" + name + "</td>", html);
             Assert.Contains("<tr><td>" + model.TemperatureMeasurementTestName + "</td><td>Ok</td>", html);
             Assert.True(File.Exists(pdf));
-            Assert.StartsWith("%PDF", File.ReadAllText(pdf).Substring(0, 4));
+            var saved = File.ReadAllText(pdf);
+            Assert.StartsWith("%PDF", saved);
+            Assert.Contains("/FontFile", saved); // a font is embedded only for a page with text: not a blank one
         }
     }
 }

@@ -65,7 +65,6 @@ namespace SilPlugins.Tests
             var gui = (Control)plugin.Gui;
 
             CurrentLoop("20.66", "3.28")
-                .Shot("WizardView", "/tmp/sil/060_current_loop_summary.png")
                 .Next()
                 .Answer("No")           // write protection back on?
                 .Run(() => ClickLink(gui, "linkCurrentLoopAnalogOutputTest"));
@@ -185,7 +184,6 @@ namespace SilPlugins.Tests
                 .Next()                 // start
                 .NextWhenEnabled()      // the alarm current is driven for 5 s
                 .WaitForText(SilProofTestPlugin.Properties.Resources.AlarmTest_SummaryStep_DeviceAnswered)
-                .Shot("WizardView", "/tmp/sil/060_alarm_summary.png")
                 .Next()
                 .Answer("No")
                 .Run(() => ClickLink(gui, "linkAlarmTest"));

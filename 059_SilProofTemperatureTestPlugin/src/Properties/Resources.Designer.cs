@@ -700,7 +700,7 @@ namespace SilProofTemperatureTestPlugin.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pressure Measurement Test.
+        ///   Looks up a localized string similar to Processing Temperature Test.
         /// </summary>
         public static string ProofTestDataModel_PressureMeasurementTestName {
             get {

@@ -7,6 +7,9 @@ namespace SilProofTemperatureTestPlugin.Report
 {
 	public partial class ReportView : Form, IReportView
 	{
+		// The report as handed in: Mono's WebBrowser has no engine, so its DocumentText stays empty.
+		private string html = string.Empty;
+
 		public ReportView()
 		{
 			InitializeComponent();
@@ -34,7 +37,7 @@ namespace SilProofTemperatureTestPlugin.Report
 				//Parametr CustomWkHtmlPageArgs wyświetla w nagłówku strony numer aktualny i numer wszystkich stron.
 				CustomWkHtmlPageArgs = "--header-right \"Strona [page] z [toPage]\""
 			};
-			converter.GeneratePdf(webBrowser1.DocumentText, null, saveFileDialog.FileName);
+			converter.GeneratePdf(html, null, saveFileDialog.FileName);
 		}
 
 		private static string PrepareFile(string html)
@@ -50,7 +53,7 @@ namespace SilProofTemperatureTestPlugin.Report
 		{
 			try
 			{
-				var filePath = PrepareFile(webBrowser1.DocumentText);
+				var filePath = PrepareFile(html);
 
 				// UseShellExecute lets the file association open the report instead of running it
 				// as a program.
@@ -75,6 +78,7 @@ namespace SilProofTemperatureTestPlugin.Report
 
 		public void SetHtml(string html)
 		{
+			this.html = html;
 			DisplayHtml(html);
 		}
 
