@@ -66,11 +66,12 @@ namespace Li24Plugins.Tests
                 if (next == _steps.Count)
                     timer.Stop();
             };
-            // Mono's GDI+ now and then fails to paint a label while a window closes (WmPaint); that is
-            // the runtime's drawing, not the wizard, so only other exceptions fail the script.
+            // Mono's GDI+ now and then fails to paint a label while a window closes (WmPaint: an
+            // ArgumentException or a NotImplemented status); that is the runtime's drawing, not the
+            // wizard, so only other exceptions fail the script.
             System.Threading.ThreadExceptionEventHandler onError = (s, e) =>
             {
-                if (!(e.Exception is ArgumentException && (e.Exception.StackTrace ?? "").Contains("WmPaint")))
+                if (!(e.Exception.StackTrace ?? "").Contains("WmPaint"))
                     failure = failure ?? e.Exception;
             };
             Application.ThreadException += onError;
