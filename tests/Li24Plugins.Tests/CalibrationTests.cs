@@ -36,6 +36,14 @@ namespace Li24Plugins.Tests
             .Step(w => WizardDriver.Find<Control>(w, "writeNewPvValue").Enabled)
             .Do(w => WizardDriver.Click(w, "writeNewPvValue"));
 
+        /// <summary>Once the wizard has ended, its last step no longer polls the device into the reading.</summary>
+        private static void AssertNoLongerPolled(Label reading)
+        {
+            reading.Text = "ended";
+            System.Threading.Thread.Sleep(500);
+            Assert.Equal("ended", reading.Text);
+        }
+
         private static WizardDriver PassProtection() => new WizardDriver()
             .Step(w => WizardDriver.Find<TextBox>(w, "captchaTextBox") != null)
             .Do(w => WizardDriver.Find<TextBox>(w, "captchaTextBox").Text = WizardDriver.Captcha(w))
@@ -58,9 +66,12 @@ namespace Li24Plugins.Tests
                 .Do(w => WizardDriver.Find<TextBox>(w, "captchaTextBox").Text = WizardDriver.Captcha(w))
                 .Next();
             WriteTrimPoint(driver, "1.5").Step(w => Stored(bus, 202).Item2 != 0f).Next();
-            WriteTrimPoint(driver, "80").Step(w => Stored(bus, 203).Item2 != 0f).Do(w => WizardDriver.Click(w, "btnNext"));
+            Label reading = null;
+            WriteTrimPoint(driver, "80").Step(w => Stored(bus, 203).Item2 != 0f)
+                .Do(w => reading = WizardDriver.Find<Label>(w, "currentPvValue")).Do(w => WizardDriver.Click(w, "btnNext"));
 
             Assert.True(driver.Play(() => MenuItem(plugin).PerformClick()));
+            AssertNoLongerPolled(reading);
             Assert.Equal(1.5f, Stored(bus, 202).Item2);
             Assert.Equal(80f, Stored(bus, 203).Item2);
         }
@@ -81,9 +92,12 @@ namespace Li24Plugins.Tests
             WriteTrimPoint(driver, "80")
                 .Step(w => (refused = MessageBoxText()) != null)
                 .Do(w => AnswerMessageBox("OK"));
-            WriteTrimPoint(driver, "90").Step(w => Stored(bus, 221).Item2 == 90f).Do(w => WizardDriver.Click(w, "btnNext"));
+            Label reading = null;
+            WriteTrimPoint(driver, "90").Step(w => Stored(bus, 221).Item2 == 90f)
+                .Do(w => reading = WizardDriver.Find<Label>(w, "currentPvValue")).Do(w => WizardDriver.Click(w, "btnNext"));
 
             Assert.True(driver.Play(() => MenuItem(plugin).PerformClick()));
+            AssertNoLongerPolled(reading);
             Assert.NotNull(refused);
             Assert.Equal(75f, Stored(bus, 220).Item2);
             Assert.Equal(90f, Stored(bus, 221).Item2);

@@ -66,14 +66,7 @@ namespace Li24Plugins.Tests
                 if (next == _steps.Count)
                     timer.Stop();
             };
-            // Mono's GDI+ now and then fails to paint a label while a window closes (WmPaint: an
-            // ArgumentException or a NotImplemented status); that is the runtime's drawing, not the
-            // wizard, so only other exceptions fail the script.
-            System.Threading.ThreadExceptionEventHandler onError = (s, e) =>
-            {
-                if (!(e.Exception.StackTrace ?? "").Contains("WmPaint"))
-                    failure = failure ?? e.Exception;
-            };
+            System.Threading.ThreadExceptionEventHandler onError = (s, e) => failure = failure ?? e.Exception;
             Application.ThreadException += onError;
             timer.Start();
             try { open(); }

@@ -25,9 +25,11 @@ namespace Li24InputCalibrationPlugin.CalibrationWizard.CalibrateGainStep
             set { newPvValueTextBox.BackColor = value ? Color.LightPink : SystemColors.Window; }
         }
 
+        // This setter and the two readings below are also set by the step's polling thread, so they
+        // run on the view's thread.
         public bool NewPvValueChanged
         {
-            set { writeNewPvValue.Enabled = value; }
+            set { OnUiThread(() => writeNewPvValue.Enabled = value); }
         }
 
         public string NewPvValue
@@ -42,12 +44,12 @@ namespace Li24InputCalibrationPlugin.CalibrationWizard.CalibrateGainStep
 
         public string CurrentPvValue
         {
-            set { currentPvValue.Text = value; }
+            set { OnUiThread(() => currentPvValue.Text = value); }
         }
 
         public string CurrentPvUnitCode
         {
-            set { currentPvUnitCodeLabel.Text = value; }
+            set { OnUiThread(() => currentPvUnitCodeLabel.Text = value); }
         }
 
         public bool SetOperationEnabled
@@ -91,6 +93,14 @@ namespace Li24InputCalibrationPlugin.CalibrationWizard.CalibrateGainStep
         {
             if (OnBtnWriteNewPvValueClicked != null)
                 OnBtnWriteNewPvValueClicked(this, new EventArgs());
+        }
+
+        private void OnUiThread(Action action)
+        {
+            if (InvokeRequired)
+                Invoke(action);
+            else
+                action();
         }
     }
 }

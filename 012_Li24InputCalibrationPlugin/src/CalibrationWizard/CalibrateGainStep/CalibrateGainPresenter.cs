@@ -83,6 +83,7 @@ namespace Li24InputCalibrationPlugin.CalibrationWizard.CalibrateGainStep
 
         public void Next()
         {
+            _nullProgressView.End();
             _wizard.EndWizard();
         }
 

@@ -91,6 +91,7 @@ namespace APT2kInputCalibrationPlugin.CalibrationWizard.CalibrateGainStep
 
         public void Next()
         {
+            nullProgressView.End();
             wizard.EndWizard();
         }
 
