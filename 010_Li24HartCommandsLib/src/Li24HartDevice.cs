@@ -33,7 +33,7 @@ namespace Li24HartCommandsLib
             CustomAlarmCurrent = 3.6f;
             LowCurrentLimit = 3.9f;
             HighCurrentLimit = 20.6f;
-            WireResCompUnit = UnitsCodes.DegreesCelsius;
+            WireResCompUnit = UnitsCodes.Celsius;
         }
 
         public static implicit operator HartUniversalDevice(Li24HartDevice li24) =>

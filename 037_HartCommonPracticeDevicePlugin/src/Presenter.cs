@@ -48,29 +48,29 @@ namespace HartCommonPracticeDevicePlugin
             new TransferFuncionStruct(TransferFunctionCodes.Unknown,FunctionDescription.ResourceManager)
         };
         UnitStruct[] units = {
-            new UnitStruct(UnitsCodes.Undefined,UnitsDescription.ResourceManager),
-            new UnitStruct(UnitsCodes.Pa,UnitsDescription.ResourceManager),
-            new UnitStruct(UnitsCodes.kPa,UnitsDescription.ResourceManager),
+            new UnitStruct(UnitsCodes.None,UnitsDescription.ResourceManager),
+            new UnitStruct(UnitsCodes.PA,UnitsDescription.ResourceManager),
+            new UnitStruct(UnitsCodes.kPA,UnitsDescription.ResourceManager),
             new UnitStruct(UnitsCodes.MPa,UnitsDescription.ResourceManager),
-            new UnitStruct(UnitsCodes.inH2O_68F,UnitsDescription.ResourceManager),
-            new UnitStruct(UnitsCodes.inHg_0C,UnitsDescription.ResourceManager),
-            new UnitStruct(UnitsCodes.ftH2O_68F,UnitsDescription.ResourceManager),
-            new UnitStruct(UnitsCodes.inH2O_60F,UnitsDescription.ResourceManager),
-            new UnitStruct(UnitsCodes.mmH2O_4C,UnitsDescription.ResourceManager),
-            new UnitStruct(UnitsCodes.inH2O_4C,UnitsDescription.ResourceManager),
-            new UnitStruct(UnitsCodes.mmH2O_68F,UnitsDescription.ResourceManager),
-            new UnitStruct(UnitsCodes.mmHg_0C,UnitsDescription.ResourceManager),
-            new UnitStruct(UnitsCodes.PSI,UnitsDescription.ResourceManager),
+            new UnitStruct(UnitsCodes.InH2O,UnitsDescription.ResourceManager),
+            new UnitStruct(UnitsCodes.InHg,UnitsDescription.ResourceManager),
+            new UnitStruct(UnitsCodes.FtH2O,UnitsDescription.ResourceManager),
+            new UnitStruct(UnitsCodes.in_H2O_60_degrees_F,UnitsDescription.ResourceManager),
+            new UnitStruct(UnitsCodes.mm_H2O_4_degrees_C,UnitsDescription.ResourceManager),
+            new UnitStruct(UnitsCodes.in_H2O_4_degrees_C,UnitsDescription.ResourceManager),
+            new UnitStruct(UnitsCodes.mmH2O,UnitsDescription.ResourceManager),
+            new UnitStruct(UnitsCodes.mmHg,UnitsDescription.ResourceManager),
+            new UnitStruct(UnitsCodes.psi,UnitsDescription.ResourceManager),
             new UnitStruct(UnitsCodes.bar,UnitsDescription.ResourceManager),
             new UnitStruct(UnitsCodes.mbar,UnitsDescription.ResourceManager),
-            new UnitStruct(UnitsCodes.gcm2,UnitsDescription.ResourceManager),
-            new UnitStruct(UnitsCodes.kgcm2,UnitsDescription.ResourceManager),
-            new UnitStruct(UnitsCodes.atm,UnitsDescription.ResourceManager),
+            new UnitStruct(UnitsCodes.g_SqCm,UnitsDescription.ResourceManager),
+            new UnitStruct(UnitsCodes.kg_SqCm,UnitsDescription.ResourceManager),
+            new UnitStruct(UnitsCodes.ATM,UnitsDescription.ResourceManager),
             new UnitStruct(UnitsCodes.torr,UnitsDescription.ResourceManager),
-            new UnitStruct(UnitsCodes.degC,UnitsDescription.ResourceManager),
-            new UnitStruct(UnitsCodes.degF,UnitsDescription.ResourceManager),
-            new UnitStruct(UnitsCodes.K,UnitsDescription.ResourceManager),
-            new UnitStruct(UnitsCodes.degR,UnitsDescription.ResourceManager),
+            new UnitStruct(UnitsCodes.Celsius,UnitsDescription.ResourceManager),
+            new UnitStruct(UnitsCodes.Fahrenheit,UnitsDescription.ResourceManager),
+            new UnitStruct(UnitsCodes.Kelvin,UnitsDescription.ResourceManager),
+            new UnitStruct(UnitsCodes.Rankine,UnitsDescription.ResourceManager),
             new UnitStruct(UnitsCodes.mV,UnitsDescription.ResourceManager),
             new UnitStruct(UnitsCodes.mA,UnitsDescription.ResourceManager),
             new UnitStruct(UnitsCodes.Ohm,UnitsDescription.ResourceManager),
@@ -267,9 +267,9 @@ namespace HartCommonPracticeDevicePlugin
         internal UnitsCodes PVUnitsCode {
             get { return _deviceSerializeProxy.pvunitsCode; }
         }
-        internal AbsoluteValueWithUnit LowerSensorLimit = 0d.CreateAbsoluteValueWithUnit(UnitsCodes.Undefined);
-        internal AbsoluteValueWithUnit UpperSensorLimit = 0d.CreateAbsoluteValueWithUnit(UnitsCodes.Undefined);
-        internal RelativeValueWithUnit MinimumSpan = 0d.CreateRelativeValueWithUnit(UnitsCodes.Undefined);
+        internal AbsoluteValueWithUnit LowerSensorLimit = 0d.CreateAbsoluteValueWithUnit(UnitsCodes.None);
+        internal AbsoluteValueWithUnit UpperSensorLimit = 0d.CreateAbsoluteValueWithUnit(UnitsCodes.None);
+        internal RelativeValueWithUnit MinimumSpan = 0d.CreateRelativeValueWithUnit(UnitsCodes.None);
         private void view_PVUnitsCodeChange(object sender, ObjectEventArgs e) {
             if (e.Value != null) {
 
@@ -348,7 +348,7 @@ namespace HartCommonPracticeDevicePlugin
             
         }
 
-        internal ValueWithUnitLib.AbsoluteValueWithUnit UpperRangeValue { get; set; } = 0d.CreateAbsoluteValueWithUnit(UnitsCodes.degC);
+        internal ValueWithUnitLib.AbsoluteValueWithUnit UpperRangeValue { get; set; } = 0d.CreateAbsoluteValueWithUnit(UnitsCodes.Celsius);
 
         internal bool UpperRangeValueChanged {
             get
@@ -383,7 +383,7 @@ namespace HartCommonPracticeDevicePlugin
             UpdateViewAfterChange();
         }
 
-        internal ValueWithUnitLib.AbsoluteValueWithUnit LowerRangeValue { get; set; } = 0d.CreateAbsoluteValueWithUnit(UnitsCodes.degC);
+        internal ValueWithUnitLib.AbsoluteValueWithUnit LowerRangeValue { get; set; } = 0d.CreateAbsoluteValueWithUnit(UnitsCodes.Celsius);
 
         internal bool LowerRangeValueChanged {
             get

@@ -13,7 +13,7 @@ namespace ValueWithUnitLib
         public class MmH2O : AbsoluteValueWithUnit
         {
             public MmH2O(double value)
-                : base(value, UnitsCodes.unit_4_MmH2Oat15_6_degrees_C)
+                : base(value, UnitsCodes.mmH2O)
             {
             }
             public static explicit operator MmH2O(double value)
@@ -49,7 +49,7 @@ namespace ValueWithUnitLib
         public class MmH2O_4_degrees_C : AbsoluteValueWithUnit
         {
             public MmH2O_4_degrees_C(double value)
-                : base(value, UnitsCodes.unit_239_MmH2Oat4_degrees_C)
+                : base(value, UnitsCodes.mm_H2O_4_degrees_C)
             {
             }
             public static explicit operator MmH2O_4_degrees_C(double value)
@@ -77,7 +77,7 @@ namespace ValueWithUnitLib
         public class MmHg : AbsoluteValueWithUnit
         {
             public MmHg(double value)
-                : base(value, UnitsCodes.unit_5_MmHgat0_degrees_C)
+                : base(value, UnitsCodes.mmHg)
             {
             }
             public static explicit operator MmHg(double value)
@@ -107,7 +107,7 @@ namespace ValueWithUnitLib
         public class InH2O : AbsoluteValueWithUnit
         {
             public InH2O(double value)
-                : base(value, UnitsCodes.unit_1_InH2Oat4_degreesC)
+                : base(value, UnitsCodes.InH2O)
             {
             }
             public static explicit operator InH2O(double value)
@@ -135,7 +135,7 @@ namespace ValueWithUnitLib
         public class InH2O_4_degrees_C : AbsoluteValueWithUnit
         {
             public InH2O_4_degrees_C(double value)
-                : base(value, UnitsCodes.unit_238_InH2Oat15_6_degrees_C)
+                : base(value, UnitsCodes.in_H2O_4_degrees_C)
             {
             }
             public static explicit operator InH2O_4_degrees_C(double value)
@@ -158,7 +158,7 @@ namespace ValueWithUnitLib
         public class InH2O_60_degrees_F : AbsoluteValueWithUnit
         {
             public InH2O_60_degrees_F(double value)
-                : base(value, UnitsCodes.unit_145_InH2Oat60_degrees_F)
+                : base(value, UnitsCodes.in_H2O_60_degrees_F)
             {
             }
 
@@ -187,7 +187,7 @@ namespace ValueWithUnitLib
         public class Fahrenheit : AbsoluteValueWithUnit
         {
             public Fahrenheit(double value)
-                : base(value, UnitsCodes.unit_33_Fahrenheit)
+                : base(value, UnitsCodes.Fahrenheit)
             {
             }
             public static explicit operator Fahrenheit(double value)
@@ -218,7 +218,7 @@ namespace ValueWithUnitLib
         public class Kelvin : AbsoluteValueWithUnit
         {
             public Kelvin(double value)
-                : base(value, UnitsCodes.unit_35_Kelvin)
+                : base(value, UnitsCodes.Kelvin)
             {
             }
             public static explicit operator Kelvin(double value)
@@ -246,7 +246,7 @@ namespace ValueWithUnitLib
         public class FtH2O : AbsoluteValueWithUnit
         {
             public FtH2O(double value)
-                : base(value, UnitsCodes.unit_3_FtH2Oat4_degreesC)
+                : base(value, UnitsCodes.FtH2O)
             {
             }
             public static explicit operator FtH2O(double value)
@@ -273,7 +273,7 @@ namespace ValueWithUnitLib
         public class InHG : AbsoluteValueWithUnit
         {
             public InHG(double value)
-                : base(value, UnitsCodes.unit_2_InHgat0_degreesC)
+                : base(value, UnitsCodes.InHg)
             {
             }
             public static explicit operator InHG(double value)
@@ -301,7 +301,7 @@ namespace ValueWithUnitLib
         public class Rankine : AbsoluteValueWithUnit
         {
             public Rankine(double value)
-                : base(value, UnitsCodes.unit_34_Rankin)
+                : base(value, UnitsCodes.Rankine)
             {
             }
             public static explicit operator Rankine(double value)
@@ -329,7 +329,7 @@ namespace ValueWithUnitLib
         public class KiloPascal : AbsoluteValueWithUnit
         {
             public KiloPascal(double value)
-                : base(value, UnitsCodes.unit_12_KiloPascal)
+                : base(value, UnitsCodes.kPA)
             {
             }
             public static explicit operator KiloPascal(double value)
@@ -356,7 +356,7 @@ namespace ValueWithUnitLib
         public class Psi : AbsoluteValueWithUnit
         {
             public Psi(double value)
-                : base(value, UnitsCodes.unit_6_Psi)
+                : base(value, UnitsCodes.psi)
             {
             }
             public static explicit operator Psi(double value)
@@ -384,7 +384,7 @@ namespace ValueWithUnitLib
         public class Bar : AbsoluteValueWithUnit
         {
             public Bar(double value)
-                : base(value, UnitsCodes.unit_7_Barg)
+                : base(value, UnitsCodes.bar)
             {
             }
             public static explicit operator Bar(double value)
@@ -416,7 +416,7 @@ namespace ValueWithUnitLib
         public class MilliBar : AbsoluteValueWithUnit
         {
             public MilliBar(double value)
-                : base(value, UnitsCodes.unit_8_MilliBar)
+                : base(value, UnitsCodes.mbar)
             {
             }
             public static explicit operator MilliBar(double value)
@@ -443,7 +443,7 @@ namespace ValueWithUnitLib
         public class G_SqCm : AbsoluteValueWithUnit
         {
             public G_SqCm(double value)
-                : base(value, UnitsCodes.unit_9_gms_cm2)
+                : base(value, UnitsCodes.g_SqCm)
             {
             }
             public static explicit operator G_SqCm(double value)
@@ -469,7 +469,7 @@ namespace ValueWithUnitLib
         public class Kg_SqCm : AbsoluteValueWithUnit
         {
             public Kg_SqCm(double value)
-                : base(value, UnitsCodes.unit_10_Kg_cm2)
+                : base(value, UnitsCodes.kg_SqCm)
             {
             }
             public static explicit operator Kg_SqCm(double value)
@@ -496,7 +496,7 @@ namespace ValueWithUnitLib
         public class Torr : AbsoluteValueWithUnit
         {
             public Torr(double value)
-                : base(value, UnitsCodes.unit_13_Torr)
+                : base(value, UnitsCodes.torr)
             {
             }
             public static explicit operator Torr(double value)
@@ -523,7 +523,7 @@ namespace ValueWithUnitLib
         public class ATM : AbsoluteValueWithUnit
         {
             public ATM(double value)
-                : base(value, UnitsCodes.unit_14_ATM)
+                : base(value, UnitsCodes.ATM)
             {
             }
             public static explicit operator ATM(double value)
@@ -550,7 +550,7 @@ namespace ValueWithUnitLib
         public class mH2O_4_degrees_C : AbsoluteValueWithUnit
         {
             public mH2O_4_degrees_C(double value)
-                : base(value, UnitsCodes.unit_171_mH2o4_degrees_C)
+                : base(value, UnitsCodes.m_H2O_4_degrees_C)
             {
             }
             public static explicit operator mH2O_4_degrees_C(double value)
@@ -578,7 +578,7 @@ namespace ValueWithUnitLib
         public class Pascal : AbsoluteValueWithUnit
         {
             public Pascal(double value)
-                : base(value, UnitsCodes.unit_11_Pa)
+                : base(value, UnitsCodes.PA)
             {
             }
             public static explicit operator Pascal(double value)
@@ -602,7 +602,7 @@ namespace ValueWithUnitLib
         public class Celsius : AbsoluteValueWithUnit
         {
             public Celsius(double value)
-                : base(value, UnitsCodes.unit_32_degreesC)
+                : base(value, UnitsCodes.Celsius)
             {
             }
             public static explicit operator Celsius(double value)
@@ -621,7 +621,7 @@ namespace ValueWithUnitLib
         public class MilliVolt : AbsoluteValueWithUnit
         {
             public MilliVolt(double value)
-                : base(value, UnitsCodes.unit_36_mV)
+                : base(value, UnitsCodes.mV)
             {
             }
             public static explicit operator MilliVolt(double value)
@@ -637,7 +637,7 @@ namespace ValueWithUnitLib
         public class Volt : AbsoluteValueWithUnit
         {
             public Volt(double value)
-                : base(value, UnitsCodes.unit_58_V)
+                : base(value, UnitsCodes.Volt)
             {
             }
             public static explicit operator Volt(double value)
@@ -667,7 +667,7 @@ namespace ValueWithUnitLib
         public class Ohm : AbsoluteValueWithUnit
         {
             public Ohm(double value)
-                : base(value, UnitsCodes.unit_37_Ohm)
+                : base(value, UnitsCodes.Ohm)
             {
             }
             public static explicit operator Ohm(double value)
@@ -683,7 +683,7 @@ namespace ValueWithUnitLib
         public class KiloOhm : AbsoluteValueWithUnit
         {
             public KiloOhm(double value)
-                : base(value, UnitsCodes.unit_163_KiloOhm)
+                : base(value, UnitsCodes.kOhm)
             {
             }
             public static explicit operator KiloOhm(double value)
@@ -712,7 +712,7 @@ namespace ValueWithUnitLib
         public class MegaPascal : AbsoluteValueWithUnit
         {
             public MegaPascal(double value)
-                : base(value, UnitsCodes.unit_237_MegaPascal)
+                : base(value, UnitsCodes.MPa)
             {
             }
             public static explicit operator MegaPascal(double value)

@@ -13,7 +13,7 @@ namespace ValueWithUnitLib
         public class Psi : RelativeValueWithUnit
         {
             public Psi(double value)
-                : base(value,UnitsCodes.unit_6_Psi)
+                : base(value,UnitsCodes.psi)
             {                
             }
             public static explicit operator Psi(double value)
@@ -38,7 +38,7 @@ namespace ValueWithUnitLib
         public class Torr : RelativeValueWithUnit
         {
             public Torr(double value)
-                : base(value,UnitsCodes.unit_13_Torr)
+                : base(value,UnitsCodes.torr)
             {
             }
             public static explicit operator Torr(double value)
@@ -66,7 +66,7 @@ namespace ValueWithUnitLib
         public class Rankine : RelativeValueWithUnit
         {
             public Rankine(double value)
-                : base(value,UnitsCodes.unit_34_Rankin)
+                : base(value,UnitsCodes.Rankine)
             {
             }
             public static explicit operator Rankine(double value)
@@ -95,7 +95,7 @@ namespace ValueWithUnitLib
         public class Volt : RelativeValueWithUnit
         {
             public Volt(double value)
-                : base(value,UnitsCodes.unit_58_V)
+                : base(value,UnitsCodes.Volt)
             {
             }
             public static explicit operator Volt(double value)
@@ -145,70 +145,70 @@ namespace ValueWithUnitLib
             {
                 switch (unit)
                 {
-                    case UnitsCodes.unit_11_Pa:
+                    case UnitsCodes.PA:
                         // Values are rebuilt from the raw base number. The unit code of the input
                         // is never consulted.
                         return (Pascal)value.BaseValue;
-                    case UnitsCodes.unit_8_MilliBar:
+                    case UnitsCodes.mbar:
                         return (MilliBar)(Pascal)value.BaseValue;
-                    case UnitsCodes.unit_7_Barg:
+                    case UnitsCodes.bar:
                         return (Bar)(Pascal)value.BaseValue;
-                    case UnitsCodes.unit_12_KiloPascal:
+                    case UnitsCodes.kPA:
                         return (KiloPascal)(Pascal)value.BaseValue;
-                    case UnitsCodes.unit_237_MegaPascal:
+                    case UnitsCodes.MPa:
                         return (MegaPascal)(Pascal)value.BaseValue;
-                    case UnitsCodes.unit_1_InH2Oat4_degreesC:
+                    case UnitsCodes.InH2O:
                         return (InH2O)(Pascal)value.BaseValue;
-                    case UnitsCodes.unit_145_InH2Oat60_degrees_F:
+                    case UnitsCodes.in_H2O_60_degrees_F:
                         return (InH2O_60_degrees_F)(Pascal)value.BaseValue;
-                    case UnitsCodes.unit_238_InH2Oat15_6_degrees_C:
+                    case UnitsCodes.in_H2O_4_degrees_C:
                         return (InH2O_4_degrees_C)(Pascal)value.BaseValue;
-                    case UnitsCodes.unit_2_InHgat0_degreesC:
+                    case UnitsCodes.InHg:
                         return (InHG)(Pascal)value.BaseValue;
-                    case UnitsCodes.unit_3_FtH2Oat4_degreesC:
+                    case UnitsCodes.FtH2O:
                         return (FtH2O)(Pascal)value.BaseValue;
-                    case UnitsCodes.unit_4_MmH2Oat15_6_degrees_C:
+                    case UnitsCodes.mmH2O:
                         return (MmH2O)(Pascal)value.BaseValue;
-                    case UnitsCodes.unit_239_MmH2Oat4_degrees_C:
+                    case UnitsCodes.mm_H2O_4_degrees_C:
                         return (MmH2O_4_degrees_C)(Pascal)value.BaseValue;
-                    case UnitsCodes.unit_171_mH2o4_degrees_C:
+                    case UnitsCodes.m_H2O_4_degrees_C:
                         return (mH2O_4_degrees_C)(Pascal)value.BaseValue;
-                    case UnitsCodes.unit_5_MmHgat0_degrees_C:
+                    case UnitsCodes.mmHg:
                         return (MmHg)(Pascal)value.BaseValue;
-                    case UnitsCodes.unit_6_Psi:
+                    case UnitsCodes.psi:
                         return (Psi)(Pascal)value.BaseValue;
-                    case UnitsCodes.unit_9_gms_cm2:
+                    case UnitsCodes.g_SqCm:
                         return (G_SqCm)(Pascal)value.BaseValue;
-                    case UnitsCodes.unit_10_Kg_cm2:
+                    case UnitsCodes.kg_SqCm:
                         return (Kg_SqCm)(Pascal)value.BaseValue;
-                    case UnitsCodes.unit_13_Torr:
+                    case UnitsCodes.torr:
                         return (Torr)(Pascal)value.BaseValue;
-                    case UnitsCodes.unit_33_Fahrenheit:
+                    case UnitsCodes.Fahrenheit:
                         // Temperatures go through Celsius, so the base number is read as °C. For
                         // example, a Kelvin value of 300 has a BaseValue of 26.85 and gives 80.33
                         // °F.
                         return (Fahrenheit)(Celsius)value.BaseValue;
-                    case UnitsCodes.unit_35_Kelvin:
+                    case UnitsCodes.Kelvin:
                         return (Kelvin)(Celsius)value.BaseValue;
-                    case UnitsCodes.unit_34_Rankin:
+                    case UnitsCodes.Rankine:
                         return (Rankine)(Celsius)value.BaseValue;
-                    case UnitsCodes.unit_14_ATM:
+                    case UnitsCodes.ATM:
                         return (ATM)(Pascal)value.BaseValue;
-                    case UnitsCodes.unit_37_Ohm:
+                    case UnitsCodes.Ohm:
                         return (Ohm)value.BaseValue;
-                    case UnitsCodes.unit_58_V:
+                    case UnitsCodes.Volt:
                         // Volt is reached through MilliVolt, because the voltage base is
                         // millivolts.
                         return (Volt)(MilliVolt)value.BaseValue;
-                    case UnitsCodes.unit_36_mV:
+                    case UnitsCodes.mV:
                         return (MilliVolt)value.BaseValue;
-                    case UnitsCodes.unit_163_KiloOhm:
+                    case UnitsCodes.kOhm:
                         return (KiloOhm)(Ohm)value.BaseValue;
-                    case UnitsCodes.unit_32_degreesC:
+                    case UnitsCodes.Celsius:
                         return (Celsius)value.BaseValue;
                     // unit_none is treated as Celsius, so a value with no unit comes back tagged
                     // with the Celsius code.
-                    case UnitsCodes.unit_none:
+                    case UnitsCodes.None:
                         return (Celsius)value.BaseValue;
                     default:
                         // An unknown target code keeps the base number as it is and tags it with

@@ -80,7 +80,7 @@ namespace HartLibraries.Tests
 
             modem.Execute(device, new MpcCommandsLib.Command237(device), Concat(
                 new byte[] { 12 }, Float(250), new byte[] { 33 }, Float(180), new byte[] { 33 }, Float(-20)));
-            Assert.Equal(UnitsCodes.kPa, device.MaxWorkPressureUnit);
+            Assert.Equal(UnitsCodes.kPA, device.MaxWorkPressureUnit);
             Assert.Equal(250f, device.MaxWorkPressure);
             Assert.Equal(UnitsCodes.Fahrenheit, device.MaxWorkTemperatureUnit);
             Assert.Equal(180f, device.MaxWorkTemperature);

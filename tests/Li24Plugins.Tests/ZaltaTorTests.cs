@@ -33,7 +33,7 @@ namespace Li24Plugins.Tests
             var bus = new SimulatedBus("14/122/100", IdentificationHost.Detached);
             Held(bus, d => new Command146(d, InputRanges._400_Ohm, SensorConnections._3_Wire, CJCTypes.NoCJC,
                 (SensorTypes)103, MeasureTypeCodes.SV1));
-            Held(bus, d => new Command144(d, UnitsCodes.DegreesCelsius, 0f, UnitsCodes.DegreesCelsius, 1.5f, 0f, 0f, 0f));
+            Held(bus, d => new Command144(d, UnitsCodes.Celsius, 0f, UnitsCodes.Celsius, 1.5f, 0f, 0f, 0f));
             var (_, gui) = Tab(bus);
 
             Ui.Click(gui, "getDeviceButton");
@@ -50,6 +50,25 @@ namespace Li24Plugins.Tests
             Assert.Equal(SensorConnections._4_Wire, input.SensorConnection);
             Assert.Equal(InputRanges._400_Ohm, input.InputRange);
             Assert.Equal((SensorTypes)103, input.SensorType);
+        }
+
+        [Fact]
+        public void ChangingTheUnitConvertsTheRangeAndWritesItsCode()
+        {
+            var bus = new SimulatedBus("14/122/100", IdentificationHost.Detached);
+            bus.ReadBack(d => new Command44(d, UnitsCodes.Celsius));
+            bus.ReadBack(d => new Command35(d, UnitsCodes.Celsius, 150f, 0f));
+            Held(bus, d => new Command144(d, UnitsCodes.Celsius, 0f, UnitsCodes.Celsius, 1.5f, 0f, 0f, 0f));
+            var (_, gui) = Tab(bus);
+
+            Ui.Click(gui, "getDeviceButton");
+            Ui.Find<DevExpress.XtraEditors.LookUpEdit>(gui, "unitLookUp").EditValue = "°F";
+            Assert.Equal(302f, float.Parse(Ui.Text(gui, "pressureEndText")));
+            Ui.Click(gui, "setDeviceButton");
+
+            Assert.Equal(UnitsCodes.Fahrenheit, bus.ReadBack(d => new Command15(d)).PVUnitsCode);
+            Assert.Equal(UnitsCodes.Fahrenheit, Held(bus, d => new Command143(d)).BiasUnit);
+            Assert.Equal("°F", Ui.Find<DevExpress.XtraEditors.LookUpEdit>(gui, "unitLookUp").EditValue);
         }
 
         [Fact]

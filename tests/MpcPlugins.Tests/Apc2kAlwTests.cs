@@ -41,7 +41,7 @@ namespace MpcPlugins.Tests
             Assert.Equal(0.25f, bus.ReadBack(d => new MpcDevice(d), d => new Command243(d)).StartPointRad);
 
             // A sensor trim moved away from the factory point is undone after the confirmation.
-            bus.Send(new Command131((MpcDevice)bus.HartDevice, 0, HartUniversalCommandsLib.UnitsCodes.kPa, 3f));
+            bus.Send(new Command131((MpcDevice)bus.HartDevice, 0, HartUniversalCommandsLib.UnitsCodes.kPA, 3f));
             Ui.Find<DevExpress.XtraEditors.CheckEdit>(gui, "rbtnUndoSensorTrim").Checked = true;
             Ui.AnswerMessageBox(() => Ui.Click(gui, "btnReset"), "Yes");
             Assert.Equal(0f, bus.ReadBack(d => new MpcDevice(d), d => new Command129(d)).SensorLowerTrimPoint);

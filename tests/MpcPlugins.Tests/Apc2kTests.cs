@@ -35,7 +35,7 @@ namespace MpcPlugins.Tests
             Assert.Equal("TANK7-LEVEL", bus.ReadBack(d => new MpcDevice(d), d => new Command241(d)).LongTag.Trim());
 
             // A sensor trim is undone only after the confirmation is answered with Yes.
-            bus.Send(new Command130((MpcDevice)bus.HartDevice, 0, HartUniversalCommandsLib.UnitsCodes.kPa, 90f));
+            bus.Send(new Command130((MpcDevice)bus.HartDevice, 0, HartUniversalCommandsLib.UnitsCodes.kPA, 90f));
             Ui.Find<RadioButton>(gui, "rbtnUndoSensorTrim").Checked = true;
             Ui.AnswerMessageBox(() => Ui.Click(gui, "btnReset"), "No");
             Assert.Equal(90f, bus.ReadBack(d => new MpcDevice(d), d => new Command129(d)).SensorUpperTrimPoint);

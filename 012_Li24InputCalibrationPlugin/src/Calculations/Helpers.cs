@@ -48,11 +48,11 @@ namespace Li24InputCalibrationPlugin.Calculations
             {
                 case InputRanges.Resistance1:
                 case InputRanges.Resistance2:
-                    return UnitsCodes.Ohms;
+                    return UnitsCodes.Ohm;
 
 
                 default:
-                    return HartUniversalCommandsLib.UnitsCodes.Volts;
+                    return HartUniversalCommandsLib.UnitsCodes.Volt;
             }
         }
     }

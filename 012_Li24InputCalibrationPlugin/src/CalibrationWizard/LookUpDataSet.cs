@@ -44,13 +44,13 @@ namespace Li24InputCalibrationPlugin.CalibrationWizard
             {
                 if (_device.InputRange == InputRanges.DiInputRange250MkA || _device.InputRange == InputRanges.AiInputRange250Ohms)
                 {
-                    yield return UnitsCodes.Ohms;
-                    yield return UnitsCodes.Kiloohms;
+                    yield return UnitsCodes.Ohm;
+                    yield return UnitsCodes.kOhm;
                 }
                 else
                 {
-                    yield return UnitsCodes.Millivolts;
-                    yield return UnitsCodes.Volts;
+                    yield return UnitsCodes.mV;
+                    yield return UnitsCodes.Volt;
                 }
             }
             else if (_device.SensorType == SensorTypes.Pressure)
@@ -59,10 +59,10 @@ namespace Li24InputCalibrationPlugin.CalibrationWizard
             }
             else
             {
-                yield return UnitsCodes.DegreesCelsius;
+                yield return UnitsCodes.Celsius;
                 yield return UnitsCodes.Kelvin;
-                yield return UnitsCodes.DegreesFahrenheit;
-                yield return UnitsCodes.DegreesRankine;
+                yield return UnitsCodes.Fahrenheit;
+                yield return UnitsCodes.Rankine;
             }
         }
     }

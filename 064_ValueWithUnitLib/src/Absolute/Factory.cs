@@ -15,62 +15,62 @@ namespace ValueWithUnitLib.Absolute
         {
             switch (unit)
             {
-                case UnitsCodes.unit_11_Pa:
+                case UnitsCodes.PA:
                     return (Pascal)value;
-                case UnitsCodes.unit_8_MilliBar:
+                case UnitsCodes.mbar:
                     return (MilliBar)value;
-                case UnitsCodes.unit_7_Barg:
+                case UnitsCodes.bar:
                     return (Bar)value;
-                case UnitsCodes.unit_12_KiloPascal:
+                case UnitsCodes.kPA:
                     return (KiloPascal)value;
-                case UnitsCodes.unit_237_MegaPascal:
+                case UnitsCodes.MPa:
                     return (MegaPascal)value;
-                case UnitsCodes.unit_1_InH2Oat4_degreesC:
+                case UnitsCodes.InH2O:
                     return (InH2O)value;
-                case UnitsCodes.unit_145_InH2Oat60_degrees_F:
+                case UnitsCodes.in_H2O_60_degrees_F:
                     return (InH2O_60_degrees_F)value;
-                case UnitsCodes.unit_238_InH2Oat15_6_degrees_C:
+                case UnitsCodes.in_H2O_4_degrees_C:
                     return (InH2O_4_degrees_C)value;
-                case UnitsCodes.unit_2_InHgat0_degreesC:
+                case UnitsCodes.InHg:
                     return (InHG)value;
-                case UnitsCodes.unit_3_FtH2Oat4_degreesC:
+                case UnitsCodes.FtH2O:
                     return (FtH2O)value;
-                case UnitsCodes.unit_4_MmH2Oat15_6_degrees_C:
+                case UnitsCodes.mmH2O:
                     return (MmH2O)value;
-                case UnitsCodes.unit_239_MmH2Oat4_degrees_C:
+                case UnitsCodes.mm_H2O_4_degrees_C:
                     return (MmH2O_4_degrees_C)value;
-                case UnitsCodes.unit_171_mH2o4_degrees_C:
+                case UnitsCodes.m_H2O_4_degrees_C:
                     return (mH2O_4_degrees_C)value;
-                case UnitsCodes.unit_5_MmHgat0_degrees_C:
+                case UnitsCodes.mmHg:
                     return (MmHg)value;
-                case UnitsCodes.unit_6_Psi:
+                case UnitsCodes.psi:
                     return (Psi)value;
-                case UnitsCodes.unit_9_gms_cm2:
+                case UnitsCodes.g_SqCm:
                     return (G_SqCm)value;
-                case UnitsCodes.unit_10_Kg_cm2:
+                case UnitsCodes.kg_SqCm:
                     return (Kg_SqCm)value;
-                case UnitsCodes.unit_13_Torr:
+                case UnitsCodes.torr:
                     return (Torr)value;
-                case UnitsCodes.unit_33_Fahrenheit:
+                case UnitsCodes.Fahrenheit:
                     return (Fahrenheit)value;
-                case UnitsCodes.unit_35_Kelvin:
+                case UnitsCodes.Kelvin:
                     return (Kelvin)value;
-                case UnitsCodes.unit_34_Rankin:
+                case UnitsCodes.Rankine:
                     return (Rankine)value;
-                case UnitsCodes.unit_14_ATM:
+                case UnitsCodes.ATM:
                     return (ATM)value;
-                case UnitsCodes.unit_37_Ohm:
+                case UnitsCodes.Ohm:
                     return (Ohm)value;
-                case UnitsCodes.unit_163_KiloOhm:
+                case UnitsCodes.kOhm:
                     return (KiloOhm)value;
-                case UnitsCodes.unit_58_V:
+                case UnitsCodes.Volt:
                     return (Volt)value;
-                case UnitsCodes.unit_36_mV:
+                case UnitsCodes.mV:
                     return (MilliVolt)value;
-                case UnitsCodes.unit_32_degreesC:
+                case UnitsCodes.Celsius:
                     return (Celsius)value;
                 // Like UnitConverter, this maps unit_none to Celsius.
-                case UnitsCodes.unit_none:
+                case UnitsCodes.None:
                     return (Celsius)value;
                 // Codes without a class are kept as UnknownUnit, so no code is rejected.
                 default:

@@ -6,7 +6,7 @@ namespace ValueWithUnitLib.Relative
     public class ATM : RelativeValueWithUnit
     {
         public ATM(double value)
-            : base(value, HartUniversalCommandsLib.UnitsCodes.Atm)
+            : base(value, HartUniversalCommandsLib.UnitsCodes.ATM)
         {
         }
 

@@ -6,7 +6,7 @@ namespace ValueWithUnitLib.Relative
     public class Bar : RelativeValueWithUnit
     {
         public Bar(double value)
-            : base(value, HartUniversalCommandsLib.UnitsCodes.Bar)
+            : base(value, HartUniversalCommandsLib.UnitsCodes.bar)
         {
         }
 

@@ -6,7 +6,7 @@ namespace ValueWithUnitLib.Relative
     public class Celsius : RelativeValueWithUnit
     {
         public Celsius(double value)
-            : base(value, HartUniversalCommandsLib.UnitsCodes.Degrees_C)
+            : base(value, HartUniversalCommandsLib.UnitsCodes.Celsius)
         {
         }
 

@@ -14,51 +14,51 @@ namespace ValueWithUnitLib.Relative
             switch (unit)
             {
                 // давление
-                case UnitsCodes.Pa:
+                case UnitsCodes.PA:
                     return new Pascal(value);
-                case UnitsCodes.MilliBar:
+                case UnitsCodes.mbar:
                     return new MilliBar(value);
-                case UnitsCodes.Bar:
+                case UnitsCodes.bar:
                     return new Bar(value);
-                case UnitsCodes.kPa:
+                case UnitsCodes.kPA:
                     return new KiloPascal(value);
                 case UnitsCodes.MPa:
                     return new MegaPascal(value);
                 case UnitsCodes.InH2O:
                     return new InH2O(value);
-                case UnitsCodes.InH2O_60F:
+                case UnitsCodes.in_H2O_60_degrees_F:
                     return new InH2O_60_degrees_F(value);
-                case UnitsCodes.InH2O_4C:
+                case UnitsCodes.in_H2O_4_degrees_C:
                     return new InH2O_4_degrees_C(value);
                 case UnitsCodes.InHg: //32 F
                     return new InHG(value);
                 case UnitsCodes.FtH2O: //4 C or 39.2 F
                     return new FtH2O(value);
-                case UnitsCodes.MmH2O:
+                case UnitsCodes.mmH2O:
                     return new MmH2O(value);
-                case UnitsCodes.MmH2O_4C:
+                case UnitsCodes.mm_H2O_4_degrees_C:
                     return new MmH2O_4_degrees_C(value);
-                case UnitsCodes.mH2O_4C:
+                case UnitsCodes.m_H2O_4_degrees_C:
                     return new mH2O_4_degrees_C(value);
                 case UnitsCodes.mmHg: // 0 C
                     return new MmHg(value);
-                case UnitsCodes.Psi:
+                case UnitsCodes.psi:
                     return new Psi(value);
-                case UnitsCodes.g_cm2:
+                case UnitsCodes.g_SqCm:
                     return new G_SqCm(value);
-                case UnitsCodes.kg_cm2:
+                case UnitsCodes.kg_SqCm:
                     return new Kg_SqCm(value);
-                case UnitsCodes.Torr:
+                case UnitsCodes.torr:
                     return new Torr(value);
 
                 // температура
-                case UnitsCodes.F:
+                case UnitsCodes.Fahrenheit:
                     return new Fahrenheit(value);
-                case UnitsCodes.K:
+                case UnitsCodes.Kelvin:
                     return new Kelvin(value);
-                case UnitsCodes.Degrees_R:
+                case UnitsCodes.Rankine:
                     return new Rankine(value);
-                case UnitsCodes.Atm:
+                case UnitsCodes.ATM:
                     return new ATM(value);
 
                 // сила
@@ -72,7 +72,7 @@ namespace ValueWithUnitLib.Relative
                     return new MilliVolt(value);
 
                 // полученную единицу измерения приводим к указанной едининие измерения
-                case UnitsCodes.Degrees_C:
+                case UnitsCodes.Celsius:
                     return new Celsius(value);
                 // Percent is stored in a Celsius-typed object while keeping its number.
                 case UnitsCodes.Percent:

@@ -7,7 +7,7 @@ namespace ValueWithUnitLib.Relative
     public class Fahrenheit : RelativeValueWithUnit
     {
         public Fahrenheit(double value)
-            : base(value, HartUniversalCommandsLib.UnitsCodes.F)
+            : base(value, HartUniversalCommandsLib.UnitsCodes.Fahrenheit)
         {
         }
 

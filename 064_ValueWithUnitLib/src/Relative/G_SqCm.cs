@@ -6,7 +6,7 @@ namespace ValueWithUnitLib.Relative
     public class G_SqCm : RelativeValueWithUnit
     {
         public G_SqCm(double value)
-            : base(value, HartUniversalCommandsLib.UnitsCodes.g_cm2)
+            : base(value, HartUniversalCommandsLib.UnitsCodes.g_SqCm)
         {
         }
 

@@ -6,7 +6,7 @@ namespace ValueWithUnitLib.Relative
     public class InH2O_4_degrees_C : RelativeValueWithUnit
     {
         public InH2O_4_degrees_C(double value)
-            : base(value, HartUniversalCommandsLib.UnitsCodes.InH2O_4C)
+            : base(value, HartUniversalCommandsLib.UnitsCodes.in_H2O_4_degrees_C)
         {
         }
 

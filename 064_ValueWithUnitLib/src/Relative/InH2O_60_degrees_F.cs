@@ -6,7 +6,7 @@ namespace ValueWithUnitLib.Relative
     public class InH2O_60_degrees_F: RelativeValueWithUnit
     {
         public InH2O_60_degrees_F(double value)
-            : base(value, HartUniversalCommandsLib.UnitsCodes.InH2O_60F)
+            : base(value, HartUniversalCommandsLib.UnitsCodes.in_H2O_60_degrees_F)
         {
         }
 

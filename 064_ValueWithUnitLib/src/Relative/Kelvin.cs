@@ -6,7 +6,7 @@ namespace ValueWithUnitLib.Relative
     public class Kelvin : RelativeValueWithUnit
     {
         public Kelvin(double value)
-            : base(value, HartUniversalCommandsLib.UnitsCodes.K)
+            : base(value, HartUniversalCommandsLib.UnitsCodes.Kelvin)
         {
         }
 

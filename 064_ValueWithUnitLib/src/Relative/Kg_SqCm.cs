@@ -6,7 +6,7 @@ namespace ValueWithUnitLib.Relative
     public class Kg_SqCm : RelativeValueWithUnit
     {
         public Kg_SqCm(double value)
-            : base(value, HartUniversalCommandsLib.UnitsCodes.kg_cm2)
+            : base(value, HartUniversalCommandsLib.UnitsCodes.kg_SqCm)
         {
         }
 

@@ -6,7 +6,7 @@ namespace ValueWithUnitLib.Relative
     public class KiloPascal : RelativeValueWithUnit
     {
         public KiloPascal(double value)
-            : base(value, HartUniversalCommandsLib.UnitsCodes.kPa)
+            : base(value, HartUniversalCommandsLib.UnitsCodes.kPA)
         {
         }
 

@@ -6,7 +6,7 @@ namespace ValueWithUnitLib.Relative
     public class MilliBar : RelativeValueWithUnit
     {
         public MilliBar(double value)
-            : base(value, HartUniversalCommandsLib.UnitsCodes.MilliBar)
+            : base(value, HartUniversalCommandsLib.UnitsCodes.mbar)
         {
         }
 

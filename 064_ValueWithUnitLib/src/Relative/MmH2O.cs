@@ -6,7 +6,7 @@ namespace ValueWithUnitLib.Relative
     public class MmH2O : RelativeValueWithUnit
     {
         public MmH2O(double value)
-            : base(value, HartUniversalCommandsLib.UnitsCodes.MmH2O)
+            : base(value, HartUniversalCommandsLib.UnitsCodes.mmH2O)
         {
         }
 

@@ -7,7 +7,7 @@ namespace ValueWithUnitLib.Relative
     public class MmH2O_4_degrees_C : RelativeValueWithUnit
     {
         public MmH2O_4_degrees_C(double value)
-            : base(value, HartUniversalCommandsLib.UnitsCodes.MmH2O_4C)
+            : base(value, HartUniversalCommandsLib.UnitsCodes.mm_H2O_4_degrees_C)
         {
         }
 

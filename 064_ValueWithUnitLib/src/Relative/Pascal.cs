@@ -6,7 +6,7 @@ namespace ValueWithUnitLib.Relative
     public class Pascal : RelativeValueWithUnit
     {
         public Pascal(double value)
-            : base(value, HartUniversalCommandsLib.UnitsCodes.Pa)
+            : base(value, HartUniversalCommandsLib.UnitsCodes.PA)
         {
         }
 

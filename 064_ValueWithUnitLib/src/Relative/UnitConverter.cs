@@ -12,56 +12,56 @@ namespace ValueWithUnitLib.Relative
             switch (unit)
             {
                 // давление
-                case HartUniversalCommandsLib.UnitsCodes.Pa:
+                case HartUniversalCommandsLib.UnitsCodes.PA:
                     // Pa is the base unit, so BaseValue is already the result.
                     return (Pascal)value.BaseValue;
-                case HartUniversalCommandsLib.UnitsCodes.MilliBar:
+                case HartUniversalCommandsLib.UnitsCodes.mbar:
                     return (MilliBar)(Pascal)value.BaseValue;
-                case HartUniversalCommandsLib.UnitsCodes.Bar:
+                case HartUniversalCommandsLib.UnitsCodes.bar:
                     return (Bar)(Pascal)value.BaseValue;
-                case HartUniversalCommandsLib.UnitsCodes.kPa:
+                case HartUniversalCommandsLib.UnitsCodes.kPA:
                     return (KiloPascal)(Pascal)value.BaseValue;
                 case HartUniversalCommandsLib.UnitsCodes.MPa:
                     return (MegaPascal)(Pascal)value.BaseValue;
                 case HartUniversalCommandsLib.UnitsCodes.InH2O:
                     return (InH2O)(Pascal)value.BaseValue;
-                case HartUniversalCommandsLib.UnitsCodes.InH2O_60F:
+                case HartUniversalCommandsLib.UnitsCodes.in_H2O_60_degrees_F:
                     return (InH2O_60_degrees_F)(Pascal)value.BaseValue;
-                case HartUniversalCommandsLib.UnitsCodes.InH2O_4C:
+                case HartUniversalCommandsLib.UnitsCodes.in_H2O_4_degrees_C:
                     return (InH2O_4_degrees_C)(Pascal)value.BaseValue;
                 case HartUniversalCommandsLib.UnitsCodes.InHg: //32 F
                     return (InHG)(Pascal)value.BaseValue;
                 case HartUniversalCommandsLib.UnitsCodes.FtH2O: //4 C or 39.2 F
                     return (FtH2O)(Pascal)value.BaseValue;
-                case HartUniversalCommandsLib.UnitsCodes.MmH2O:
+                case HartUniversalCommandsLib.UnitsCodes.mmH2O:
                     return (MmH2O)(Pascal)value.BaseValue;
-                case HartUniversalCommandsLib.UnitsCodes.MmH2O_4C:
+                case HartUniversalCommandsLib.UnitsCodes.mm_H2O_4_degrees_C:
                     return (MmH2O_4_degrees_C)(Pascal)value.BaseValue;
-                case HartUniversalCommandsLib.UnitsCodes.mH2O_4C:
+                case HartUniversalCommandsLib.UnitsCodes.m_H2O_4_degrees_C:
                     return (mH2O_4_degrees_C)(Pascal)value.BaseValue;
                 case HartUniversalCommandsLib.UnitsCodes.mmHg: // 0 C
                     return (MmHg)(Pascal)value.BaseValue;
-                case HartUniversalCommandsLib.UnitsCodes.Psi:
+                case HartUniversalCommandsLib.UnitsCodes.psi:
                     return (Psi)(Pascal)value.BaseValue;
-                case HartUniversalCommandsLib.UnitsCodes.g_cm2:
+                case HartUniversalCommandsLib.UnitsCodes.g_SqCm:
                     return (G_SqCm)(Pascal)value.BaseValue;
-                case HartUniversalCommandsLib.UnitsCodes.kg_cm2:
+                case HartUniversalCommandsLib.UnitsCodes.kg_SqCm:
                     return (Kg_SqCm)(Pascal)value.BaseValue;
-                case HartUniversalCommandsLib.UnitsCodes.Torr: 
+                case HartUniversalCommandsLib.UnitsCodes.torr: 
                     return (Torr)(Pascal)value.BaseValue;
 
                 // температура
-                case HartUniversalCommandsLib.UnitsCodes.F:
+                case HartUniversalCommandsLib.UnitsCodes.Fahrenheit:
                     // The temperature casts scale by a factor only, so they are valid only for
                     // temperature differences. For example, 10 C becomes 18 F.
                     return (Fahrenheit)(Celsius)value.BaseValue;
-                case HartUniversalCommandsLib.UnitsCodes.K:
+                case HartUniversalCommandsLib.UnitsCodes.Kelvin:
                     return (Kelvin)(Celsius)value.BaseValue;
-                case HartUniversalCommandsLib.UnitsCodes.Degrees_R:
+                case HartUniversalCommandsLib.UnitsCodes.Rankine:
                     return (Rankine)(Celsius)value.BaseValue;
                 // Atm is a pressure unit even though it sits among the temperature cases. It
                 // converts through Pa.
-                case HartUniversalCommandsLib.UnitsCodes.Atm:
+                case HartUniversalCommandsLib.UnitsCodes.ATM:
                     return (ATM)(Pascal)value.BaseValue;
 
                 // сила
@@ -78,7 +78,7 @@ namespace ValueWithUnitLib.Relative
                     return (KiloOhm)(Ohm)value.BaseValue;
 
                 // полученную единицу измерения приводим к указанной едининие измерения
-                case HartUniversalCommandsLib.UnitsCodes.Degrees_C:
+                case HartUniversalCommandsLib.UnitsCodes.Celsius:
                     return (Celsius)value.BaseValue;
                 // Percent produces a Celsius-typed value that holds the base value.
                 case HartUniversalCommandsLib.UnitsCodes.Percent:

@@ -6,7 +6,7 @@ namespace ValueWithUnitLib.Relative
     public class mH2O_4_degrees_C: RelativeValueWithUnit
     {
         public mH2O_4_degrees_C(double value)
-            : base(value, HartUniversalCommandsLib.UnitsCodes.mH2O_4C)
+            : base(value, HartUniversalCommandsLib.UnitsCodes.m_H2O_4_degrees_C)
         {
         }
 
