@@ -39,8 +39,18 @@ namespace HartUniversalDevicePlugin
         [XmlElement]
         public byte deviceFunctionFlags;
 
+        private readonly HartUniversalDevice _device;
+        private byte _privateLabelDistributorCode;
+
+        /// <summary>
+        /// Not edited on the tab and read (command 15) after the proxy is made: the device's value.
+        /// </summary>
         [XmlElement]
-        public byte privateLabelDistributorCode;
+        public byte privateLabelDistributorCode
+        {
+            get { return _device != null ? _device.PrivateLabelDistributorCode : _privateLabelDistributorCode; }
+            set { _privateLabelDistributorCode = value; }
+        }
 
         [XmlElement]
         public byte numberOfPreambles;
@@ -77,7 +87,7 @@ namespace HartUniversalDevicePlugin
             softwareRevision = device.SoftwareRevision;
             hardwareRevision = device.HardwareRevision;
             deviceFunctionFlags = device.DeviceFunctionFlags;
-            privateLabelDistributorCode = device.PrivateLabelDistributorCode;
+            _device = device;
             numberOfPreambles = device.NumberOfPreambles;
             pollingAddress = device.PollingAddress;
             LoopCurrentEnabled = device.LoopCurrentEnabled;

@@ -18,8 +18,23 @@ namespace CommonControls
             UpdateBackColor();
         }
 
-        /// <summary>Raised whenever the text changes (typed or set), with the new text.</summary>
+        /// <summary>
+        /// Raised whenever the text is typed or set, with the text; setting the same text again
+        /// raises it too, since the callers take each value that they show from this event.
+        /// </summary>
         public new event EventHandler<TextEventArgs> TextChanged;
+
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                bool same = base.Text == (value ?? string.Empty);
+                base.Text = value;
+                if (same)
+                    OnTextChanged(EventArgs.Empty);
+            }
+        }
 
         [DefaultValue(false)]
         public bool IsChanged

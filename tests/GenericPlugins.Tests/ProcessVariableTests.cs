@@ -78,26 +78,17 @@ namespace GenericPlugins.Tests
             var saved = series.GetPoints(VariableTypes.PV).Select(p => p.Y).ToArray();
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
 
-            var export = new ExportToFile(series, gui);
-            Private(export, "_saveFileDialog", out SaveFileDialog save);
-            save.FileName = file;
-            typeof(ExportToFile).GetProperty("ProgressStatus").SetValue(export, true);
-            typeof(ExportToFile).GetMethod("ExportTask", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(export, null);
+            // As the chart's menu does: the file dialog, then the progress window while the log is written.
+            FileDialog(() => gui.oxyPlotControl1.Export(null, EventArgs.Empty), file);
             Assert.Equal(saved.Length + 1, File.ReadAllLines(file).Length);
 
             // A fresh tab reads the log back.
             var other = (PluginGui)bus.Join(new DevicePlugin()).Gui;
-            Private(other.oxyPlotControl1, "_seriesManager", out SeriesManager manager);
-            Private(other.oxyPlotControl1, "_model", out PlotModel model);
-            var import = new ImportFromFile(manager, other) { ProgressStatus = true };
-            Private(import, "_openFileDialog", out OpenFileDialog open);
-            open.FileName = file;
-            var status = typeof(ImportFromFile).GetMethod("ImportPoints", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(import, new object[] { model });
+            FileDialog(() => other.oxyPlotControl1.Import(null, EventArgs.Empty), file);
 
-            Assert.Equal("Success", status.ToString());
-            var loaded = manager.LineSeries.GetPoints(VariableTypes.PV).Where(p => !double.IsNaN(p.Y)).Select(p => p.Y).ToArray();
+            var loaded = Series(other.oxyPlotControl1).GetPoints(VariableTypes.PV).Where(p => !double.IsNaN(p.Y)).Select(p => p.Y).ToArray();
             Assert.Equal(saved.Where(y => !double.IsNaN(y)), loaded, new Close());
-            Assert.Equal("°C", manager.LineSeries[VariableTypes.PV].TrackerKey);
+            Assert.Equal("°C", Series(other.oxyPlotControl1)[VariableTypes.PV].TrackerKey);
             File.Delete(file);
         }
 
@@ -128,6 +119,16 @@ namespace GenericPlugins.Tests
             Private(chart, "_seriesManager", out SeriesManager manager);
             return manager.LineSeries;
         }
+
+        /// <summary>
+        /// Types the file name into the file dialog that <paramref name="open"/> shows and confirms it.
+        /// </summary>
+        private static void FileDialog(Action open, string file) =>
+            Ui.WithDialog(f => f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm", open, d =>
+            {
+                Ui.All(d).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                Ui.All(d).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save" || b.Text.Replace("&", "") == "Open").PerformClick();
+            });
 
         private static void Private<T>(object owner, string field, out T value)
         {

@@ -182,6 +182,32 @@ namespace MainProgram.Tests
         }
 
         [Fact]
+        public void SearchingAgainThenSavingKeepsTheDevicesIdentificationValues()
+        {
+            Ui.Settings();
+            string file = Path.Combine(Ui.ConfigHome, "searched-twice.xml");
+            File.Delete(file);
+            var deviceManager = new DeviceManager();
+            IDevice first = null;
+            Ui.RunProgram(deviceManager, (main, s) => Identified(main, s)
+                .Then(() => first = deviceManager.GetDevice<IDevice>())
+                .Then(() => Ui.Menu(main, "identifyToolStripMenuItem"))
+                .WaitFor(() => deviceManager.GetDevice<IDevice>() is HartUniversalDevice again && again != first
+                               && again.FinalAssemblyNumber == 12345 && Ui.Window("ProgressWindow") == null)
+                // Nothing is marked changed (were it marked, the steps stop here and the test fails).
+                .WaitFor(() => !((CommonControls.TextBox)Field(main, "textBoxFinalAssemblyNumber")).IsChanged
+                               && !((CommonControls.TextBox)Field(main, "textBoxSensorSerialNumber")).IsChanged)
+                .Then(() => Ui.Menu(main, "saveConfigurationToolStripMenuItem"))
+                .WaitFor(() => FileDialog(file))
+                .WaitFor(() => File.Exists(file)));
+
+            string saved = File.ReadAllText(file);
+            Assert.Contains("<finalAssemblyNumber>12345<", saved);
+            Assert.Contains("<sensorSerialNumber>123456<", saved);
+            Assert.Contains("<privateLabelDistributorCode>250<", saved);
+        }
+
+        [Fact]
         public void PrintShowsEachTabsSectionInTheReport()
         {
             Ui.Settings();
