@@ -42,18 +42,28 @@ namespace GenericPlugins.Tests
             var bus = new SimulatedBus();
             var gui = Tab(bus);
             float fixedCurrent = 0;
+            bool pictureShown = false;
 
-            RunWizard(gui, "btnSetFixedCurrent", wizard =>
+            // The steps' polling thread may touch a control only through its thread.
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
             {
-                Next(wizard);
-                Ui.Type(wizard, "txtMeasuredCurrent", "12");
-                Ui.Click(wizard, "btnSend", mustBeEnabled: true);
-                fixedCurrent = bus.ReadBack(d => new Command2(d)).Current;
-                Next(wizard);
-                // Leaving the second step releases the current; the last step shows the live one.
-                Ui.PumpUntil(() => Ui.Text(wizard, "txtCurrentValue").Length > 0, 10000, failOnTimeout: true);
-                Next(wizard);
-            });
+                RunWizard(gui, "btnSetFixedCurrent", wizard =>
+                {
+                    Next(wizard);
+                    Ui.Type(wizard, "txtMeasuredCurrent", "12");
+                    Ui.Click(wizard, "btnSend", mustBeEnabled: true);
+                    fixedCurrent = bus.ReadBack(d => new Command2(d)).Current;
+                    Ui.PumpUntil(() => pictureShown = Ui.Find<PictureBox>(wizard, "imgBox").Image != null, 10000);
+                    Next(wizard);
+                    // Leaving the second step releases the current; the last step shows the live one.
+                    Ui.PumpUntil(() => Ui.Text(wizard, "txtCurrentValue").Length > 0, 10000, failOnTimeout: true);
+                    Next(wizard);
+                });
+            }
+            finally { Control.CheckForIllegalCrossThreadCalls = false; }
+
+            Assert.True(pictureShown);
 
             Assert.Equal(12f, fixedCurrent, 3);
             var after = bus.ReadBack(d => new Command2(d));

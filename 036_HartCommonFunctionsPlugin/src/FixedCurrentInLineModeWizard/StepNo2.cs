@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Windows.Forms.Extensions;
 using CommonControls;
 
 namespace HartCommonFunctionsPlugin.FixedCurrentInLineModeWizard
@@ -46,9 +47,10 @@ namespace HartCommonFunctionsPlugin.FixedCurrentInLineModeWizard
         }
 
         /// <summary>
-        /// A null value clears the picture.
+        /// A null value clears the picture. Set from the polling thread too, so it is marshalled
+        /// like the text.
         /// </summary>
-        public Image FixedModeImage { set { imgBox.Image = value; } }
+        public Image FixedModeImage { set { imgBox.Sync(c => c.Image = value); } }
 
         private delegate void SetText(string txt);
 
