@@ -30,6 +30,9 @@ namespace Gui.Report
                 var text = new StringBuilder();
                 foreach (ReportSection section in value)
                 {
+                    // A plug-in that hands back no section (a default one) leaves no blank lines.
+                    if (string.IsNullOrEmpty(section.SectionName) && (section.Values == null || section.Values.Count == 0))
+                        continue;
                     text.AppendLine(section.SectionName);
                     foreach (ReportElement element in section.Values ?? new List<ReportElement>())
                     {
