@@ -124,11 +124,7 @@ namespace GenericPlugins.Tests
         /// Types the file name into the file dialog that <paramref name="open"/> shows and confirms it.
         /// </summary>
         private static void FileDialog(Action open, string file) =>
-            Ui.WithDialog(f => f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm", open, d =>
-            {
-                Ui.All(d).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                Ui.All(d).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save" || b.Text.Replace("&", "") == "Open").PerformClick();
-            });
+            Ui.WithDialog(f => f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm", open, d => Ui.AnswerFileDialog(d, file));
 
         private static void Private<T>(object owner, string field, out T value)
         {

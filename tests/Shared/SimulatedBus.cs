@@ -252,6 +252,15 @@ namespace PluginTests
         public static string Text(Control root, string name) => Find<Control>(root, name).Text;
 
         /// <summary>
+        /// Types the file name into a file dialog and confirms it (its Save or Open button).
+        /// </summary>
+        public static void AnswerFileDialog(Form dialog, string file)
+        {
+            All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+            All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save" || b.Text.Replace("&", "") == "Open").PerformClick();
+        }
+
+        /// <summary>
         /// Clicks the control <paramref name="name"/>: a button is pressed as the user presses it (nothing
         /// happens where it is disabled or hidden). <paramref name="mustBeEnabled"/>: a disabled control is
         /// an error, and the click runs directly on any control.

@@ -225,11 +225,7 @@ namespace SilPlugins.Tests
                 .On(f => f.GetType().Name == "ReportView", f =>
                 {
                     new Script()
-                        .On(d => d.Text == "Save As", d =>
-                        {
-                            Ui.All(d).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = pdf;
-                            Ui.All(d).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
-                        })
+                        .On(d => d.Text == "Save As", d => Ui.AnswerFileDialog(d, pdf))
                         .Run(() => Ui.Click(f, "btnSaveToPdf"));
                     f.Close();
                 })
