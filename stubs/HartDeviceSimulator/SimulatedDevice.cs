@@ -9,6 +9,9 @@ using System.Text;
 using ConvertersLib;
 using Hart.MpcSpecific.Mocks;
 using HartFrameLib;
+using HartUniversalCommandsLib;
+using ValueWithUnitLib;
+using ValueWithUnitLib.Absolute;
 
 namespace HartDeviceSimulator
 {
@@ -27,6 +30,7 @@ namespace HartDeviceSimulator
         private const byte NotProtected = 0x00;
         private const int TableCapacity = 30;
         private static readonly TimeSpan AlarmSilence = TimeSpan.FromSeconds(6);
+        private static readonly UnitsCodes[] Temperatures = { UnitsCodes.Celsius, UnitsCodes.Fahrenheit, UnitsCodes.Kelvin, UnitsCodes.Rankine };
 
         private readonly object _sync = new object();
         private readonly Dictionary<string, byte[]> _fields = new Dictionary<string, byte[]>();
@@ -216,7 +220,7 @@ namespace HartDeviceSimulator
             Read(7, "poll", "loopMode");
             Read(12, "message");
             Read(13, "tag", "descriptor", "date");
-            Read(14, "sensorSerial", "sensorUnit", "usl", "lsl", "minSpan");
+            Handle(14, false, _ => Answer(Concat(_fields["sensorSerial"], SensorLimits())));
             Read(15, "alarmSel", "transferFn", "pvUnit", "urv", "lrv", "damping", "wp", "pld");
             Read(16, "fan");
             Write(17, "message");
@@ -245,6 +249,24 @@ namespace HartDeviceSimulator
                 _fields["preambles"] = new[] { request[0] };
                 return Answer(request[0]);
             });
+        }
+
+        /// <summary>
+        /// Command 14 answers the limits and the minimum span, kept in kPa or degrees C, in the PV
+        /// unit; a PV unit of another kind (mV, Ohm, mA) gets them as kept.
+        /// </summary>
+        private byte[] SensorLimits()
+        {
+            var kept = (UnitsCodes)_fields["sensorUnit"][0];
+            var unit = (UnitsCodes)_fields["pvUnit"][0];
+            Func<string, AbsoluteValueWithUnit> limit =
+                name => Converters.GetFloat(_fields[name], 0).CreateAbsoluteValueWithUnit(kept).GetInUnit(unit);
+            var upper = limit("usl");
+            if (Temperatures.Contains(kept) != Temperatures.Contains(unit)
+                || upper is MilliVolt || upper is Volt || upper is Ohm || upper is KiloOhm || upper is UnknownUnit)
+                return Concat(_fields["sensorUnit"], _fields["usl"], _fields["lsl"], _fields["minSpan"]);
+            var span = ((double)Converters.GetFloat(_fields["minSpan"], 0)).CreateRelativeValueWithUnit(kept).GetInUnit(unit);
+            return Concat(new[] { (byte)unit }, Float((float)upper.Value), Float((float)limit("lsl").Value), Float((float)span.Value));
         }
 
         private Reply Identify()

@@ -38,6 +38,10 @@ namespace GenericPlugins.Tests
             Assert.Equal(273.15f, held.LowerRangeValue, 3);
             Assert.Equal(2.5f, held.DampingValue, 3);
             Assert.Equal(TransferFunctionCodes.Square_root, held.TransferFunctionCode);
+
+            // The device answers its sensor limits in the new unit: 850 degC is 1123.15 K.
+            Ui.Click(gui, "btnReadConfiguration", mustBeEnabled: true);
+            Assert.Equal("1123.150", Ui.Text(gui, "txtUpperSensorLimit"));
         }
 
         [Theory]
