@@ -3,6 +3,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.Utils;
 
@@ -127,6 +128,19 @@ namespace DevExpress.XtraTab
             var page = e.Control as XtraTabPage;
             if (page != null) page.UpdateImage();
         }
+
+        /// <summary>
+        /// Mono's TabControl keeps its strip scrolled to the page it showed first (slider_pos) when
+        /// pages go, and redraws from there; the scroll is brought back within the pages that stay.
+        /// </summary>
+        protected override void OnControlRemoved(ControlEventArgs e)
+        {
+            if (SliderPos != null && (int)SliderPos.GetValue(this) >= TabCount)
+                SliderPos.SetValue(this, Math.Max(0, TabCount - 1));
+            base.OnControlRemoved(e);
+        }
+
+        private static readonly FieldInfo SliderPos = typeof(TabControl).GetField("slider_pos", BindingFlags.NonPublic | BindingFlags.Instance);
 
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }

@@ -208,6 +208,36 @@ namespace MainProgram.Tests
         }
 
         [Fact]
+        public void SearchingAgainWithTheTabStripScrolledToItsEndShowsTheTabsAgain()
+        {
+            Ui.Settings(device: "14/122/100");
+            var deviceManager = new DeviceManager();
+            IDevice first = null;
+            Ui.RunProgram(deviceManager, (main, s) => Identified(main, s)
+                .Then(() => first = deviceManager.GetDevice<IDevice>())
+                // Scrolled and searched in the steps themselves, so that their errors fail the test.
+                .WaitFor(() => { ScrollTabStripToItsEnd(main); return true; })
+                .WaitFor(() => { Ui.Menu(main, "identifyToolStripMenuItem"); return true; })
+                .WaitFor(() => deviceManager.GetDevice<IDevice>() != first && Ui.Window("ProgressWindow") == null
+                               && Ui.All(main).OfType<TabPage>().Count() == 4));
+        }
+
+        /// <summary>
+        /// Presses the right arrow of the tab strip (Mono's TabControl) until it goes no further.
+        /// </summary>
+        private static void ScrollTabStripToItsEnd(Form main)
+        {
+            main.Width = 300;
+            var strip = Ui.All(main).OfType<TabControl>().OrderByDescending(t => t.TabCount).First();
+            const BindingFlags inside = BindingFlags.NonPublic | BindingFlags.Instance;
+            var arrow = (System.Drawing.Rectangle)typeof(TabControl).GetProperty("RightScrollButtonArea", inside).GetValue(strip);
+            var mouseDown = typeof(Control).GetMethod("OnMouseDown", inside);
+            for (int i = 0; i < strip.TabCount; i++)
+                mouseDown.Invoke(strip, new object[] { new MouseEventArgs(MouseButtons.Left, 1, arrow.X + 2, arrow.Y + 2, 0) });
+            Assert.False((bool)typeof(TabControl).GetProperty("CanScrollRight", inside).GetValue(strip));
+        }
+
+        [Fact]
         public void PrintShowsEachTabsSectionInTheReport()
         {
             Ui.Settings();
