@@ -77,7 +77,19 @@ namespace CommonWizard
 
         public void SetStepDescription(string description)
         {
-            OnUiThread(() => lblStepDescription.Text = description);
+            OnUiThread(() =>
+            {
+                lblStepDescription.Text = description;
+                // A description longer than the header holds makes the header (and the window with
+                // it, so the step keeps its room) taller.
+                int grow = TextRenderer.MeasureText(description, lblStepDescription.Font, new Size(lblStepDescription.Width, 0),
+                                                    TextFormatFlags.WordBreak).Height - lblStepDescription.Height;
+                if (grow > 0)
+                {
+                    pnlHeader.Height += grow;
+                    ClientSize = new Size(ClientSize.Width, ClientSize.Height + grow);
+                }
+            });
         }
 
         public void Finish()

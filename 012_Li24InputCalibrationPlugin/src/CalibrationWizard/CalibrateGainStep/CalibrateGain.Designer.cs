@@ -76,6 +76,7 @@ namespace Li24InputCalibrationPlugin.CalibrationWizard.CalibrateGainStep
             // 
             // currentPvUnitCodeLabel
             // 
+            this.currentPvUnitCodeLabel.AutoSize = true;
             this.currentPvUnitCodeLabel.Location = new System.Drawing.Point(276, 24);
             this.currentPvUnitCodeLabel.Name = "currentPvUnitCodeLabel";
             this.currentPvUnitCodeLabel.Size = new System.Drawing.Size(150, 13);
