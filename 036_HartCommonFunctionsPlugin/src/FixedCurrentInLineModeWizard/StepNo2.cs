@@ -12,6 +12,9 @@ namespace HartCommonFunctionsPlugin.FixedCurrentInLineModeWizard
         {
             InitializeComponent();
             this.Dock = DockStyle.Fill;
+            // The reading loop starts before the step is shown; with the handles made here, on the
+            // window's thread, its values always go through that thread.
+            CreateControl();
         }
 
         public event EventHandler OnBtnSendClicked

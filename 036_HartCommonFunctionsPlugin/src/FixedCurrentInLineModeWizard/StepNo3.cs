@@ -14,6 +14,9 @@ namespace HartCommonFunctionsPlugin.FixedCurrentInLineModeWizard
         {
             InitializeComponent();
             Dock = DockStyle.Fill;
+            // The reading loop starts before the step is shown; with the handles made here, on the
+            // window's thread, its values always go through that thread.
+            CreateControl();
         }
 
         public string CurrentValue
