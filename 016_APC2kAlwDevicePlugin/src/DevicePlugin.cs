@@ -45,7 +45,7 @@ namespace APC2kAlwDevicePlugin
         private StartPointRad _startPointRad;
         private IHartProcessVariablePluginAPI _hartProcessVariablePlugin;
         // The pressure units and transfer functions offered on the common practice tab; the same
-        // sets as the APC-2000 plug-in gives it.
+        // sets as the APC-2000 plug-in gives it, each unit code once.
         private static readonly UnitsCodes[] UnitsSet =
         {
             UnitsCodes.InH2O,
@@ -67,27 +67,6 @@ namespace APC2kAlwDevicePlugin
             UnitsCodes.g_SqCm,
             UnitsCodes.kg_SqCm,
             UnitsCodes.ATM,
-            UnitsCodes.InH2O,
-            UnitsCodes.in_H2O_4_degrees_C,
-            UnitsCodes.FtH2O,
-            UnitsCodes.ft_H2O_4_degrees_C,
-            UnitsCodes.mmH2O,
-            UnitsCodes.mm_H2O_4_degrees_C,
-            UnitsCodes.m_H2O_4_degrees_C,
-            UnitsCodes.InHg,
-            UnitsCodes.kPA,
-            UnitsCodes.MPa,
-            UnitsCodes.hPa,
-            UnitsCodes.bar,
-            UnitsCodes.mbar,
-            UnitsCodes.mmHg,
-            UnitsCodes.torr,
-            UnitsCodes.psi,
-            UnitsCodes.g_SqCm,
-            UnitsCodes.kg_SqCm,
-            UnitsCodes.ATM,
-            UnitsCodes.InHg,
-            UnitsCodes.InHg,
             UnitsCodes.cmH2O_4_degrees_C,
             UnitsCodes.dP_cmWC20C
         };
