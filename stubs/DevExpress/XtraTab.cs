@@ -52,15 +52,21 @@ namespace DevExpress.XtraTab
             set { if (value >= 0 && value < TabCount) SelectedIndex = value; }
         }
 
-        /// <summary>The first page whose header is shown; headers before it scroll out of the strip.</summary>
+        /// <summary>
+        /// The first page whose header is shown; headers before it scroll out of the strip. Under
+        /// Mono this is where the strip's arrow buttons scroll it (slider_pos), moved as they move it.
+        /// </summary>
         public int FirstVisiblePageIndex
         {
-            get { return _firstVisiblePageIndex; }
+            get { return SliderPos != null ? (int)SliderPos.GetValue(this) : _firstVisiblePageIndex; }
             set
             {
                 int index = Math.Max(0, Math.Min(value, TabCount - 1));
-                if (index == _firstVisiblePageIndex) return;
                 _firstVisiblePageIndex = index;
+                if (SliderPos == null || index == FirstVisiblePageIndex || !(bool)ShowSlider.GetValue(this)) return;
+                SliderPos.SetValue(this, index);
+                SizeTabs.Invoke(this, null);
+                Invalidate();
             }
         }
 
@@ -141,6 +147,8 @@ namespace DevExpress.XtraTab
         }
 
         private static readonly FieldInfo SliderPos = typeof(TabControl).GetField("slider_pos", BindingFlags.NonPublic | BindingFlags.Instance);
+        private static readonly PropertyInfo ShowSlider = typeof(TabControl).GetProperty("ShowSlider", BindingFlags.NonPublic | BindingFlags.Instance);
+        private static readonly MethodInfo SizeTabs = typeof(TabControl).GetMethod("SizeTabs", BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null);
 
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }

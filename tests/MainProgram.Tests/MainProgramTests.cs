@@ -222,13 +222,42 @@ namespace MainProgram.Tests
                                && Ui.All(main).OfType<TabPage>().Count() == 4));
         }
 
+        [Fact]
+        public void TheMouseWheelScrollsTheTabStripAsItsArrowsDo()
+        {
+            Ui.Settings(device: "14/122/100");
+            Ui.RunProgram(new DeviceManager(), (main, s) => Identified(main, s)
+                .WaitFor(() =>
+                {
+                    main.Width = 300;
+                    var strip = TabStrip(main);
+                    Func<string> headers = () => string.Join(";", Enumerable.Range(0, strip.TabCount).Select(strip.GetTabRect));
+                    var mouseWheel = typeof(Control).GetMethod("OnMouseWheel", BindingFlags.NonPublic | BindingFlags.Instance);
+                    Action<int> wheel = delta =>
+                    {
+                        for (int i = 0; i < strip.TabCount; i++)
+                            mouseWheel.Invoke(strip, new object[] { new MouseEventArgs(MouseButtons.None, 0, 10, 10, delta) });
+                    };
+                    string start = headers();
+                    wheel(-120);
+                    string wheeledToTheEnd = headers();
+                    wheel(120);
+                    Assert.Equal(start, headers());
+                    ScrollTabStripToItsEnd(main);
+                    Assert.Equal(wheeledToTheEnd, headers());
+                    return true;
+                }));
+        }
+
+        private static TabControl TabStrip(Form main) => Ui.All(main).OfType<TabControl>().OrderByDescending(t => t.TabCount).First();
+
         /// <summary>
         /// Presses the right arrow of the tab strip (Mono's TabControl) until it goes no further.
         /// </summary>
         private static void ScrollTabStripToItsEnd(Form main)
         {
             main.Width = 300;
-            var strip = Ui.All(main).OfType<TabControl>().OrderByDescending(t => t.TabCount).First();
+            var strip = TabStrip(main);
             const BindingFlags inside = BindingFlags.NonPublic | BindingFlags.Instance;
             var arrow = (System.Drawing.Rectangle)typeof(TabControl).GetProperty("RightScrollButtonArea", inside).GetValue(strip);
             var mouseDown = typeof(Control).GetMethod("OnMouseDown", inside);
