@@ -85,9 +85,10 @@ namespace HartDeviceSimulator
             }
             if (identity.Family != DeviceFamily.Generic)
                 AddWriteProtectCommands();
-            // The MPC families report their limit, output and hot-start bits (11-15 of the
-            // transmitter status word) active low: set, they report no fault.
-            if (_stub != null)
+            // MPC1 and MPC3 report their limit, output and hot-start bits (11-15 of the transmitter
+            // status word) active low: set, they report no fault. The MPC5 and the SIL pressure
+            // device (CPU software 2.0 and later) report them active high.
+            if (Identity.Family == DeviceFamily.Mpc1 || Identity.Family == DeviceFamily.Mpc3)
                 _fields["status48"][2] = 0xF8;
             foreach (var field in _fields)
                 _factory[field.Key] = (byte[])field.Value.Clone();
@@ -786,7 +787,8 @@ namespace HartDeviceSimulator
             if (_fixedCurrent != null) status |= 0x08;
             else if (Current() <= 3.8f || Current() >= 20.5f) status |= 0x04;
             float pv = Pv();
-            if (pv > Converters.GetFloat(_fields["usl"], 0) || pv < Converters.GetFloat(_fields["lsl"], 0)) status |= 0x01;
+            var limits = SensorLimits();
+            if (pv > Converters.GetFloat(limits, 1) || pv < Converters.GetFloat(limits, 5)) status |= 0x01;
             _coldStart = false;
             return status;
         }
@@ -795,6 +797,12 @@ namespace HartDeviceSimulator
         {
             _configChanged = true;
             _configChangeCounter++;
+            // The MPC families also report the counter in bytes 0 and 1 of command 48.
+            if (_stub != null)
+            {
+                _fields["status48"][0] = (byte)(_configChangeCounter >> 8);
+                _fields["status48"][1] = (byte)_configChangeCounter;
+            }
         }
 
         #endregion

@@ -49,11 +49,14 @@ namespace MpcPlugins.Tests
             var bus = new SimulatedBus("14/123/24", eventAggregator: true);
             var plugin = bus.Join(new Mpc5ExtendedStatusPlugin.DevicePlugin());
             var gui = (Control)plugin.Gui;
+            // The main window's Read: command 230 gives the CPU software revision (3.8), whose
+            // status bits are active high.
+            bus.Host.DoCommands(plugin.GetReadCommands());
 
             Ui.Click(gui, "btnReadConfiguration");
             Assert.Empty(Ui.Checked(gui, "listDeviceSpecificStatus"));
 
-            bus.SetTransmitterStatus(2, 0xB8);
+            bus.SetTransmitterStatus(2, 0x40);
             Ui.Click(gui, "btnReadConfiguration");
             Assert.Equal(new[] { "OUTPUT_CURRENT_FIXED" }, Ui.Checked(gui, "listDeviceSpecificStatus"));
         }
