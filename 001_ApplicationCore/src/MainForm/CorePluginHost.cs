@@ -145,6 +145,10 @@ namespace ApplicationCore.MainForm
             }, cacncelationTokenSource.Token).ContinueWith((t) =>
             {
                 cacncelationTokenSource.Cancel();
+                if(t.IsFaulted)
+                {
+                    Publish(t.Exception.GetBaseException(), this);
+                }
             }, TaskContinuationOptions.NotOnCanceled);
         }
 
