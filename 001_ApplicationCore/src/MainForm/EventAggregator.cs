@@ -63,9 +63,13 @@ namespace ApplicationCore.MainForm
         public void Publish<TEventType>(TEventType eventToPublish, object publisher = null)
         {
             var type = (typeof(InterfacesLib.ISubscriber<>).MakeGenericType(typeof(TEventType)));
-            // The list is enumerated outside the lock. Subscribing or unsubscribing while a
-            // publish is in progress can throw InvalidOperationException.
-            var subscribers = GetSubscriberList(type);
+            // A copy of the list is taken under the lock, so subscribing or unsubscribing while a
+            // publish is in progress does not change the set being enumerated.
+            object[] subscribers;
+            lock(_lockSubscriberDictionary)
+            {
+                subscribers = GetSubscriberList(type).ToArray();
+            }
 
             foreach(object subscriber in subscribers)
             {
@@ -82,7 +86,11 @@ namespace ApplicationCore.MainForm
         public async Task PublishAsync<TEventType>(TEventType eventToPublish)
         {
             var type = (typeof(InterfacesLib.ISubscriber<>).MakeGenericType(typeof(TEventType)));
-            var subscribers = GetSubscriberList(type);
+            object[] subscribers;
+            lock(_lockSubscriberDictionary)
+            {
+                subscribers = GetSubscriberList(type).ToArray();
+            }
 
             // Each handler is queued with Post and does not wait to run, so the await finishes
             // before any handler runs. The publisher filter is not applied here.
