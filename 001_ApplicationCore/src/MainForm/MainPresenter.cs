@@ -253,7 +253,7 @@ namespace ApplicationCore.MainForm
         {
           return;
         }
-        if (_pluginLoader.DeviceIdentityPlugin.Verify(keeper))
+        if (_pluginLoader.DeviceIdentityPlugin == null || _pluginLoader.DeviceIdentityPlugin.Verify(keeper))
         {
           openDialogPresenter.fileDialogAction();
           return;
