@@ -20,6 +20,7 @@ namespace BtmConfigLib
             EnableSquawkChangedEvents();
             EnableSensitivityChangedEvents();
             EnableCDPolarityReversedChangedEvents();
+            EnableGainChangedEvents();
         }
 
         /// <summary>
