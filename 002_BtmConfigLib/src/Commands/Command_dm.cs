@@ -34,7 +34,7 @@ namespace BtmConfigLib.Commands
 
         protected override bool ProcessRxFrame()
         {
-            var strings = Encoding.ASCII.GetString(rxFrame, 0, rxFrame.Length)
+            var strings = Encoding.ASCII.GetString(rxFrame, 0, received)
                 .TrimStart('\r').Split('\r');
             if (strings.Length < 1)
                 return false;
