@@ -64,7 +64,7 @@ namespace CommandTransactionLib
                                         received = Modem.SendFrame(txFrame, rxFrame);
 
                                         // zero length return frame: no rx
-                                        if (rxFrame.Length == 0)
+                                        if (rxFrame.Length == 0 && received >= 0)
                                         {
                                                 Status = CommandStatus.Ok();
                                                 return;
