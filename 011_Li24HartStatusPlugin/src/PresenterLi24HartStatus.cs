@@ -312,12 +312,40 @@ namespace Li24HartStatusPlugin
 			try
 			{
 				reportElements.Add(new ReportElement(_labelSsMod, "SSMode", _sSMod, _sSMod));
+				reportElements.Add(new ReportElement(_labelPvStatus, "PVStatus", PVStatus, PVStatus));
+				reportElements.Add(new ReportElement(_labelSv1Status, "SV1Status", _sV1Status, _sV1Status));
+				reportElements.Add(new ReportElement(_labelSv2Status, "SV2Status", _sV2Status, _sV2Status));
+				reportElements.Add(new ReportElement(_labelIStatus, "IStatus", _iStatus, _iStatus));
+				reportElements.Add(new ReportElement(_labelCompBlockCh1Status, "CompBlockCh1Status", _compBlockCh1Status, _compBlockCh1Status));
+				reportElements.Add(new ReportElement(_labelCompBlockCh2Status, "CompBlockCh2Status", _compBlockCh2Status, _compBlockCh2Status));
+				reportElements.Add(new ReportElement(_labelInputBlockCh1Status, "InputBlockCh1Status", _inputBlockCh1Status, _inputBlockCh1Status));
+				reportElements.Add(new ReportElement(_labelInputBlockCh2Status, "InputBlockCh2Status", _inputBlockCh2Status, _inputBlockCh2Status));
+				reportElements.Add(new ReportElement(_labelInputBlockCjcStatus, "InputBlockCJCStatus", _inputBlockCjcStatus, _inputBlockCjcStatus));
+				reportElements.Add(new ReportElement(_labelCjcBlockCh1Status, "CJCBlockCh1Status", _cJcBlockCh1Status, _cJcBlockCh1Status));
+				reportElements.Add(new ReportElement(_labelCjcBlockCh2Status, "CJCBlockCh2Status", _cJcBlockCh2Status, _cJcBlockCh2Status));
+				var fixedNames = GetOutputFlagsNames(_analogOutputFixedFlagsNames, _analogChannelFixed);
+				reportElements.Add(new ReportElement("AnalogChannelFixed", "AnalogChannelFixed", fixedNames, fixedNames));
+				var saturatedNames = GetOutputFlagsNames(_analogOutputSaturatedFlagsNames, _analogChannelSaturated);
+				reportElements.Add(new ReportElement("AnalogChannelSaturated", "AnalogChannelSaturated", saturatedNames, saturatedNames));
 			}
 			catch (Exception)
 			{
 				MessageGenerator.DisplayMessage(Resources.Resources.ConfigFailed + Resources.Resources.TabLabel, Resources.Resources.ConfigFailed, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 			}
 			return new ReportSection(Resources.Resources.TabLabel, "Li24Hart Status", reportElements);
+		}
+
+		private static string GetOutputFlagsNames(string[] names, uint value)
+		{
+			if (names == null)
+				return string.Empty;
+			var setNames = new List<string>();
+			for (var i = 0; i < names.Length && i < 32; i++)
+			{
+				if ((value & (1u << i)) != 0)
+					setNames.Add(names[i]);
+			}
+			return string.Join(", ", setNames.ToArray());
 		}
 		#endregion public ReportSection properties
 
@@ -527,10 +555,10 @@ namespace Li24HartStatusPlugin
 			if (type == typeof(SSModFlagsMPT3))
 				deviceSpecificStatus = (SSModFlagsMPT3)Enum.ToObject(type, value);
 			else if (type == typeof(SSModFlagsMPT5))
-				deviceSpecificStatus = (SSModFlagsMPT3)Enum.ToObject(type, value);
+				deviceSpecificStatus = (SSModFlagsMPT5)Enum.ToObject(type, value);
 			else if (type == typeof(SSModFlagsMPT8))
-				deviceSpecificStatus = (SSModFlagsMPT3)Enum.ToObject(type, value);
-			else if (type == typeof(SSModFlagsMPT10)) deviceSpecificStatus = (SSModFlagsMPT3)Enum.ToObject(type, value);
+				deviceSpecificStatus = (SSModFlagsMPT8)Enum.ToObject(type, value);
+			else if (type == typeof(SSModFlagsMPT10)) deviceSpecificStatus = (SSModFlagsMPT10)Enum.ToObject(type, value);
 			else return string.Empty;
 			return ConvertersLib.Enum.GetFlagsNames(_type, deviceSpecificStatus, Li24HartCommandsLib.Resource.ResourceManager);
 		}
