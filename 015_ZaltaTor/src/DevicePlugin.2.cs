@@ -82,6 +82,7 @@ namespace ZaltaTor
             _deviceParametersModel.BiasChan2.Text = model.BiasChan2;
             _deviceParametersModel.WireResCh1.Text = model.WireResCh1;
             _deviceParametersModel.WireResCh2.Text = model.WireResCh2;
+            _deviceParametersModel.ExternalCjc.Text = model.ExternalCjc;
             _deviceParametersModel.ResistSensorTypes.SelectedItem = model.SelectedResistSensorType;
             _deviceParametersModel.VoltSensorTypes.SelectedItem = model.SelectedVoltSensorType;
             _deviceParametersModel.InputTypes.SelectedItemIndex = model.SelectedInputType;
