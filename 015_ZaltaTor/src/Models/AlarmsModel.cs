@@ -214,7 +214,7 @@ namespace ZaltaTor.Models
                 else
                 {
                     Namur.SetValueFromDevice(false);
-                    AlarmsGroup.SetValueFromDevice(_mode.ToString());
+                    AlarmsGroup.SetValueFromDevice(GetMyIModeFromDevice(_mode).ToString());
                 }
 
                 CustomAlarmCurrent.SetValueFromDevice(Device.Li24HartDevice.CustomAlarmCurrent.ToString());
