@@ -9,8 +9,8 @@ namespace APC2kAlwDevicePlugin
     public partial class FiltrationEditBoxControl : XtraUserControl, IFiltrationControl
     {
         /// <summary>
-        /// This field is never assigned here, so the Filtration getter always returns 0; the edited
-        /// value reaches listeners only as text through FiltrationChange.
+        /// Holds the last value set or successfully parsed from the text box; listeners of
+        /// FiltrationChange still receive the raw text.
         /// </summary>
         private byte filtration;
         private string quicklyLabel = "";
@@ -28,7 +28,7 @@ namespace APC2kAlwDevicePlugin
             get { return filtration; }
             // Setting the value writes the text box, which raises EditValueChanged and so
             // FiltrationChange as well.
-            set { filtrationTextBox.Text = value.ToString(); }
+            set { filtration = value; filtrationTextBox.Text = value.ToString(); }
         }
 
         public event EventHandler<ObjectEventArgs> FiltrationChange;
@@ -100,6 +100,9 @@ namespace APC2kAlwDevicePlugin
         /// </summary>
         private void filtrationTextBox_EditValueChanged(object sender, EventArgs e)
         {
+            byte parsed;
+            if (byte.TryParse(filtrationTextBox.Text, out parsed))
+                filtration = parsed;
             if (FiltrationChange != null)
             {
                 // The raw text is passed on unparsed, so listeners must validate empty or
