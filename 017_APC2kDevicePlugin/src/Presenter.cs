@@ -203,8 +203,8 @@ namespace APC2kDevicePlugin
             {
                 // Nulls and spaces are stripped from both sides so padding from the device does
                 // not register as a change, e.g. "PT1\0\0" against "PT1" is unchanged.
-                _deviceSerializeProxy.longTag = e.Value.Replace("\0", "").Replace(" ", "");
-                longTagChanged = _deviceSerializeProxy.longTag != device.LongTag.Replace("\0", "").Replace(" ", "");
+                _deviceSerializeProxy.longTag = e.Value.Trim('\0', ' ');
+                longTagChanged = _deviceSerializeProxy.longTag != device.LongTag.Trim('\0', ' ');
                 // Validity is checked on the raw input, before stripping.
                 longTagInvalid = !CheckSignsInWordAreValid(e.Value);
                 view.LongTagInvalid = longTagInvalid;
