@@ -71,10 +71,9 @@ namespace APC2kDevicePlugin
                 reportElements.Add(new ReportElement(lblLongTag, "LongTag", longTag.Replace("\0",""), longTag));
                 reportElements.Add(new ReportElement(lblStartPointRad, "StartPointRad", startPointRad, startPointRad));
                 reportElements.Add(new ReportElement(lblProductCode, "ProductCode", productCode.Replace("\0",""), productCode));
-                // Pressure is reported only as its upper limit; the lower limit is stored in
-                // pressureFrom but never used here.
-                reportElements.Add(new ReportElement(lblPressure, "PressureTo", lblTo + " " + pressureTo + " " + pressureToUnit,
-                    pressureTo));
+                // Pressure is shown with both limits; the stored value stays the upper limit.
+                reportElements.Add(new ReportElement(lblPressure, "PressureTo", lblFrom + " " + pressureFrom + " " + pressureFromUnit + " " +
+                    lblTo + " " + pressureTo + " " + pressureToUnit, pressureTo));
                 reportElements.Add(new ReportElement(lblTemperature, "TemperatureFrom", lblFrom + " " + temperatureFrom + " " + temperatureFromUnit + " " +
                     lblTo + " " + temperatureTo + " " + temperatureToUnit, temperatureFrom + ";" + temperatureTo));
                 reportElements.Add(new ReportElement(lblFiltration, "Filtration", filtration, filtration));
