@@ -220,7 +220,7 @@ namespace APCInputCalibrationPlugin.CalibrationWizard
         {
             ICommand command = new HartLongCommandTransaction(modem, Device, new MpcCommandsLib.Command130(Device, 0, unitsCode, pv));
             this.DoCommand(view, command, 1);
-            return true;
+            return !command.Status.IsError;
         }
 
         /// <summary>
@@ -230,7 +230,7 @@ namespace APCInputCalibrationPlugin.CalibrationWizard
         {
             ICommand command = new HartLongCommandTransaction(modem, Device, new MpcCommandsLib.Command131(Device, 0, unitsCode, pv));
             this.DoCommand(view, command, 1);
-            return true;
+            return !command.Status.IsError;
         }
 
         /// <summary>
