@@ -38,9 +38,9 @@ namespace APT2kInputCalibrationPlugin.CalibrationWizard.CalibrateGainStep
             gui.NewPvValueChange += gui_NewPvValueChange;
             gui.OnBtnWriteNewPvValueClicked += gui_OnBtnWriteNewPvValueClicked;
             
-            // The unit for the written value is taken once from the PV unit here. It is not
-            // updated when the readings later show SV or TV units.
-            newPvUnitCode = this.logic.PvUnitsCode;
+            // The unit for the written value is taken from the SV or TV unit of the selected
+            // input here, and is updated with each reading.
+            newPvUnitCode = _input == InputType.Sv1 ? this.logic.Device.SVUnitsCode : this.logic.Device.TVUnitsCode;
 
             gui.CurrentPvUnitCode = Enum.GetDescription(this.logic.PvUnitsCode);
 
@@ -139,14 +139,16 @@ namespace APT2kInputCalibrationPlugin.CalibrationWizard.CalibrateGainStep
                 // selected.
                 gui.CurrentPvValue = logic.Device.SecondVariable.ToString(logic.DisplayFormat);
                 gui.CurrentPvUnitCode = Enum.GetDescription(logic.Device.SVUnitsCode, HartUniversalCommandsLib.Resource.ResourceManager);
+                newPvUnitCode = logic.Device.SVUnitsCode;
             }
             else {
                 gui.CurrentPvValue = logic.Device.ThirdVariable.ToString(logic.DisplayFormat);
                 gui.CurrentPvUnitCode = Enum.GetDescription(logic.Device.TVUnitsCode, HartUniversalCommandsLib.Resource.ResourceManager);
+                newPvUnitCode = logic.Device.TVUnitsCode;
             }
 
             // Re-evaluated on every poll because the device PV changes between reads.
-            gui.NewPvValueChanged = newPvValueChanged;
+            gui.NewPvValueChanged = !newPvValueInvalid && newPvValueChanged;
         }
 
         #endregion
@@ -193,7 +195,7 @@ namespace APT2kInputCalibrationPlugin.CalibrationWizard.CalibrateGainStep
             newPvValueInvalid = !Float.TryParse(e.Value, out newPvValue);
             gui.SetOperationEnabled= !newPvValueInvalid;
             gui.NewPvValueInvalid = newPvValueInvalid;
-            gui.NewPvValueChanged = newPvValueChanged;
+            gui.NewPvValueChanged = !newPvValueInvalid && newPvValueChanged;
         }
 
         #endregion
