@@ -22,6 +22,7 @@ namespace Updater
         private string _directoryToUpdate = ".";
 
         private List<UpdateFileInfo> _filesToInstall = new List<UpdateFileInfo>();
+        private bool _backupFailed;
 
         public FileUpdater(string repositoryUrl, string fileUpdateInfoUrl)
         {
@@ -193,11 +194,18 @@ namespace Updater
                         var fileinfo = new FileInfo(_directoryToUpdate + Path.DirectorySeparatorChar +
                                                     fileToInstall.Name);
 
-                        if (fileinfo.DirectoryName != null)
-                            Directory.CreateDirectory(fileinfo.DirectoryName);
+                        try
+                        {
+                            if (fileinfo.DirectoryName != null)
+                                Directory.CreateDirectory(fileinfo.DirectoryName);
 
-                        File.Copy(geminilocalFile,
-                                  _directoryToUpdate + Path.DirectorySeparatorChar + fileToInstall.Name);
+                            File.Copy(geminilocalFile,
+                                      _directoryToUpdate + Path.DirectorySeparatorChar + fileToInstall.Name);
+                        }
+                        catch (Exception)
+                        {
+                            return ShowProblemMessagePane(localFile);
+                        }
                     }
                     break;
                 case UpdateMode.Uninstall:
@@ -241,7 +249,9 @@ namespace Updater
         {
             string tempBackupDirectory = Path.GetTempPath() + "Raport2" + GetTimestamp();
             _progressView.SetText(Resources.BackingUpBeforeUpdate);
+            _backupFailed = false;
             BackupDirectory(_directoryToUpdate, tempBackupDirectory);
+            if (_backupFailed) return;
             
             _progressView.Begin(0,filesToInstall.Count);
             _progressView.BtnCancelEnabled = false;
@@ -288,6 +298,7 @@ namespace Updater
                     DialogResult result = ShowProblemMessagePane(destDirectory);
                     if (result == DialogResult.Cancel)
                     {
+                        _backupFailed = true;
                         EndWithFail();
                     }
 
@@ -299,10 +310,15 @@ namespace Updater
             }
             catch (Exception)
             {
-                DialogResult action = _progressView.ShowMessagePane(Resources.UpdateError, String.Format(Resources.CloseProcessBeforeContinue), MessageBoxButtons.OK);
-                if (action == DialogResult.OK)
+                DialogResult action = _progressView.ShowMessagePane(Resources.UpdateError, String.Format(Resources.CloseProcessBeforeContinue), MessageBoxButtons.RetryCancel);
+                if (action == DialogResult.Retry)
                 {
                     BackupDirectory(directoryPath, destDirectory);
+                }
+                else
+                {
+                    _backupFailed = true;
+                    EndWithFail();
                 }
             }
         }
