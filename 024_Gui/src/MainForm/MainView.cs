@@ -381,41 +381,39 @@ namespace Gui.MainForm
         }
 
         /// <summary>
-        /// The first matching case wins. A Control that also offers menus or help keywords is only
-        /// added as a tab, so its menu items and help keywords are never attached.
+        /// Each supported role is handled on its own. A Control that also offers menus or help
+        /// keywords is added as a tab and gets its menu items and help keywords attached.
         /// </summary>
         public void AddPluginGui(object control)
         {
-            switch (control)
+            if (control is Control tabPage)
             {
-                case Control tabPage:
-                    _tabPageItems.Add(tabPage);
-                    break;
-                case IMenuSupportedGui o:
-                    AddMenuItems(converterToolStripMenuItem, o.GetMenuItems());
-                    break;
-                case IHelpSupportedGui c:
-                    c.SetHelpKeywords(helpProvider1);
-                    break;
+                _tabPageItems.Add(tabPage);
+            }
+            if (control is IMenuSupportedGui o)
+            {
+                AddMenuItems(converterToolStripMenuItem, o.GetMenuItems());
+            }
+            if (control is IHelpSupportedGui c)
+            {
+                c.SetHelpKeywords(helpProvider1);
             }
         }
 
         /// <summary>
-        /// The order of the cases matters. A plug-in view that is both a Control and an
-        /// IMenuSupportedGui only gets its menu items removed here; its tab stays and it is not
-        /// disposed.
+        /// The order matters. Menu items are removed first, then a Control view has its tab
+        /// removed and is disposed.
         /// </summary>
         public void RemovePluginGui(object control)
         {
-            switch (control)
+            if (control is IMenuSupportedGui o)
             {
-                case IMenuSupportedGui o:
-                    RemoveMenuItems(converterToolStripMenuItem, o.GetMenuItems());
-                    break;
-                case Control view:
-                    _tabPageItems.Remove(view);
-                    view.Dispose();
-                    break;
+                RemoveMenuItems(converterToolStripMenuItem, o.GetMenuItems());
+            }
+            if (control is Control view)
+            {
+                _tabPageItems.Remove(view);
+                view.Dispose();
             }
         }
 
