@@ -87,9 +87,9 @@ namespace Gui.MainForm
         private static void RegisterMouseMoveEventHandler(Control control, MouseEventHandler handler)
         {
                 control.MouseMove += handler;
-                // DoActionForAllControls already recurses and the callback recurses as well, so
-                // deeper controls get the handler more than once.
-                DoActionForAllControls(control.Controls, c => RegisterMouseMoveEventHandler(c, handler));
+                // DoActionForAllControls already recurses, so the callback only subscribes each
+                // control once.
+                DoActionForAllControls(control.Controls, c => c.MouseMove += handler);
         }
         /// <summary>
         ///     Метод. удаляющий регистрацию событие MouseMove из указанного контрола и всех контролов в нем
@@ -99,9 +99,8 @@ namespace Gui.MainForm
         private static void UnRegisterMouseMoveEventHandler(Control control, MouseEventHandler handler)
         {
                 control.MouseMove -= handler;
-                // Walks the same path as registration, so each duplicate subscription is removed
-                // again.
-                DoActionForAllControls(control.Controls, c => UnRegisterMouseMoveEventHandler(c, handler));
+                // Walks the same path as registration, so each subscription is removed once.
+                DoActionForAllControls(control.Controls, c => c.MouseMove -= handler);
         }
         /// <summary>
         ///     Метод. который добаляет событие MouseLeave указанному контролу и всем контролам в нем
@@ -111,7 +110,7 @@ namespace Gui.MainForm
         private void RegisterMouseLeaveEventHandler(Control control, EventHandler handler)
         {
             control.MouseLeave += handler;
-            DoActionForAllControls(control.Controls, c => RegisterMouseLeaveEventHandler(c, handler));
+            DoActionForAllControls(control.Controls, c => c.MouseLeave += handler);
         }
         /// <summary>
         ///     Метод, который удаляет событие MouseLeave из указанного контрола и всех его контролов 
@@ -121,7 +120,7 @@ namespace Gui.MainForm
         private void UnRegisterMouseLeaveEventHandler(Control control, EventHandler handler)
         {
             control.MouseLeave -= handler;
-            DoActionForAllControls(control.Controls, c => UnRegisterMouseLeaveEventHandler(c, handler));
+            DoActionForAllControls(control.Controls, c => c.MouseLeave -= handler);
         }
         /// <summary>
         ///     Метод, который выполняет Action() для всех контролов в коллекции Controls
