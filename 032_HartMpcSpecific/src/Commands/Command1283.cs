@@ -77,11 +77,11 @@ namespace Hart.MpcSpecific.Commands
 		/// Extended command's on set data method
 		/// </summary>
 		/// <param name="data">Specified data as a byte array</param>
-		/// <returns>True if the specified data length is greater than or equal to 14</returns>
+		/// <returns>True if the specified data length is greater than or equal to 15</returns>
 		protected override bool OnSetData(byte[] data)
 		{
-			// Seven one-byte codes then two four-byte floats: 7 + 4 + 4 = 14.
-			if (data.Length < 14)
+			// Seven one-byte codes then two four-byte floats: 7 + 4 + 4 = 15.
+			if (data.Length < 15)
 			{
 				return false;
 			}
