@@ -21,9 +21,9 @@ namespace Hart.MpcSpecific.Mpc5
 
         public static bool IsMpc5Sil(this Device device)
         {
-            // The upper bound is redundant here, since the first check already demands exactly
-            // 2.0; the hardware revision must also be 2.0 or higher.
-            return device.CpuSoftwareRevision == Revision20 && device.CpuSoftwareRevision < Revision30 && device.CpuHardwareRevision >= Revision20;
+            // Software 2.0 up to but not including 3.0; the hardware revision must also be
+            // 2.0 or higher.
+            return device.CpuSoftwareRevision >= Revision20 && device.CpuSoftwareRevision < Revision30 && device.CpuHardwareRevision >= Revision20;
         }
         public static bool IsMpc5Rev3(this Device device)
         {
@@ -49,9 +49,8 @@ namespace Hart.MpcSpecific.Mpc5
 
         public static bool IsMpc5Rev37OrNewer(this Device device)
         {
-            // Matches software 2.1 up to but not including 3.0, or anything IsMpc5Sil22OrNewer
-            // accepts.
-            return device.CpuSoftwareRevision >= Revision21 && device.CpuSoftwareRevision < Revision30 || device.IsMpc5Sil22OrNewer();
+            // Matches software 3.7 or higher.
+            return device.CpuSoftwareRevision >= Revision37;
         }
 
         public static bool IsMpc5Sil22OrNewer(this Device device)
@@ -64,7 +63,8 @@ namespace Hart.MpcSpecific.Mpc5
 
         public static bool IsMpc5Sil21OrNewer(this Device device)
         {
-            // The same test as IsMpc5Rev37OrNewer.
+            // Matches software 2.1 up to but not including 3.0, or anything IsMpc5Sil22OrNewer
+            // accepts.
             return device.CpuSoftwareRevision >= Revision21 && device.CpuSoftwareRevision < Revision30 || device.IsMpc5Sil22OrNewer();
         }
 
