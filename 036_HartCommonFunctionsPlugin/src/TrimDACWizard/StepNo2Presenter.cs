@@ -57,7 +57,7 @@ namespace HartCommonFunctionsPlugin.TrimDACWizard
             set
             {
                 wizard = value;
-                gui.BtnSendEnabled = true;
+                gui.BtnSendEnabled = false;
                 wizard.ButtonPreviousEnabled = true;
                 // Next stays disabled until a zero trim value has been sent.
                 wizard.ButtonNextEnabled = false;
