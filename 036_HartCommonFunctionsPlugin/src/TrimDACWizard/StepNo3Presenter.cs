@@ -26,7 +26,7 @@ namespace HartCommonFunctionsPlugin.TrimDACWizard
 
             gui.CurrentValueChange += new EventHandler<CommonControls.TextEventArgs>(gui_CurrentValueChange);
             gui.OnBtnSendClicked += new EventHandler(gui_OnBtnSendClicked);
-            // Send starts disabled until a value parses, but the Wizard setter re-enables it.
+            // Send starts disabled until a value parses.
             gui.BtnSendEnabled = false;
         }
 
@@ -59,7 +59,7 @@ namespace HartCommonFunctionsPlugin.TrimDACWizard
             set
             {
                 wizard = value;
-                gui.BtnSendEnabled = true;
+                gui.BtnSendEnabled = false;
                 // Next stays locked until a gain value has been sent.
                 wizard.ButtonNextEnabled = false;
                 wizard.ButtonNextText = HartCommonFunctionsPlugin.Properties.Resource.Next;
