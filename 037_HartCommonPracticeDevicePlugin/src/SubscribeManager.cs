@@ -47,7 +47,7 @@ namespace HartCommonPracticeDevicePlugin
             // old host stop. A new subscription is made only when the host is an event aggregator.
             set
             {
-                if (_pluginHost != null) _subscriber.Dispose();
+                if (_subscriber != null) { _subscriber.Dispose(); _subscriber = null; }
                 _pluginHost = value;
                 if (_pluginHost is IEventAggregator) _subscriber = (_pluginHost as IEventAggregator).Subscribe(this);
             }
@@ -79,10 +79,10 @@ namespace HartCommonPracticeDevicePlugin
             _view.PVUnitsCodeChanged = false;
             _deviceSerializeProxy.pvunitsCode = command15.PvUnitsCode;
             _view.PVUnits = command15.PvUnitsCode;
-            // The PV units apply to both range values and to the minimum span display.
+            // The PV units apply to both range values; the minimum span keeps the sensor limit units.
             _view.LowerRangeValueUnit = pvUnitDescription;
             _view.UpperRangeValueUnit = pvUnitDescription;
-            _view.MinimumSpanUnit = pvUnitDescription;
+            _view.MinimumSpanUnit = ConvertersLib.Enum.GetDescription(device.SensorLimitUnitsCode);
 
             // the transfer function
             _deviceSerializeProxy.transferFunctionCode = command15.TransferFunctionCode;
@@ -140,8 +140,7 @@ namespace HartCommonPracticeDevicePlugin
             _view.UpperSensorLimit = command14.UpperSensorLimit.ToString(_displayFormat);
 
             _deviceSerializeProxy.MinimumSpan = command14.MinimumSpan;
-            // This overwrites the PV unit label set by a command 15, so the minimum span shows
-            // whichever units arrived last.
+            // The minimum span is labelled with the sensor limit units, the units of its value.
             _view.MinimumSpanUnit = sensorUnitDescription;
             _view.MinimumSpan = command14.MinimumSpan.ToString(_displayFormat);
 
