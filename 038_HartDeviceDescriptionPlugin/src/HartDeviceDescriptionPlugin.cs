@@ -295,9 +295,9 @@ namespace HartDeviceDescriptionPlugin
 
         private void CheckTagIsChanged()
         {
-            // Trailing spaces and letter case are ignored, so "ABC " matches "abc". This reads
-            // device.Tag, which requires a device to be set.
-            tagChanged = !_deviceSerializeProxy.tag.TrimEnd(' ').Equals(device.Tag.ToString().TrimEnd(' '), StringComparison.OrdinalIgnoreCase);
+            // Trailing spaces and letter case are ignored, so "ABC " matches "abc". Without a
+            // device nothing counts as changed.
+            tagChanged = device != null && !_deviceSerializeProxy.tag.TrimEnd(' ').Equals(device.Tag.ToString().TrimEnd(' '), StringComparison.OrdinalIgnoreCase);
         }
 
         private void ValidateTag(string text)
@@ -324,7 +324,7 @@ namespace HartDeviceDescriptionPlugin
         }
         private void CheckDescriptorIsChanged()
         {
-            descriptorChanged = !_deviceSerializeProxy.descriptor.TrimEnd(' ').Equals(device.Descriptor.ToString().TrimEnd(' '), StringComparison.OrdinalIgnoreCase);
+            descriptorChanged = device != null && !_deviceSerializeProxy.descriptor.TrimEnd(' ').Equals(device.Descriptor.ToString().TrimEnd(' '), StringComparison.OrdinalIgnoreCase);
         }
 
         private void ValidateDescriptor(string text)
@@ -371,7 +371,7 @@ namespace HartDeviceDescriptionPlugin
         {
             // Compares whole DateTime values, so the proxy's midnight date differs from the
             // device's date if the device date has a time part.
-            dateChanged = _deviceSerializeProxy.Date != device.Date;
+            dateChanged = device != null && _deviceSerializeProxy.Date != device.Date;
         }
 
         internal DateTime Date
@@ -394,7 +394,7 @@ namespace HartDeviceDescriptionPlugin
 
         private void CheckMessageIsChanged()
         {
-            messageChanged = !_deviceSerializeProxy.message.TrimEnd(' ').Equals(device.Message.ToString().TrimEnd(' '), StringComparison.OrdinalIgnoreCase);
+            messageChanged = device != null && !_deviceSerializeProxy.message.TrimEnd(' ').Equals(device.Message.ToString().TrimEnd(' '), StringComparison.OrdinalIgnoreCase);
         }
 
         private void ValidateMessage(string text)
