@@ -88,8 +88,8 @@ namespace HartFrameLib
 
         public string ToString(string format, IFormatProvider formatProvider)
         {
-			// A null format throws here.
-			switch (format.ToUpper())
+			// A null format means the general format.
+			switch ((format ?? "G").ToUpper())
 			{
 				case "D":
 				case "X":
@@ -100,9 +100,8 @@ namespace HartFrameLib
 					return this.ToString();
 
 				default:
-					// Any other format reformats this object through the provider with the same
-					// format, which can recurse back into this method.
-					return string.Format(formatProvider, "{0:" + format + "}", this);
+					// Any other format gives the default text.
+					return this.ToString();
 			}
         }
     }
