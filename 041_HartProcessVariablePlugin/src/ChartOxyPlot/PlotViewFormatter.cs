@@ -50,7 +50,7 @@ namespace HartProcessVariablePlugin.ChartOxyPlot
                         {
                             points= _helper.GetPoints(i).ToArray();
                         }
-                        var d = Split(points, axisSize);
+                        var d = points.Length > axisSize ? Split(points, axisSize) : points;
                         _helper[i].Points.AddRange(d); //restructure arrays
                     }
                     else
