@@ -131,11 +131,14 @@ namespace HartProcessVariablePlugin
                                         _seriesMenager.CreateSerie(recordLast.PV_Unit, recordLast.SV_Unit, recordLast.TV_Unit, recordLast.FV_Unit);
                                     }
 
+                                    var timeLast = recordLast.Time;
+                                    bool firstRecord = true;
                                     foreach (var record in allRecords)
                                     {
                                         if (!ProgressStatus) break;
                                         recordMiliseconds = record;
-                                        if (record.Time == recordLast.Time)
+                                        var timeOriginal = record.Time;
+                                        if (!firstRecord && timeOriginal == timeLast)
                                         {
                                             miliseconds += 100;
                                             recordMiliseconds.Time = record.Time.AddMilliseconds(miliseconds);
@@ -146,6 +149,8 @@ namespace HartProcessVariablePlugin
                                         }
                                         AddRecordToChart(recordMiliseconds);
                                         recordLast = record;
+                                        timeLast = timeOriginal;
+                                        firstRecord = false;
                                         LoadedValueCount++;
                                     }
 
