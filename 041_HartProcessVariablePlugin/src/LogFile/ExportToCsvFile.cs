@@ -114,7 +114,7 @@ namespace HartProcessVariablePlugin.LogFile
                     ProgressStatus = false;
                 }
             }
-            catch (IOException ex)
+            catch (System.Exception ex) when (ex is IOException || ex is System.UnauthorizedAccessException)
             {
                 string exceptionMessage = $"{Resources.Resource.ErrorSavingTheFile}\n\n{ex.Message}";
                 _fileInfo.ErrorMessage(exceptionMessage, _view);
