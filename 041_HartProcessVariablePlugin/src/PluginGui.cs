@@ -346,6 +346,7 @@ namespace HartProcessVariablePlugin
             // This releases any worker that polls IsAborting before the controls go away. After
             // this, End no longer calls DoEnd.
             abortEvent.Set();
+            initEvent.Set();
 
             base.Dispose(disposing);
         }
