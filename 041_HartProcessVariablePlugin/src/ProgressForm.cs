@@ -89,6 +89,7 @@ namespace HartProcessVariablePlugin
 				if (!this.exportToFile.ProgressStatus)
 				{
 					this.Close();
+					return;
 				}
 
 				this.timer.Tick += new EventHandler(this.TimerEventProcessorExport);
@@ -113,6 +114,7 @@ namespace HartProcessVariablePlugin
 				if (!this.importFromFile.ProgressStatus)
 				{
 					this.Close();
+					return;
 				}
 
 				this.timer.Tick += new EventHandler(this.TimerEventProcessorImport);
@@ -200,7 +202,7 @@ namespace HartProcessVariablePlugin
             if (this.progressBar1.Value < this.progressBar1.Maximum
                 || this.stepOfProgress > 10)
             {
-                this.progressBar1.Value++;
+                this.progressBar1.Value = Math.Min(this.progressBar1.Value + 1, this.progressBar1.Maximum);
                 this.stepOfProgress = 0;
                 return;
             }
