@@ -61,9 +61,9 @@ namespace Mpc1StatusExtensionLib
                 // This reads the status through the interface on every get, so each call works on
                 // whatever the device reports at that moment.
                 var wbuf = ((IHartUniversalDevice)this).TransmitterSpecificStatus;
-                // The two bytes are added, not combined as high and low bytes. For example, 3 and
-                // 4 give 7, and the largest possible result is 255 + 255 = 510.
-                UInt32 eepromWriteCnt = ((UInt32)(wbuf[0])) + ((UInt32)(wbuf[1]));
+                // Bytes 0 and 1 are combined into a 16-bit counter, read the same way as the
+                // flag word in bytes 2 and 3.
+                UInt32 eepromWriteCnt = (UInt32)Converters.GetUInt16(wbuf, 0);
                 return (UInt32)(eepromWriteCnt);
             }
         }
