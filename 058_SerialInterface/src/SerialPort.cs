@@ -409,7 +409,7 @@ namespace SerialInterface
           // depends on this baud rate.
           _dcb.baudRate = 1200; // 1200 ,3600, 9600, 57600
           _dcb.byteSize = 8;
-          _dcb.prtyByte = 1; //Parity Even
+          _dcb.prtyByte = 1; //Parity Odd
           _dcb.stopBits = 0; //OneStopBit
 
 
