@@ -20,11 +20,11 @@ namespace SilProofTemperatureTestPlugin.Model.FluentTest {
         }
 
         /// <summary>
-        /// Before-decorators run in array order: unlock first, then continuous reading, then device
+        /// Before-decorators run in array order: continuous reading first, then unlock, then device
         /// type selection. Any exception ends the chain and only the error message is shown.
         /// </summary>
         public void Executetest(ITestProcessBuilder test) {
-            ITestDecorate[] before = {_lockDecorator, _continousReading, _versionSelector};
+            ITestDecorate[] before = {_continousReading, _lockDecorator, _versionSelector};
             ITestDecorate[] after = { _lockDecorator };
             // If a before-decorator throws, the after-decorators are skipped, so the device is not
             // offered a relock after a failed preparation.
