@@ -1,5 +1,6 @@
 // Stand-in for System.DirectoryServices.AccountManagement.UserPrincipal (the .NET Framework's
-// directory account of the signed-in user, absent under Mono): the signed-in user of this machine.
+// directory account of the signed-in user, absent under Mono): the signed-in user of this machine;
+// and for its PrincipalException, the base of the errors the real lookup throws.
 using System;
 
 namespace System.DirectoryServices.AccountManagement
@@ -18,5 +19,9 @@ namespace System.DirectoryServices.AccountManagement
         }
 
         public string DisplayName { get; }
+    }
+
+    public abstract class PrincipalException : SystemException
+    {
     }
 }

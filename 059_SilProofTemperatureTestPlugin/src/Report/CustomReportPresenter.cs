@@ -212,7 +212,15 @@ namespace SilProofTemperatureTestPlugin.Report
 
             // Pre-fills the operator field; the name is null when no directory account is
             // available.
-            string docOperator = UserPrincipal.Current?.DisplayName;
+            string docOperator;
+            try
+            {
+                docOperator = UserPrincipal.Current?.DisplayName;
+            }
+            catch (PrincipalException)
+            {
+                docOperator = null;
+            }
 
             var deviceForm = new DeviceTypeForm(deviceName, device.PVUnitsCode.GetDescription(), device.LowerRangeValue,
                 device.UpperRangeValue, docOperator);
