@@ -187,9 +187,11 @@ namespace SilProofTemperatureTestPlugin.Steps.AlarmTest
             _proofTestModel.AlarmTest = testStatus;
             _view.Table = BuildTable();
             _view.Summary = testStatus == TestStatus.Success ? _succesSummary : _failedSummary;
-            // This line replaces the pass or fail text set just above, so the final text is always
-            // the "device answered" message.
-            _view.Summary = Resources.AlarmTest_SummaryStep_DeviceAnswered;
+            // On success the text set just above is replaced by the "device answered" message;
+            // otherwise the fail text stays.
+            if (testStatus == TestStatus.Success) {
+                _view.Summary = Resources.AlarmTest_SummaryStep_DeviceAnswered;
+            }
         }
 
         #endregion
