@@ -28,7 +28,7 @@ namespace SilProofTemperatureTestPlugin.Steps.SensorDisconectTest.Models
                 },
                 {
                     CJCTypes.External,
-                    new ConnectionValue<CJCTypes>(CJCTypes.External, Resources._2xtc, 1, 2, 3)
+                    new ConnectionValue<CJCTypes>(CJCTypes.External, Resources.tcwithcjc, 1, 2, 3)
                 },
                 {
                     CJCTypes.Two_TCs__Two_External_CJCs,
@@ -36,7 +36,7 @@ namespace SilProofTemperatureTestPlugin.Steps.SensorDisconectTest.Models
                 },
                 {
                     CJCTypes.Differential,
-                    new ConnectionValue<CJCTypes>(CJCTypes.Differential, Resources.tcwithcjc, 1, 2, 4, 5)
+                    new ConnectionValue<CJCTypes>(CJCTypes.Differential, Resources._2xtc, 1, 2, 4, 5)
                 },
             };
 
