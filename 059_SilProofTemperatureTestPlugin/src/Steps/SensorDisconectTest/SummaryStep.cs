@@ -18,6 +18,7 @@ namespace SilProofTemperatureTestPlugin.Steps.SensorDisconectTest
       private readonly IProofTestModel _proofTestModel;
       private readonly Func<IStep> _previousStep;
       private readonly SummaryView _view;
+      private readonly BaseReport _report;
       private IWizard _wizard;
 
       public SummaryStep(IProofTestModel proofTestModel, IList<AlertValues> alerts, Func<IStep> previousStep)
@@ -31,9 +32,10 @@ namespace SilProofTemperatureTestPlugin.Steps.SensorDisconectTest
          _view = new SummaryView(Resources.SensorTestSummaryStep_Description, proofTestModel.Image, alerts);
 
          // The result and report are recorded when the step is constructed, not when the user
-         // exits, so building this step again adds another report.
+         // exits; going back removes this step's report.
          _proofTestModel.SensorConnectionTest = status;
-         _proofTestModel.ExecutedReports.Add(GetReport(alerts, status));
+         _report = GetReport(alerts, status);
+         _proofTestModel.ExecutedReports.Add(_report);
       }
 
       public IWizard Wizard
@@ -62,6 +64,7 @@ namespace SilProofTemperatureTestPlugin.Steps.SensorDisconectTest
 
       public void Previous()
       {
+         _proofTestModel.ExecutedReports.Remove(_report);
          Wizard.SetStep(_previousStep());
       }
 
