@@ -99,17 +99,23 @@ namespace SilProofTemperatureTestPlugin.Steps.SensorDisconectTest
          // Each run gets a fresh token source, because one cancelled by leaving the step would
          // stop the new run at once.
          _token = new CancellationTokenSource();
+         var token = _token;
+         _wizard.ButtonNextEnabled = false;
          // The test runs off the UI thread so the form stays responsive and the run can be
          // cancelled.
          Task.Factory
             .StartNew(() => { _sensorTestProcess.StartTest(_token.Token); }, _token.Token)
             .ContinueWith(_ =>
             {
-               // The continuation also runs after a cancellation or a failure, so the buttons are
-               // always re-enabled.
+               // The continuation also runs after a cancellation or a failure, so the start button is
+               // always re-enabled; Next is left alone once the step has been left.
                _view.StartButtonEnable = true;
+               if (token.IsCancellationRequested)
+               {
+                  return;
+               }
                _wizard.ButtonNextEnabled = true;
-            });
+            }, TaskScheduler.FromCurrentSynchronizationContext());
       }
 
       private void OnDisable(Action action)
