@@ -113,9 +113,9 @@ namespace SilProofTemperatureTestPlugin.Steps.TemperaturesTest
 
         private void ViewOnLoad(object sender, EventArgs eventArgs)
         {
-            // The summary text depends only on Fv, while the stored status requires all four
+            // The summary text and the stored status both require all four
             // readings to pass.
-            _view.Summary = FvPass ? SuccesSummary : FailedSummary;
+            _view.Summary = AllPass() ? SuccesSummary : FailedSummary;
             _proofTestModel.TemperatureMeasurementTest = AllPass() ? TestStatus.Success : TestStatus.Failed;
             // Runs on every load of the view, so showing the screen again adds another report
             // entry.
