@@ -25,6 +25,7 @@ namespace SilProofTestPlugin.Steps.AlarmTest
         private IWizard _wizard;
         private readonly List<KeyValuePair<string, string>> _summaryTable;
         private readonly BackgroundWorker _worker;
+        private BaseReport _report;
         private readonly string _succesSummary = Resources.AlarmTest_SummaryStep_Success;
         private readonly string _failedSummary = Resources.AlarmTest_SummaryStep_Failed;
 
@@ -56,7 +57,8 @@ namespace SilProofTestPlugin.Steps.AlarmTest
             _proofTestModel.AlarmTest = IsPassTheTest() ? TestStatus.Success : TestStatus.Failed;
             // The report shares the _summaryTable list by reference, so later changes to that list
             // also appear in the printed report.
-            _proofTestModel.ExecutedReports.Add(new BaseReport(ProofTestModel.AlarmTestName, _proofTestModel.AlarmTest, _summaryTable));
+            _report = new BaseReport(ProofTestModel.AlarmTestName, _proofTestModel.AlarmTest, _summaryTable);
+            _proofTestModel.ExecutedReports.Add(_report);
 
             _view.Load += ViewOnLoad;
         }
@@ -70,13 +72,18 @@ namespace SilProofTestPlugin.Steps.AlarmTest
             var isSuccess = isPassed & isRestarted;
 
             _view.Table = _summaryTable;
-            // This summary text is overwritten two lines below, so the view ends up showing the
-            // "device answered" text.
+            // On success this text is replaced below by the "device answered" message; otherwise
+            // the fail text stays.
             _view.Summary = isSuccess ? _succesSummary : _failedSummary;
             _proofTestModel.AlarmTest = isSuccess ? TestStatus.Success : TestStatus.Failed;
-            // The worker also completes after cancellation, so this text appears even when the
-            // device never answered.
-            _view.Summary = Resources.AlarmTest_SummaryStep_DeviceAnswered;
+            if (_report != null)
+            {
+                _proofTestModel.ExecutedReports.Remove(_report);
+                _report = new BaseReport(ProofTestModel.AlarmTestName, _proofTestModel.AlarmTest, _summaryTable);
+                _proofTestModel.ExecutedReports.Add(_report);
+            }
+            if (isSuccess)
+                _view.Summary = Resources.AlarmTest_SummaryStep_DeviceAnswered;
         }
 
         private void WorkerOnDoWork(object sender, DoWorkEventArgs doWorkEventArgs)
@@ -118,6 +125,8 @@ namespace SilProofTestPlugin.Steps.AlarmTest
         public void Previous()
         {
             _worker.CancelAsync();
+            _proofTestModel.ExecutedReports.Remove(_report);
+            _report = null;
             Wizard.SetStep(new AlarmTestStep(_plugin, _device, _proofTestModel, _writeProtectModel));
         }
 
