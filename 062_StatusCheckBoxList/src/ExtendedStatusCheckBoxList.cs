@@ -105,6 +105,8 @@ namespace StatusCheckBoxList
             {
                 // A ushort gives 16 bits, and nItem is the value of bit i, so 0x0005 checks the
                 // entries whose values are 1 and 4. Only single-bit entry values can match.
+                for (int j = 0; j < checkedListBox1.Items.Count; ++j)
+                    checkedListBox1.SetItemChecked(j, false);
                 var bits = new BitArray(BitConverter.GetBytes(value));
                 int nItem = 1;
                 for (int i = 0; i < bits.Count; ++i)
