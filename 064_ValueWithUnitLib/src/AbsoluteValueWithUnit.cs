@@ -33,11 +33,15 @@ namespace ValueWithUnitLib
         /// </summary>
         public static bool operator ==(AbsoluteValueWithUnit left, AbsoluteValueWithUnit right)
         {
+            if (object.ReferenceEquals(left, null) || object.ReferenceEquals(right, null))
+                return object.ReferenceEquals(left, right);
             return left.BaseValue == right.BaseValue;
         }
 
         public static bool operator !=(AbsoluteValueWithUnit left, AbsoluteValueWithUnit right)
         {
+            if (object.ReferenceEquals(left, null) || object.ReferenceEquals(right, null))
+                return !object.ReferenceEquals(left, right);
             return left.BaseValue != right.BaseValue;
         }
 
