@@ -14,7 +14,7 @@ namespace ValueWithUnitLib
             double sensitivity = Math.Pow(10, -decimals);
             // Both sides are rounded in the left operand's unit, so the result depends on which
             // value comes first.
-            return Math.Abs(Math.Round(left, decimals) - Math.Round(right.GetInUnit(left.Unit), decimals)) < sensitivity;
+            return Math.Abs(Math.Round(left, decimals) - Math.Round(right.GetInUnit(left.Unit), decimals)) < sensitivity / 2;
         }
 
         public static bool IsLess(this AbsoluteValueWithUnit left, AbsoluteValueWithUnit right, int decimals)
