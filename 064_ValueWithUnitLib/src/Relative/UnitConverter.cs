@@ -80,9 +80,9 @@ namespace ValueWithUnitLib.Relative
                 // полученную единицу измерения приводим к указанной едининие измерения
                 case HartUniversalCommandsLib.UnitsCodes.Celsius:
                     return (Celsius)value.BaseValue;
-                // Percent produces a Celsius-typed value that holds the base value.
+                // Percent keeps the base value and carries the percent unit code.
                 case HartUniversalCommandsLib.UnitsCodes.Percent:
-                    return (Celsius)value.BaseValue;
+                    return new UnknownUnit(value.BaseValue, unit);
                 default:
                     // For any other code, the base value is kept as the number and only the unit
                     // code is attached, with no scaling.
