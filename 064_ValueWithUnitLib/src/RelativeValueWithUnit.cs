@@ -31,11 +31,15 @@ namespace ValueWithUnitLib
         /// </summary>
         public static bool operator ==(RelativeValueWithUnit left, RelativeValueWithUnit right)
         {
+            if (ReferenceEquals(left, null) || ReferenceEquals(right, null))
+                return ReferenceEquals(left, right);
             return (left.BaseValue == right.BaseValue);
         }
 
         public static bool operator !=(RelativeValueWithUnit left, RelativeValueWithUnit right)
         {
+            if (ReferenceEquals(left, null) || ReferenceEquals(right, null))
+                return !ReferenceEquals(left, right);
             return (left.BaseValue != right.BaseValue);
         }
 
