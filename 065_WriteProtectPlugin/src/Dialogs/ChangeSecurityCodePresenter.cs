@@ -71,7 +71,7 @@ namespace WriteProtectPlugin.Dialogs
         }
         bool ValidateSecurityCode(string code)
         {
-            Regex rgx = new Regex("[A-Fa-f0-9]{8}");
+            Regex rgx = new Regex(@"\A[A-Fa-f0-9]{8}\z");
             if (rgx.Match(code).Success)
                 return true;
             else
