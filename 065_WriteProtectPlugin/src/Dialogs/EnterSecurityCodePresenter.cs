@@ -26,7 +26,7 @@ namespace WriteProtectPlugin.Dialogs
         private void view_BtnOkClicked(object sender, EventArgs e)
         {
             string userCode = view.CustomerSecurityCode;
-            Regex rgx = new Regex("[A-Fa-f0-9]{8}");
+            Regex rgx = new Regex(@"\A[A-Fa-f0-9]{8}\z");
             if (rgx.Match(userCode).Success)
             {
                 view.SetError("");
