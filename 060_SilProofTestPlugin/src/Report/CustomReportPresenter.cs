@@ -156,9 +156,16 @@ namespace SilProofTestPlugin.Report
             var deviceId = device.DeviceIdNumber.ToString();
             // Any "SIS" in the product code is shown as "SIL" in the dialog and the report.
             var productCode = _proofTestModel.GetProductCode().Replace("SIS", "SIL");
-            // UserPrincipal.Current can fail outside a domain context; the null-conditional only
-            // guards against a null principal.
-            var currentUser = UserPrincipal.Current?.DisplayName;
+            // UserPrincipal.Current can fail outside a domain context; the name is then left empty.
+            string currentUser;
+            try
+            {
+                currentUser = UserPrincipal.Current?.DisplayName;
+            }
+            catch (PrincipalException)
+            {
+                currentUser = null;
+            }
 
             var form = new DeviceTypeForm(productCode, device.PVUnitsCode.GetDescription(),
                 device.LowerRangeValue, device.UpperRangeValue, currentUser);
