@@ -74,9 +74,9 @@ namespace ValueWithUnitLib.Relative
                 // полученную единицу измерения приводим к указанной едининие измерения
                 case UnitsCodes.Celsius:
                     return new Celsius(value);
-                // Percent is stored in a Celsius-typed object while keeping its number.
+                // Percent keeps its number and carries the percent unit code.
                 case UnitsCodes.Percent:
-                    return new Celsius(value);
+                    return new UnknownUnit(value, unit);
                 default:
                     // Unrecognised codes are not rejected. They get a generic holder with the
                     // given code.
