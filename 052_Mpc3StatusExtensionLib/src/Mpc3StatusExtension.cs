@@ -131,9 +131,8 @@ namespace Mpc3StatusExtensionLib
         {
             get
             {
-                // The two bytes are added, not combined as high and low bytes, so bytes 3 and 5
-                // give 8, and the largest possible result is 510.
-                return (UInt32)(TransmitterSpecificStatus[0]) + (UInt32)(TransmitterSpecificStatus[1]);
+                // Bytes 0 and 1 are combined into a 16-bit counter, high byte first.
+                return Converters.GetUInt16(TransmitterSpecificStatus, 0);
             }
         }
     }
