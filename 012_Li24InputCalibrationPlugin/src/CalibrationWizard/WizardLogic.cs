@@ -207,7 +207,7 @@ namespace Li24InputCalibrationPlugin.CalibrationWizard
 
             // The trim commands use a repeat count of 1, while the command 145 read uses 3.
             DoCommand(view, command, 1);
-            return true;
+            return !command.Status.IsError;
         }
 
         public bool ReadCurrentSensorTypeAndInputRangeViaCommand145FromDevice(IProgressCallback view)
@@ -227,7 +227,7 @@ namespace Li24InputCalibrationPlugin.CalibrationWizard
                 _modem, Device, new Command203(Device, unitsCode, pv));
 
             DoCommand(view, command, 1);
-            return true;
+            return !command.Status.IsError;
         }
 
         /// <summary>

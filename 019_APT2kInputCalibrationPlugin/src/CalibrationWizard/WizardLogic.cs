@@ -168,7 +168,7 @@ namespace APT2kInputCalibrationPlugin.CalibrationWizard
                                 this.Device,
                                 new Command202(this.Device, unitsCode, pv));
             this.DoCommand(view, command, 1);
-            return true;
+            return !command.Status.IsError;
         }
 
         public bool DoCommand203(IProgressCallback view, UnitsCodes unitsCode, float pv)
@@ -178,7 +178,7 @@ namespace APT2kInputCalibrationPlugin.CalibrationWizard
                                 this.Device,
                                 new Command203(this.Device, unitsCode, pv));
             this.DoCommand(view, command, 1);
-            return true;
+            return !command.Status.IsError;
         }
 
         /// <summary>
@@ -311,7 +311,7 @@ namespace APT2kInputCalibrationPlugin.CalibrationWizard
 
             this.DoCommand(nullProgressView, command, 1);
             this._lastZeroValue = newPvValue;
-            return true;
+            return !command.Status.IsError;
         }
 
         public bool DoZeroCalibrationSV2(IProgressCallback nullProgressView, UnitsCodes newPvUnitCode, float newPvValue)
@@ -326,7 +326,7 @@ namespace APT2kInputCalibrationPlugin.CalibrationWizard
 
             this.DoCommand(nullProgressView, command, 1);
             this._lastZeroValue = newPvValue;
-            return true;
+            return !command.Status.IsError;
         }
 
         public bool DoGainCalibrationSV1(IProgressCallback nullProgressView, UnitsCodes newPvUnitCode, float newPvValue)
@@ -341,7 +341,7 @@ namespace APT2kInputCalibrationPlugin.CalibrationWizard
 
             this.DoCommand(nullProgressView, command, 1);
             this._lastGainValue = newPvValue;
-            return true;
+            return !command.Status.IsError;
         }
 
         public bool DoGainCalibrationSV2(IProgressCallback nullProgressView, UnitsCodes newPvUnitCode, float newPvValue)
@@ -356,7 +356,7 @@ namespace APT2kInputCalibrationPlugin.CalibrationWizard
 
             this.DoCommand(nullProgressView, command, 1);
             this._lastGainValue = newPvValue;
-            return true;
+            return !command.Status.IsError;
         }
     }
 }
