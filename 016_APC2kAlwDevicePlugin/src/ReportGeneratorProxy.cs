@@ -99,9 +99,9 @@ namespace APC2kAlwDevicePlugin
                 reports.Add(new ReportElement(lblLongTag, "LongTag", longTag.Replace("\0", ""), longTag));
                 reports.Add(new ReportElement(lblStartPointRad, "StartPointRad", startPointRad, startPointRad));
                 reports.Add(new ReportElement(lblProductCode, "ProductCode", productCode.Replace("\0", ""), productCode));
-                // Only the upper pressure limit is reported. Its display text is built as "To
-                // <value> <unit>", and the raw value alone is kept.
-                reports.Add(new ReportElement(lblPressure, "PressureTo", lblTo + " " + pressureTo + " " + pressureToUnit, pressureTo));
+                // Pressure is shown with both limits; the stored value stays the upper limit.
+                reports.Add(new ReportElement(lblPressure, "PressureTo", lblFrom + " " + pressureFrom + " " + pressureFromUnit + " " +
+                    lblTo + " " + pressureTo + " " + pressureToUnit, pressureTo));
                 // The raw value joins both temperature limits with ';'. For example, "-40" and
                 // "85" give "-40;85", so a reader of the report must split on ';'.
                 reports.Add(new ReportElement(lblTemperature, "TemperatureFrom", lblFrom + " " + temperatureFrom + " " + temperatureFromUnit + " " + lblTo + " " + temperatureTo + " " + temperatureToUnit, 
