@@ -125,7 +125,7 @@ namespace Li24InputCalibrationPlugin.CalibrationWizard.CalibrateGainStep
                 _logic.Device.PrimaryVariable.ToString(_logic.DisplayFormat);
             _gui.CurrentPvUnitCode =
                 _logic.Device.PVUnitsCode.GetDescription(HartUniversalCommandsLib.Resource.ResourceManager);
-            _gui.NewPvValueChanged = NewPvValueChanged;
+            _gui.NewPvValueChanged = !_newPvValueInvalid && NewPvValueChanged;
         }
 
         private void gui_OnLoad(object sender, EventArgs e)
@@ -173,7 +173,7 @@ namespace Li24InputCalibrationPlugin.CalibrationWizard.CalibrateGainStep
             // The write stays disabled while the text does not parse.
             _gui.SetOperationEnabled = !_newPvValueInvalid;
             _gui.NewPvValueInvalid = _newPvValueInvalid;
-            _gui.NewPvValueChanged = NewPvValueChanged;
+            _gui.NewPvValueChanged = !_newPvValueInvalid && NewPvValueChanged;
         }
 
         private void gui_NewPvUnitCodeChange(object sender, ObjectEventArgs e)
@@ -187,7 +187,7 @@ namespace Li24InputCalibrationPlugin.CalibrationWizard.CalibrateGainStep
             // The constructor seeds _newPvUnitCode from _logic.PvUnitsCode, so a new instance of
             // this step starts with the last chosen unit.
             _logic.PvUnitsCode = _newPvUnitCode;
-            _gui.NewPvValueChanged = NewPvValueChanged;
+            _gui.NewPvValueChanged = !_newPvValueInvalid && NewPvValueChanged;
         }
     }
 }

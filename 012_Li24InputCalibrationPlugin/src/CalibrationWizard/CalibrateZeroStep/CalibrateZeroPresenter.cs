@@ -126,7 +126,7 @@ namespace Li24InputCalibrationPlugin.CalibrationWizard.CalibrateZeroStep
             gui.CurrentPvUnitCode = Enum.GetDescription(logic.Device.PVUnitsCode, HartUniversalCommandsLib.Resource.ResourceManager);
             // Refreshed after every read because the device PV it is compared against has just
             // changed.
-            gui.NewPvValueChanged = newPvValueChanged;
+            gui.NewPvValueChanged = !newPvValueInvalid && newPvValueChanged;
         }
         private void gui_OnLoad(object sender, EventArgs e)
         {
@@ -194,7 +194,7 @@ namespace Li24InputCalibrationPlugin.CalibrationWizard.CalibrateZeroStep
 
             gui.SetOperationEnabled = !newPvValueInvalid;
             gui.NewPvValueInvalid = newPvValueInvalid;
-            gui.NewPvValueChanged = newPvValueChanged;
+            gui.NewPvValueChanged = !newPvValueInvalid && newPvValueChanged;
         }
 
         private void gui_NewPvUnitCodeChange(object sender, ObjectEventArgs e)
@@ -204,7 +204,7 @@ namespace Li24InputCalibrationPlugin.CalibrationWizard.CalibrateZeroStep
                     Enum.Parse(typeof (HartUniversalCommandsLib.UnitsCodes), Enum.Parse(typeof (HartUniversalCommandsLib.UnitsCodes), e.Value.ToString()).ToString());
             // Writing the unit back into logic makes the choice visible to later steps.
             logic.PvUnitsCode = newPvUnitCode;
-            gui.NewPvValueChanged = newPvValueChanged;
+            gui.NewPvValueChanged = !newPvValueInvalid && newPvValueChanged;
         }
     }
 }

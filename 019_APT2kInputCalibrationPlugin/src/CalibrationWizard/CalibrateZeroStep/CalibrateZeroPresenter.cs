@@ -37,7 +37,7 @@ namespace APT2kInputCalibrationPlugin.CalibrationWizard.CalibrateZeroStep {
             gui.NewPvValueChange += gui_NewPvValueChange;
             gui.OnBtnWriteNewPvValueClicked += gui_OnBtnWriteNewPvValueClicked;
 
-            newPvUnitCode = this.logic.PvUnitsCode;
+            newPvUnitCode = _input == InputType.Sv1 ? ((HartUniversalDeviceWrapper) logic.Device).SVUnitsCode : ((HartUniversalDeviceWrapper) logic.Device).TVUnitsCode;
             gui.CurrentPvUnitCode = ConvertersLib.Enum.GetDescription(this.logic.PvUnitsCode);
             // Polling starts in the constructor, before the wizard shows the step, so the live
             // reading arrives as early as possible.
@@ -125,15 +125,17 @@ namespace APT2kInputCalibrationPlugin.CalibrationWizard.CalibrateZeroStep {
             if (_input == InputType.Sv1) {
                 gui.CurrentPvValue = ((HartUniversalDeviceWrapper) logic.Device).SecondVariable.ToString(logic.DisplayFormat);
                 gui.CurrentPvUnitCode = ConvertersLib.Enum.GetDescription(((HartUniversalDeviceWrapper) logic.Device).SVUnitsCode, Resource.ResourceManager);
+                newPvUnitCode = ((HartUniversalDeviceWrapper) logic.Device).SVUnitsCode;
             }
             else {
                 gui.CurrentPvValue = ((HartUniversalDeviceWrapper) logic.Device).ThirdVariable.ToString(logic.DisplayFormat);
                 gui.CurrentPvUnitCode = ConvertersLib.Enum.GetDescription(((HartUniversalDeviceWrapper) logic.Device).TVUnitsCode, Resource.ResourceManager);
+                newPvUnitCode = ((HartUniversalDeviceWrapper) logic.Device).TVUnitsCode;
             }
 
             // Recomputed after every poll because the device value can move while the user's entry
             // stays the same.
-            gui.NewPvValueChanged = newPvValueChanged;
+            gui.NewPvValueChanged = !newPvValueInvalid && newPvValueChanged;
         }
 
         private void gui_OnLoad(object sender, EventArgs e) {
@@ -169,7 +171,7 @@ namespace APT2kInputCalibrationPlugin.CalibrationWizard.CalibrateZeroStep {
             newPvValueInvalid = !Raport2.Float.TryParse(e.Value, out newPvValue);
             gui.SetOperationEnabled = !newPvValueInvalid;
             gui.NewPvValueInvalid = newPvValueInvalid;
-            gui.NewPvValueChanged = newPvValueChanged;
+            gui.NewPvValueChanged = !newPvValueInvalid && newPvValueChanged;
         }
     }
 }
