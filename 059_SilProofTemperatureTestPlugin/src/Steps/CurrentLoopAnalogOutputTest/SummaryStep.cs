@@ -23,9 +23,11 @@ namespace SilProofTemperatureTestPlugin.Steps.CurrentLoopAnalogOutputTest
         private const double _pviretTolerance = 0.32;
         private readonly IHostProvider _hostProvider;
         private readonly OutputTestModel _outputTestModel;
+        private readonly IProofTestModel _proofTestModel;
         private readonly ICommandTransactionBuilder _commandBuilder;
         private readonly Func<IStep> _previousStep;
         private readonly SummaryScreen _view;
+        private readonly BaseReport _report;
         private IWizard _wizard;
         private readonly string _succesSummary = Resources.CurrentLoopAnalogOutputTest_SummaryStep_Success;
         private readonly string _failedSummary = Resources.CurrentLoopAnalogOutputTest_SummaryStep_Failed;
@@ -34,6 +36,7 @@ namespace SilProofTemperatureTestPlugin.Steps.CurrentLoopAnalogOutputTest
         {
             _hostProvider = hostProvider;
             _outputTestModel = outputTestModel;
+            _proofTestModel = proofTestModel;
             _commandBuilder = commandBuilder;
             _previousStep = previousStep;
 
@@ -45,14 +48,14 @@ namespace SilProofTemperatureTestPlugin.Steps.CurrentLoopAnalogOutputTest
             };
 
             // The result is graded and the report entry added in the constructor, once, from the
-            // values already in the model, so stepping back and rebuilding this step adds another
-            // report entry.
+            // values already in the model; stepping back removes this step's report entry.
             proofTestModel.CurrentLoopAnalogOutputTest = IsPassTheTest() ? TestStatus.Success : TestStatus.Failed;
-            proofTestModel.ExecutedReports.Add(new BaseReport(proofTestModel.CurrentLoopAnalogOutputTestName, proofTestModel.CurrentLoopAnalogOutputTest, table)
+            _report = new BaseReport(proofTestModel.CurrentLoopAnalogOutputTestName, proofTestModel.CurrentLoopAnalogOutputTest, table)
             {
                 BonusInfo = proofTestModel.OutputCalibration ? string.Format(Resources.CurrentLoopAnalogOutputTest_SummaryView_PermissablePviretError + " = {0} mA; " +
                 Resources.CurrentLoopAnalogOutputTest_SummaryStep_TestAfterCalibration, _pviretTolerance) : string.Format(Resources.CurrentLoopAnalogOutputTest_SummaryView_PermissablePviretError + " = {0} mA", _pviretTolerance)
-            });
+            };
+            proofTestModel.ExecutedReports.Add(_report);
 
             _view.Load += ViewOnLoad;
         }
@@ -120,6 +123,7 @@ namespace SilProofTemperatureTestPlugin.Steps.CurrentLoopAnalogOutputTest
 
         public void Previous()
         {
+            _proofTestModel.ExecutedReports.Remove(_report);
             _wizard.SetStep(_previousStep());
         }
 

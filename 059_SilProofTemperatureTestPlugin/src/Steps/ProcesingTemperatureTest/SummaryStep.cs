@@ -23,13 +23,16 @@ namespace SilProofTemperatureTestPlugin.Steps.ProcesingTemperatureTest
         /// </summary>
         private const double CurrentTolerance = 0.012;
         private readonly ProcesingTempeartureTestModel _testModel;
+        private readonly IProofTestModel _proofTestModel;
         private readonly Func<ProcesingTempeartureTestModel, IStep> _previousStep;
         private readonly SummaryScreen _view;
+        private readonly BaseReport _report;
         private IWizard _wizard;
 
         public SummaryStep(ProcesingTempeartureTestModel testModel, IProofTestModel proofTestModel, Func<ProcesingTempeartureTestModel, IStep> previousStep)
         {
             _testModel = testModel;
+            _proofTestModel = proofTestModel;
             _previousStep = previousStep;
 
             var table = new List<KeyValuePair<string, string>>
@@ -42,12 +45,13 @@ namespace SilProofTemperatureTestPlugin.Steps.ProcesingTemperatureTest
 
             _view = new SummaryScreen { Table = table };
             proofTestModel.ProcesingTemperatureTest = IsPassTheTest() ? TestStatus.Success : TestStatus.Failed;
-            proofTestModel.ExecutedReports.Add(new BaseReport(proofTestModel.ProcesingTempeartureTestName, proofTestModel.ProcesingTemperatureTest, table)
+            _report = new BaseReport(proofTestModel.ProcesingTempeartureTestName, proofTestModel.ProcesingTemperatureTest, table)
             {
                 BonusInfo = proofTestModel.InputCalibration
                     ? string.Format(Resources.MaxCurrentError + " = {0} mA; " + Resources.CurrentLoopAnalogOutputTest_SummaryStep_TestAfterCalibration, CurrentTolerance)
                     : string.Format(Resources.MaxCurrentError + " = {0} mA", CurrentTolerance)
-            });
+            };
+            proofTestModel.ExecutedReports.Add(_report);
             _view.Load += ViewOnLoad;
         }
 
@@ -79,6 +83,7 @@ namespace SilProofTemperatureTestPlugin.Steps.ProcesingTemperatureTest
 
         public void Previous()
         {
+            _proofTestModel.ExecutedReports.Remove(_report);
             _wizard.SetStep(_previousStep(_testModel));
         }
 

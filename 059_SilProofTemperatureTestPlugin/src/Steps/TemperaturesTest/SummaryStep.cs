@@ -28,6 +28,7 @@ namespace SilProofTemperatureTestPlugin.Steps.TemperaturesTest
         private readonly Func<IStep> _previousStep;
         private readonly List<KeyValuePair<string, string>> _table;
         private readonly SummaryScreen _view;
+        private BaseReport _report;
         private IWizard _wizard;
 
         internal SummaryStep(
@@ -88,6 +89,7 @@ namespace SilProofTemperatureTestPlugin.Steps.TemperaturesTest
 
         void IStep.Previous()
         {
+            _proofTestModel.ExecutedReports.Remove(_report);
             Wizard.SetStep(_previousStep());
         }
 
@@ -117,10 +119,12 @@ namespace SilProofTemperatureTestPlugin.Steps.TemperaturesTest
             // readings to pass.
             _view.Summary = AllPass() ? SuccesSummary : FailedSummary;
             _proofTestModel.TemperatureMeasurementTest = AllPass() ? TestStatus.Success : TestStatus.Failed;
-            // Runs on every load of the view, so showing the screen again adds another report
-            // entry.
-            _proofTestModel.ExecutedReports.Add(new BaseReport(_proofTestModel.TemperatureMeasurementTestName,
-                        _proofTestModel.TemperatureMeasurementTest, _table));
+            // Runs on every load of the view, so the previous report entry is removed before the
+            // new one is added.
+            _proofTestModel.ExecutedReports.Remove(_report);
+            _report = new BaseReport(_proofTestModel.TemperatureMeasurementTestName,
+                        _proofTestModel.TemperatureMeasurementTest, _table);
+            _proofTestModel.ExecutedReports.Add(_report);
         }
 
         /// <summary>

@@ -31,6 +31,7 @@ namespace SilProofTestPlugin.Steps.CurrentLoopAnalogOutputTest
         private readonly WriteProtectModel _writeProtectModel;
 
         private readonly SummaryScreen _view;
+        private readonly BaseReport _report;
         private IWizard _wizard;
 
         /// <summary>
@@ -57,15 +58,15 @@ namespace SilProofTestPlugin.Steps.CurrentLoopAnalogOutputTest
 
             _view = new SummaryScreen { Table = sumaryResults };
             // The pass or fail result and the report entry are recorded when the step is built,
-            // not when it is shown. Each SummaryStep that is built, such as after Previous and
-            // then Next again, adds another report to ExecutedReports.
+            // not when it is shown. Previous removes this step's report from ExecutedReports.
             _proofTestModel.CurrentLoopAnalogOutputTest = IsPassTheTest() ? TestStatus.Success : TestStatus.Failed;
-            _proofTestModel.ExecutedReports.Add(new BaseReport(ProofTestModel.CurrentLoopAnalogOutputTestName, _proofTestModel.CurrentLoopAnalogOutputTest, sumaryResults)
+            _report = new BaseReport(ProofTestModel.CurrentLoopAnalogOutputTestName, _proofTestModel.CurrentLoopAnalogOutputTest, sumaryResults)
             {
                 BonusInfo = _proofTestModel.OutputCalibration
                     ? string.Format(Resources.CurrentLoopAnalogOutputTest_SummaryView_PermissablePviretError + " = {0} mA; " + Resources.CurrentLoopAnalogOutputTest_SummaryStep_TestAfterCalibration, PviretTolerance)
                     : string.Format(Resources.CurrentLoopAnalogOutputTest_SummaryView_PermissablePviretError + " = {0} mA", PviretTolerance)
-            });
+            };
+            _proofTestModel.ExecutedReports.Add(_report);
             _view.Load += ViewOnLoad;
         }
 
@@ -113,6 +114,7 @@ namespace SilProofTestPlugin.Steps.CurrentLoopAnalogOutputTest
 
         public void Previous()
         {
+            _proofTestModel.ExecutedReports.Remove(_report);
             _wizard.SetStep(new Check36Step(_baseHartMode, _plugin, _device, _writeProtectModel, _outputTestModel, _proofTestModel));
         }
 

@@ -22,6 +22,7 @@ namespace SilProofTestPlugin.Steps.PressureMeasurementTest
         private readonly PressureTestModel _pressureTestModel;
         private readonly ProofTestModel _proofTestModel;
         readonly SummaryScreen _view;
+        private readonly BaseReport _report;
         private IWizard _wizard;
         /// <summary>
         /// Strict limit on the deviation from the expected current, in mA.
@@ -51,12 +52,11 @@ namespace SilProofTestPlugin.Steps.PressureMeasurementTest
             table.Add(new KeyValuePair<string, string>(20.0.ToString("F3") + " mA", Valid100 ? _pressureTestModel.PercentOfRange100.ToString("F3") + " mA" : "!" + _pressureTestModel.PercentOfRange100.ToString("F3") + " mA"));
 
             _view = new SummaryScreen { Table = table };
-            // Every construction adds another report entry, so going back and forward again
-            // records the test twice.
+            // Every construction adds a report entry, and Previous removes it again.
             _proofTestModel.PressureMeasurementTest = (IsPassTheTest() ? TestStatus.Success : TestStatus.Failed);
-            _proofTestModel.ExecutedReports.
-                Add(new BaseReport(ProofTestModel.PressureMeasurementTestName, _proofTestModel.PressureMeasurementTest,
-                                   table) { BonusInfo = _proofTestModel.InputCalibration ? String.Format(Properties.Resources.MaxCurrentError + " = {0} mA; " + Properties.Resources.CurrentLoopAnalogOutputTest_SummaryStep_TestAfterCalibration, PressureTolerance) : String.Format(Properties.Resources.MaxCurrentError + " = {0} mA", PressureTolerance) });
+            _report = new BaseReport(ProofTestModel.PressureMeasurementTestName, _proofTestModel.PressureMeasurementTest,
+                                   table) { BonusInfo = _proofTestModel.InputCalibration ? String.Format(Properties.Resources.MaxCurrentError + " = {0} mA; " + Properties.Resources.CurrentLoopAnalogOutputTest_SummaryStep_TestAfterCalibration, PressureTolerance) : String.Format(Properties.Resources.MaxCurrentError + " = {0} mA", PressureTolerance) };
+            _proofTestModel.ExecutedReports.Add(_report);
             _view.Load += ViewOnLoad;
         }
 
@@ -93,6 +93,7 @@ namespace SilProofTestPlugin.Steps.PressureMeasurementTest
         /// </summary>
         public void Previous()
         {
+            _proofTestModel.ExecutedReports.Remove(_report);
             Wizard.SetStep(new PercentOfRange100TestStep(_pluginHost, _device, _writeProtectModel, _proofTestModel, _pressureTestModel));
         }
 

@@ -26,6 +26,7 @@ namespace SilProofTestPlugin.Steps.TemperaturesTest
         readonly TemperatureTestModel _temperatureTestModel;
         readonly ProofTestModel _proofTestModel;
         readonly SummaryScreen _view;
+        private readonly BaseReport _report;
         private IWizard _wizard;
         /// <summary>
         /// Both summaries are formatted once with the tolerance, when the type is first used.
@@ -51,12 +52,11 @@ namespace SilProofTestPlugin.Steps.TemperaturesTest
                             };
 
             _view = new SummaryScreen { Table = table };
-            // Every construction adds another report entry. Going back and then forward again
-            // records the test a second time.
+            // Every construction adds a report entry, and Previous removes it again.
             _proofTestModel.TemperatureMeasurementTest = IsPassTheTest() ? TestStatus.Success : TestStatus.Failed;
-            _proofTestModel.ExecutedReports.
-                Add(new BaseReport(ProofTestModel.TemperatureMeasurementTestName, _proofTestModel.TemperatureMeasurementTest,
-                    table));
+            _report = new BaseReport(ProofTestModel.TemperatureMeasurementTestName, _proofTestModel.TemperatureMeasurementTest,
+                    table);
+            _proofTestModel.ExecutedReports.Add(_report);
             _view.Load += ViewOnLoad;
         }
 
@@ -91,6 +91,7 @@ namespace SilProofTestPlugin.Steps.TemperaturesTest
         public void Previous()
         {
             // The same model is passed back, so the entered temperature and the readings are kept.
+            _proofTestModel.ExecutedReports.Remove(_report);
             Wizard.SetStep(new PressureSensorTemperatureTestStep(_pluginHost, _device, _proofTestModel, _temperatureTestModel));
         }
 
