@@ -81,10 +81,12 @@ namespace GenericPlugins.Tests
             {
                 Next(wizard);                      // warning -> 4 mA
                 Next(wizard);                      // fixes 4 mA -> zero trim
+                Assert.False(Ui.Find<Control>(wizard, "btnSend").Enabled); // nothing measured yet: no 0 mA trim
                 Ui.Type(wizard, "txtMeasuredCurrent", "4.012");
                 Ui.Click(wizard, "btnSend", mustBeEnabled: true);
                 Next(wizard);                      // -> 20 mA
                 Next(wizard);                      // fixes 20 mA -> gain trim
+                Assert.False(Ui.Find<Control>(wizard, "btnSend").Enabled);
                 Ui.Type(wizard, "txtMeasuredCurrent", "19.987");
                 Ui.Click(wizard, "btnSend", mustBeEnabled: true);
                 Next(wizard);                      // leaves fixed mode -> end

@@ -85,6 +85,7 @@ namespace Li24Plugins.Tests
         {
             var bus = new SimulatedBus("188/121/8", IdentificationHost.Detached);
             var plugin = bus.Join(new APT2kInputCalibrationPlugin.DevicePlugin());
+            bus.Send(new HartUniversalCommandsLib.Command44(bus.HartDevice, HartUniversalCommandsLib.UnitsCodes.Fahrenheit));
             string refused = null;
 
             var driver = PassProtection();
@@ -101,6 +102,9 @@ namespace Li24Plugins.Tests
             Assert.NotNull(refused);
             Assert.Equal(75f, Stored(bus, 220).Item2);
             Assert.Equal(90f, Stored(bus, 221).Item2);
+            // Written in the unit of the SV1 reading the steps show (degrees C), not the PV's.
+            Assert.Equal((byte)HartUniversalCommandsLib.UnitsCodes.Celsius, Stored(bus, 220).Item1);
+            Assert.Equal((byte)HartUniversalCommandsLib.UnitsCodes.Celsius, Stored(bus, 221).Item1);
         }
 
         private static Form MessageBox() =>

@@ -22,7 +22,7 @@ namespace MpcPlugins.Tests
             Ui.Click(gui, "btnReadConfiguration");
             Assert.Equal("APC-2000", Ui.Text(gui, "tbxProductCode").Trim());
 
-            Ui.Type(gui, "tbxLongTag", "TANK7-LEVEL");
+            Ui.Type(gui, "tbxLongTag", "TANK 7-LEVEL");
             Ui.Find<CommonControls.CheckEdit>(gui, "cheAdcError").Checked = true;
             Ui.Find<MyLookUpEdit>(gui, "cbxAlarmCurrent").EditValue = "Low alarm current";
             Ui.Type(gui, "filtrationTextBox", "6");
@@ -32,7 +32,7 @@ namespace MpcPlugins.Tests
             var held = bus.ReadBack(d => new MpcDevice(d), d => new Command142(d));
             Assert.Equal(AlarmConfigFlags.AdcError | AlarmConfigFlags.LowAlarmCurrent, held.AlarmConfiguration);
             Assert.Equal(6, held.Filtration);
-            Assert.Equal("TANK7-LEVEL", bus.ReadBack(d => new MpcDevice(d), d => new Command241(d)).LongTag.Trim());
+            Assert.Equal("TANK 7-LEVEL", bus.ReadBack(d => new MpcDevice(d), d => new Command241(d)).LongTag.Trim());
 
             // A sensor trim is undone only after the confirmation is answered with Yes.
             bus.Send(new Command130((MpcDevice)bus.HartDevice, 0, HartUniversalCommandsLib.UnitsCodes.kPA, 90f));
