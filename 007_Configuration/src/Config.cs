@@ -58,38 +58,38 @@ namespace Configuration
             XmlElement configuration = doc.CreateElement("configuration");
             doc.AppendChild(configuration);
 
-            XmlElement appSetings = doc.CreateElement("AppSettings");
-            configuration.AppendChild(appSetings);
+            XmlElement appSettings = doc.CreateElement("AppSettings");
+            configuration.AppendChild(appSettings);
 
             XmlElement newElem = doc.CreateElement("add");
             newElem.SetAttribute("key", "current_modem");
             newElem.SetAttribute("value", "");
-            appSetings.AppendChild(newElem);
+            appSettings.AppendChild(newElem);
 
             XmlElement newElem2 = doc.CreateElement("add");
             newElem2.SetAttribute("key", "protocol");
             newElem2.SetAttribute("value", "");
-            appSetings.AppendChild(newElem2);
+            appSettings.AppendChild(newElem2);
 
             XmlElement newElem3 = doc.CreateElement("add");
             newElem3.SetAttribute("key", "autoActualization");
             newElem3.SetAttribute("value", "False");
-            appSetings.AppendChild(newElem3);
+            appSettings.AppendChild(newElem3);
 
             XmlElement newElem4 = doc.CreateElement("add");
             newElem4.SetAttribute("key", "logViewerEnabled");
             newElem4.SetAttribute("value", "False");
-            appSetings.AppendChild(newElem4);
+            appSettings.AppendChild(newElem4);
 
             XmlElement newElem5 = doc.CreateElement("add");
             newElem5.SetAttribute("key", "logToFileEnabled");
             newElem5.SetAttribute("value", "False");
-            appSetings.AppendChild(newElem5);
+            appSettings.AppendChild(newElem5);
 
             XmlElement newElem6 = doc.CreateElement("add");
             newElem6.SetAttribute("key", "language");
             newElem6.SetAttribute("value", "en-US");
-            appSetings.AppendChild(newElem6);
+            appSettings.AppendChild(newElem6);
 
 
             XmlElement plugins = doc.CreateElement("Plugins");

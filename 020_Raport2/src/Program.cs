@@ -188,28 +188,28 @@ namespace Raport2
 
         private static string FormatExceptionMessage(Exception e)
         {
-            var expeptionMessage = string.Empty;
+            var exceptionMessage = string.Empty;
             var typeLoadException = e as ReflectionTypeLoadException;
             if (typeLoadException != null)
             {
                 // The loader exceptions carry the actual causes of a type-load failure.
-                expeptionMessage = typeLoadException.LoaderExceptions.Select(loaderException=> "Exception message: " + loaderException.Message + "\r\n" +
+                exceptionMessage = typeLoadException.LoaderExceptions.Select(loaderException=> "Exception message: " + loaderException.Message + "\r\n" +
                     "Source: " + loaderException.Source + "\r\n" + "Stack trace: " + loaderException.StackTrace)
-                    .Aggregate(expeptionMessage, (current, loaderMessage) => current + loaderMessage);
+                    .Aggregate(exceptionMessage, (current, loaderMessage) => current + loaderMessage);
             }
             else
             {
-                expeptionMessage = "Exception message: " + e.Message + "\r\n" +
+                exceptionMessage = "Exception message: " + e.Message + "\r\n" +
                     "Source: " + e.Source + "\r\n" + "Stack trace: " + e.StackTrace;
             }
 
             if (e.InnerException != null)
             {
                 // Recurses through the whole inner-exception chain.
-                expeptionMessage += "\r\n\nInner " + FormatExceptionMessage(e.InnerException);
+                exceptionMessage += "\r\n\nInner " + FormatExceptionMessage(e.InnerException);
             }
 
-            return expeptionMessage;
+            return exceptionMessage;
         }
     }
 }

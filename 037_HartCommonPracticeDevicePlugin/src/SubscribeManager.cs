@@ -73,7 +73,7 @@ namespace HartCommonPracticeDevicePlugin
             // edits and send the values straight back out.
             _presenter.TurnOffEvents();
 
-            WriteCommand15ToDevce(device, command15);
+            WriteCommand15ToDevice(device, command15);
 
             // the pv units
             _view.PVUnitsCodeChanged = false;
@@ -129,7 +129,7 @@ namespace HartCommonPracticeDevicePlugin
 
             _deviceSerializeProxy.SensorLimitUnitsCode = command14.SensorLimitUnitsCode;
 
-            WriteCommand14ToDevce(device, command14);
+            WriteCommand14ToDevice(device, command14);
 
             _deviceSerializeProxy.LowerSensorLimit = command14.LowerSensorLimit;
             _view.LowerSensorLimitUnit = sensorUnitDescription;
@@ -171,7 +171,7 @@ namespace HartCommonPracticeDevicePlugin
         /// The property names must match the device's members exactly. A renamed property is
         /// skipped without any error.
         /// </summary>
-        private static void WriteCommand14ToDevce(IHartUniversalDevice device, OnCommand14 command14)
+        private static void WriteCommand14ToDevice(IHartUniversalDevice device, OnCommand14 command14)
         {
             WriteValueToDevice(device, "SensorLimitUnitsCode", command14.SensorLimitUnitsCode);
             WriteValueToDevice(device, "LowerSensorLimit", command14.LowerSensorLimit);
@@ -181,7 +181,7 @@ namespace HartCommonPracticeDevicePlugin
         }
 
 
-        private static void WriteCommand15ToDevce(IHartUniversalDevice device, OnCommand15 command15)
+        private static void WriteCommand15ToDevice(IHartUniversalDevice device, OnCommand15 command15)
         {
             WriteValueToDevice(device, "PVUnitsCode", command15.PvUnitsCode);
             WriteValueToDevice(device, "LowerRangeValue", command15.LowerRangeValue);

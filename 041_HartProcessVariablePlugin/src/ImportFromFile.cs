@@ -27,7 +27,7 @@ namespace HartProcessVariablePlugin
     {
         #region pola prywatne
         private readonly OpenFileDialog _openFileDialog;
-        private readonly SeriesManager _seriesMenager;
+        private readonly SeriesManager _seriesManager;
 
         private readonly PluginGui _view;
 
@@ -47,9 +47,9 @@ namespace HartProcessVariablePlugin
         #endregion
 
         #region konstruktor
-        public ImportFromFile(SeriesManager seriesMenager, PluginGui view)
+        public ImportFromFile(SeriesManager seriesManager, PluginGui view)
         {
-            _seriesMenager = seriesMenager;
+            _seriesManager = seriesManager;
             _view = view;
             _openFileDialog = new OpenFileDialog();
 
@@ -128,7 +128,7 @@ namespace HartProcessVariablePlugin
                                     // yet, so they are created from the first row's units.
                                     if (myPlot.Series.Count > 0 && myPlot.Series[(int)VariableTypes.PV].TrackerKey.Equals(""))
                                     {
-                                        _seriesMenager.CreateSerie(recordLast.PV_Unit, recordLast.SV_Unit, recordLast.TV_Unit, recordLast.FV_Unit);
+                                        _seriesManager.CreateSerie(recordLast.PV_Unit, recordLast.SV_Unit, recordLast.TV_Unit, recordLast.FV_Unit);
                                     }
 
                                     var timeLast = recordLast.Time;
@@ -156,9 +156,9 @@ namespace HartProcessVariablePlugin
 
                                     // A NaN point after the last record breaks the line, so later
                                     // readings are not joined to the imported ones.
-                                    _seriesMenager.AddPointNaN(allRecords[(allRecords.Count - 1)].Time);
+                                    _seriesManager.AddPointNaN(allRecords[(allRecords.Count - 1)].Time);
 
-                                    _seriesMenager.RefreshPlot(allRecords[0].PV_Unit, allRecords[0].SV_Unit, allRecords[0].TV_Unit, allRecords[0].FV_Unit);
+                                    _seriesManager.RefreshPlot(allRecords[0].PV_Unit, allRecords[0].SV_Unit, allRecords[0].TV_Unit, allRecords[0].FV_Unit);
 
                                     ProgressStatus = false; 
                                 }
@@ -196,12 +196,12 @@ namespace HartProcessVariablePlugin
         {
             try
             {
-                _seriesMenager.AddPoint(VariableTypes.Current, record.Time, record.Current, "mA");
-                _seriesMenager.AddPoint(VariableTypes.PoR, record.Time, record.PoR, "%");
-                _seriesMenager.AddPoint(VariableTypes.PV, record.Time, record.PV, record.PV_Unit);
-                _seriesMenager.AddPoint(VariableTypes.SV, record.Time, record.SV, record.SV_Unit);
-                _seriesMenager.AddPoint(VariableTypes.TV, record.Time, record.TV, record.TV_Unit);
-                _seriesMenager.AddPoint(VariableTypes.FV, record.Time, record.FV, record.FV_Unit);
+                _seriesManager.AddPoint(VariableTypes.Current, record.Time, record.Current, "mA");
+                _seriesManager.AddPoint(VariableTypes.PoR, record.Time, record.PoR, "%");
+                _seriesManager.AddPoint(VariableTypes.PV, record.Time, record.PV, record.PV_Unit);
+                _seriesManager.AddPoint(VariableTypes.SV, record.Time, record.SV, record.SV_Unit);
+                _seriesManager.AddPoint(VariableTypes.TV, record.Time, record.TV, record.TV_Unit);
+                _seriesManager.AddPoint(VariableTypes.FV, record.Time, record.FV, record.FV_Unit);
             }
             catch (Exception)
             {

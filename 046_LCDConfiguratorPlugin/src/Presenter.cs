@@ -311,7 +311,7 @@ namespace LCDConfiguratorPlugin
                     localControlChanged |
                     userUnitChanged |
                     contrastChanged |
-                    meterConifgurationChanged |
+                    meterConfigurationChanged |
                     meterDisplayDecimalPointChanged |
                     rearrangeShiftChanged |
                     rearrangeAmplChanged;
@@ -628,9 +628,9 @@ namespace LCDConfiguratorPlugin
         }
         #endregion
 
-        #region meterConifgurationChanged
+        #region meterConfigurationChanged
 
-        private bool meterConifgurationChanged
+        private bool meterConfigurationChanged
         {
             get
             {
@@ -642,7 +642,7 @@ namespace LCDConfiguratorPlugin
         void view_MeterConfigurationChange(object sender, ObjectEventArgs e)
         {
             _deviceSerializeProxy.lCDMeterConfiguration = (LcdMeterConfiguration)ConvertersLib.Enum.Parse(typeof(LcdMeterConfiguration), e.Value.ToString(), Resources.ResourceManager);
-            view.MeterConfigurationChanged = meterConifgurationChanged;
+            view.MeterConfigurationChanged = meterConfigurationChanged;
             view.MeterConfigurationInvalid = meterConfigurationInvalid;
             UpdateViewAfterChange();
         }
@@ -911,7 +911,7 @@ namespace LCDConfiguratorPlugin
                 // contrast edit, or invalid when none has been made.
                 view.ContrastInvalid = !contrastValid;
                 view.LocalControlChanged = localControlChanged;
-                view.MeterConfigurationChanged = meterConifgurationChanged;
+                view.MeterConfigurationChanged = meterConfigurationChanged;
                 view.MeterDisplayDecimalPointChanged = meterDisplayDecimalPointChanged;
                 view.InversionModeChanged = meterDisplayModeChanged;
                 view.RotationModeChanged = rotationModeChanged;

@@ -101,11 +101,10 @@ namespace Mpc3StatusExtensionLib
         {
             get
             {
-                var swRevRequried = new[] {50, 58, 48, 66};
-                // The array is compared against HardwareRevision even though its name says
-                // software revision. A hardware revision of 58 or 66 with software revision 17 or
-                // higher also passes the Rev7 check, and Modbus wins because it is checked first.
-                return ManufacturerDeviceTypeCode == 125 && swRevRequried.Contains(HardwareRevision) && SoftwareRevision >= 17;
+                var hardwareRevisions = new[] {50, 58, 48, 66};
+                // A hardware revision of 58 or 66 with software revision 17 or higher also passes
+                // the Rev7 check, and Modbus wins because it is checked first.
+                return ManufacturerDeviceTypeCode == 125 && hardwareRevisions.Contains(HardwareRevision) && SoftwareRevision >= 17;
             }
         }
         public bool IsMsp1Pt

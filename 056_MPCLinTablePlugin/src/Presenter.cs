@@ -212,12 +212,12 @@ namespace MPCLinTablePlugin
 		{
 			// One Command 136 reads each block of three points, so with 21 points there are 7
 			// reads.
-			var commnds = new ICommand[device.Table.Length / 3];
-			for (int i = 0; i < commnds.Length; i++)
+			var commands = new ICommand[device.Table.Length / 3];
+			for (int i = 0; i < commands.Length; i++)
 			{
-				commnds[i] = new HartLongCommandTransaction(host.Modem, device, new Command136(device, i));
+				commands[i] = new HartLongCommandTransaction(host.Modem, device, new Command136(device, i));
 			}
-			return commnds;
+			return commands;
 		}
 
 		private void view_SortClicked(object sender, EventArgs e)

@@ -236,9 +236,9 @@ namespace SilProofTestPlugin
 
             var trimDacFirstStep = new HartCommonFunctionsPlugin.TrimDACWizard.StepNo1Presenter(logic);
 
-            var wizardPrecenter = new WizardPresenter(wizard, trimDacFirstStep);
+            var wizardPresenter = new WizardPresenter(wizard, trimDacFirstStep);
             
-            wizardPrecenter.WizardTitle = Properties.Resources.MainPresenter_OutputCalibrationWizardTtile;
+            wizardPresenter.WizardTitle = Properties.Resources.MainPresenter_OutputCalibrationWizardTtile;
 
             if (wizard.ShowDialog() == DialogResult.Cancel)
             {
@@ -350,9 +350,9 @@ namespace SilProofTestPlugin
             
             SetPvZeroStep1 firstStep = new SetPvZeroStep1(logic);
             
-            var wizardPrecenter = new WizardPresenter(wizard, firstStep);
+            var wizardPresenter = new WizardPresenter(wizard, firstStep);
             
-            wizardPrecenter.WizardTitle = Properties.Resources.SetPvWizardTitle;
+            wizardPresenter.WizardTitle = Properties.Resources.SetPvWizardTitle;
             
             if (wizard.ShowDialog() == DialogResult.Cancel)
             {

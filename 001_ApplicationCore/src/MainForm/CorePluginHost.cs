@@ -123,8 +123,8 @@ namespace ApplicationCore.MainForm
         /// </summary>
         public void DoCommandsInBackground(out Action stopWorker, Action callback, params Hart.CommandTransaction.ICommand[] commands)
         {
-            var cacncelationTokenSource = new CancellationTokenSource();
-            stopWorker = new Action(cacncelationTokenSource.Cancel);
+            var cancellationTokenSource = new CancellationTokenSource();
+            stopWorker = new Action(cancellationTokenSource.Cancel);
             Task.Factory.StartNew(() =>
             {
                 do
@@ -134,17 +134,17 @@ namespace ApplicationCore.MainForm
                         command.Execute();
                         // Cancellation is checked only after each command, so the command that is
                         // currently running always finishes.
-                        if(cacncelationTokenSource.IsCancellationRequested)
+                        if(cancellationTokenSource.IsCancellationRequested)
                         {
                             break;
                         }
                     }
                     callback?.Invoke();
                 }
-                while(!cacncelationTokenSource.IsCancellationRequested);
-            }, cacncelationTokenSource.Token).ContinueWith((t) =>
+                while(!cancellationTokenSource.IsCancellationRequested);
+            }, cancellationTokenSource.Token).ContinueWith((t) =>
             {
-                cacncelationTokenSource.Cancel();
+                cancellationTokenSource.Cancel();
                 if(t.IsFaulted)
                 {
                     Publish(t.Exception.GetBaseException(), this);

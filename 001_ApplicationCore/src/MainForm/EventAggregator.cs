@@ -12,7 +12,7 @@ namespace ApplicationCore.MainForm
     /// </summary>
     public class EventAggregator : InterfacesLib.IEventAggregator
     {
-        private readonly Dictionary<Type, List<object>> _eventSubsribers;
+        private readonly Dictionary<Type, List<object>> _eventSubscribers;
         private readonly object _lockSubscriberDictionary;
         private readonly SynchronizationContext _syncContext;
 
@@ -35,7 +35,7 @@ namespace ApplicationCore.MainForm
 
         public EventAggregator()
         {
-            _eventSubsribers = new Dictionary<Type, List<object>>();
+            _eventSubscribers = new Dictionary<Type, List<object>>();
             _lockSubscriberDictionary = new object();
             // This must be built on the UI thread to capture its context. Without a context, a
             // default SynchronizationContext is used, whose Send runs inline and whose Post uses
@@ -122,7 +122,7 @@ namespace ApplicationCore.MainForm
             }
         }
 
-        private IList<object> GetSubscriberList(Type subsriberType)
+        private IList<object> GetSubscriberList(Type subscriberType)
         {
             lock(_lockSubscriberDictionary)
             {
@@ -130,10 +130,10 @@ namespace ApplicationCore.MainForm
 
                 // A lookup always creates an empty list if none exists, so publishing an event
                 // with no subscribers also adds an entry.
-                if(!_eventSubsribers.TryGetValue(subsriberType, out typeList))
+                if(!_eventSubscribers.TryGetValue(subscriberType, out typeList))
                 {
                     typeList = new List<object>();
-                    _eventSubsribers.Add(subsriberType, typeList);
+                    _eventSubscribers.Add(subscriberType, typeList);
                 }
 
                 return typeList;

@@ -49,7 +49,7 @@ namespace ZaltaTor.Extensions
             }
 
             var modifiedEnumByDefinitionOrder = EnumByDeclarationOrder<T>();
-            var modyfiedNames = new List<string>();
+            var modifiedNames = new List<string>();
             var modifiedModelDescriptionList = new List<string>();
 
             foreach(var e in modifiedEnumByDefinitionOrder)
@@ -58,20 +58,20 @@ namespace ZaltaTor.Extensions
                 {
                     case "TC_INTERNAL_REMOTE_CJC":
                         modifiedModelDescriptionList.Add(Resources.ResourceManager.GetString("TC_INTERNAL_CJC"));
-                        modyfiedNames.Add(e.ToString());
+                        modifiedNames.Add(e.ToString());
                         break;
                     case "TCX2_INTERNAL_REMOTE_CJC":
                         modifiedModelDescriptionList.Add(Resources.ResourceManager.GetString("TCX2_INTERNAL_CJC"));
-                        modyfiedNames.Add(e.ToString());
+                        modifiedNames.Add(e.ToString());
                         break;
                     default:
                         modifiedModelDescriptionList.Add(Resources.ResourceManager.GetString(e.ToString()));
-                        modyfiedNames.Add(e.ToString());
+                        modifiedNames.Add(e.ToString());
                         break;
                 }
             }
 
-            return modifiedModelDescriptionList.Select((t, i) => new Tuple<string, string>(modyfiedNames[i], t)).ToList();
+            return modifiedModelDescriptionList.Select((t, i) => new Tuple<string, string>(modifiedNames[i], t)).ToList();
         }
 
         /// <summary>

@@ -72,15 +72,15 @@ namespace Gui.MainForm
             {
                 var item = (Control)page.Tag;
                 var clientWidth = page.ClientRectangle.Width;
-                var clientHight = page.ClientRectangle.Height;
+                var clientHeight = page.ClientRectangle.Height;
                 if (item.MinimumSize.Width <= clientWidth)
                     item.Width = clientWidth;
-                if (item.MinimumSize.Height <= clientHight)
-                    item.Height = clientHight;
+                if (item.MinimumSize.Height <= clientHeight)
+                    item.Height = clientHeight;
 
                 // Scrollbars appear once the page no longer matches the control; a page wider than
                 // the minimum width also turns them on.
-                page.AutoScroll = (item.MinimumSize.Width != clientWidth || item.Height != clientHight);
+                page.AutoScroll = (item.MinimumSize.Width != clientWidth || item.Height != clientHeight);
             }
         }
 

@@ -53,10 +53,10 @@ namespace HartProcessVariablePlugin.ChartOxyPlot
                 var xPosition = Convert.ToInt32(CursorDistanceFromPlotView(e.Position.X));
                 var cursorPosition = new Point(xPosition, Convert.ToInt32(e.Position.Y));
 
-                var xAxies = _myPlot.Axes.Where(p => p.Position == AxisPosition.Left).Select(a => a).ToList();
+                var leftAxes = _myPlot.Axes.Where(p => p.Position == AxisPosition.Left).Select(a => a).ToList();
                 // Hit box per left axis: 83 pixels wide, starting at its AxisDistance, with 21
                 // pixels added to the vertical span.
-                var rect = xAxies.Select(axi =>
+                var rect = leftAxes.Select(axi =>
                 {
                     int x = Convert.ToInt32(axi.AxisDistance);
                     int y = Convert.ToInt32(axi.ScreenMax.X);
@@ -71,19 +71,19 @@ namespace HartProcessVariablePlugin.ChartOxyPlot
 
                 if (index != -1)
                 {
-                    var xposion = cursorPosition.X;
+                    var cursorX = cursorPosition.X;
                     // The narrower 64-pixel band picks which axis was hit, because neighbouring
                     // 83-pixel boxes overlap at a spacing of about 64 pixels.
-                    var zaindexNumber = xAxies.FindIndex(p =>
+                    var hitAxisIndex = leftAxes.FindIndex(p =>
                     {
                         int minX = Convert.ToInt32(p.AxisDistance);
                         int maxX = Convert.ToInt32(p.AxisDistance + 64);
-                        return xposion >= minX && xposion <= maxX;
+                        return cursorX >= minX && cursorX <= maxX;
                     });
 
-                    if (zaindexNumber >= 0)
+                    if (hitAxisIndex >= 0)
                     {
-                        SwapYaxis(xAxies[zaindexNumber].Key);
+                        SwapYaxis(leftAxes[hitAxisIndex].Key);
                     }
                 }
             }

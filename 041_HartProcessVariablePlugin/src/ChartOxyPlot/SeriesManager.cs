@@ -34,7 +34,7 @@ namespace HartProcessVariablePlugin.ChartOxyPlot
         private readonly PluginGui _view;
         private readonly PlotModel _myPlot;
         private readonly AxisManager _axisManager;
-        private readonly PlotViewFormatter _poinFormatter;
+        private readonly PlotViewFormatter _pointFormatter;
         private readonly string[] _lastUnit;
 
         public SeriesManager(PluginGui view, PlotModel myPlot)
@@ -43,13 +43,13 @@ namespace HartProcessVariablePlugin.ChartOxyPlot
             _view = view;
             _myPlot = myPlot;
             LineSeries = new SeriesHelper(_myPlot.Series);
-            _poinFormatter = new PlotViewFormatter(LineSeries);
-            _axisManager = new AxisManager(_myPlot, LineSeries, _poinFormatter);
+            _pointFormatter = new PlotViewFormatter(LineSeries);
+            _axisManager = new AxisManager(_myPlot, LineSeries, _pointFormatter);
 
             // One slot per VariableTypes member, so the array grows if a member is added.
             _lastUnit = new string[Enum.GetNames(typeof(VariableTypes)).Length];
 
-            _myPlot.Updating += _poinFormatter.OnUpdatingEvent;
+            _myPlot.Updating += _pointFormatter.OnUpdatingEvent;
         }
 
         /// <summary>

@@ -102,10 +102,10 @@ namespace HartProcessVariablePlugin.LogFile
             {
                 SavedValueCount = 0;
                 // Overwrites an existing file and writes UTF-16 text.
-                using (var treamWriter = new StreamWriter(_saveFileDialog.FileName, false, Encoding.Unicode))
+                using (var streamWriter = new StreamWriter(_saveFileDialog.FileName, false, Encoding.Unicode))
                 {
-                    PointsToFile(treamWriter);
-                    treamWriter.Close();
+                    PointsToFile(streamWriter);
+                    streamWriter.Close();
                     if (!ProgressStatus)
                     {
                         _fileInfo.SuccessfulMessage(Resources.Resource.ExportingDataFromFileWasInterrupted,

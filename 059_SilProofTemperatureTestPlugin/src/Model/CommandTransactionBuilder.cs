@@ -44,10 +44,10 @@ namespace SilProofTemperatureTestPlugin.Model
         }
 
         public ICommand Command146Build(InputRanges inputRange, SensorConnections sensorConnection,
-            CJCTypes cjctype, SensorTypes sensoType, MeasureTypeCodes measureType)
+            CJCTypes cjctype, SensorTypes sensorType, MeasureTypeCodes measureType)
         {
             var command = new Command146(_deviceProvide.GetDevice<Li24HartDevice>(),
-                inputRange, sensorConnection, cjctype, sensoType, measureType);
+                inputRange, sensorConnection, cjctype, sensorType, measureType);
 
             return ToTransaction(command);
         }
@@ -103,9 +103,9 @@ namespace SilProofTemperatureTestPlugin.Model
             return ToTransaction(command);
         }
 
-        public ICommand Command34Build(float dumping)
+        public ICommand Command34Build(float damping)
         {
-            var command = new Command34(_deviceProvide.GetDevice<HartUniversalDevice>(), dumping);
+            var command = new Command34(_deviceProvide.GetDevice<HartUniversalDevice>(), damping);
             return ToTransaction(command);
         }
 

@@ -10,7 +10,7 @@ namespace SilProofTemperatureTestPlugin.Model {
         ICommand Command143Build();
         ICommand Command144Build(UnitsCodes cjcUnit, float cjcValue, UnitsCodes biasUnit, float bias0, float bias1, float wire0, float wire1);
         ICommand Command145Build();
-        ICommand Command146Build(InputRanges inputRange, SensorConnections sensorConnection, CJCTypes cjctype, SensorTypes sensoType, MeasureTypeCodes measureType);
+        ICommand Command146Build(InputRanges inputRange, SensorConnections sensorConnection, CJCTypes cjctype, SensorTypes sensorType, MeasureTypeCodes measureType);
         ICommand Command15Build();
         ICommand Command189Build(byte subCommand);
         ICommand Command1Build();
@@ -20,7 +20,7 @@ namespace SilProofTemperatureTestPlugin.Model {
         /// </summary>
         ICommand Command237Build(System.Action<float> current);
         ICommand Command247Build(byte protectCode);
-        ICommand Command34Build(float dumping);
+        ICommand Command34Build(float damping);
         ICommand Command35Build(float lowerRange, float upperRange, UnitsCodes unit);
         ICommand Command3Build();
         ICommand Command40Build(float current);

@@ -40,13 +40,13 @@ namespace SilProofTemperatureTestPlugin.Report
             string style = Style(sb);
             string logo = Logo(sb);
             string title = Title(sb);
-            string sumaryTestHeader = Header(sb);
+            string summaryTestHeader = Header(sb);
             string connection = Connection(sb);
             string content = Content(sb);
-            string wirtePrtotect = WriteProtect(sb);
+            string writeProtection = WriteProtect(sb);
             string author = Author(sb);
             string testFinishedTime = TestTime(sb);
-            return string.Format(html, style, logo, title, sumaryTestHeader, connection, content, wirtePrtotect, author, testFinishedTime);
+            return string.Format(html, style, logo, title, summaryTestHeader, connection, content, writeProtection, author, testFinishedTime);
         }
 
         /// <summary>
@@ -229,7 +229,7 @@ namespace SilProofTemperatureTestPlugin.Report
             // read from it.
             deviceForm.ShowDialog();
 
-            float loverRange = device.LowerRangeValue;
+            float lowerRange = device.LowerRangeValue;
             float upperRange = device.UpperRangeValue;
             UnitsCodes unit = device.PVUnitsCode;
             _operatorName = deviceForm.OperatorName;
@@ -246,7 +246,7 @@ namespace SilProofTemperatureTestPlugin.Report
             builder.Append("<h5>");
             builder.Append(Resources.CustomReportPresenter_Range);
             builder.Append(": ");
-            builder.Append(loverRange);
+            builder.Append(lowerRange);
             builder.Append(" ÷ ");
             builder.Append(upperRange);
             builder.Append(" ");

@@ -73,7 +73,7 @@ namespace SilProofTemperatureTestPlugin.Steps.TemperaturesTest
         /// </summary>
         public void Next()
         {
-            ReadDeviceConvigure();
+            ReadDeviceConfiguration();
             _wizard.SetStep(_nextStep());
         }
 
@@ -85,7 +85,7 @@ namespace SilProofTemperatureTestPlugin.Steps.TemperaturesTest
         {
         }
 
-        private void ReadDeviceConvigure()
+        private void ReadDeviceConfiguration()
         {
             var command15 = _commandBuilder.Command15Build();
             var command143 = _commandBuilder.Command143Build();

@@ -112,7 +112,7 @@ namespace SilProofTestPlugin.Steps.CurrentLoopAnalogOutputTest
 		internal void WriteDefoultMode(params ICommand[] extensionSteps)
 		{
 			var device = Device;
-			var trs = GetDefouldModeCommand().Select(c => new HartLongCommandTransaction(Host.Modem, device, c));
+			var trs = GetDefaultModeCommands().Select(c => new HartLongCommandTransaction(Host.Modem, device, c));
 			Host.DoCommands(trs.Concat(extensionSteps).ToArray());
 		}
 
@@ -127,7 +127,7 @@ namespace SilProofTestPlugin.Steps.CurrentLoopAnalogOutputTest
 		/// Yields nothing when the device already matches the baseline and its type code is not
 		/// 118, so the restore batch can be empty.
 		/// </summary>
-		private IEnumerable<HartCommand> GetDefouldModeCommand()
+		private IEnumerable<HartCommand> GetDefaultModeCommands()
 		{
 		    var device = Device;
 		    if (device.TransferFunctionCode != BaseTransferFunctionCodes)

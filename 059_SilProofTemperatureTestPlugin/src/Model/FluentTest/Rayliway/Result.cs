@@ -7,7 +7,7 @@ namespace SilProofTemperatureTestPlugin.Model.FluentTest.Rayliway {
         /// only when IsSuccess.
         /// </summary>
         public static Result<T> Success<T>(T value) => new Result<T>(value, true, null);
-        public static Result<T> Failure<T>(Exception execption) => new Result<T>(default(T), false, execption);
+        public static Result<T> Failure<T>(Exception exception) => new Result<T>(default(T), false, exception);
     }
 
     public class Result<T> {
