@@ -239,12 +239,12 @@ namespace HartDeviceDescriptionPlugin
         {
             // Commands run through the host. This throws NullReferenceException if it runs before
             // SetPluginHost.
-            host.DoCommands(((IDevicePlugin)plugin).GetReadCommands(), UpdateView);
+            host.DoCommands(plugin.GetReadCommands(), UpdateView);
         }
 
         void view_OnWriteBtnClicked(object sender, EventArgs e)
         {
-            host.DoCommands(((IDevicePlugin)plugin).GetWriteCommands(), UpdateView);
+            host.DoCommands(plugin.GetWriteCommands(), UpdateView);
         }
 
         #region Validators

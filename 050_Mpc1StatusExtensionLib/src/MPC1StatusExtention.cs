@@ -63,8 +63,7 @@ namespace Mpc1StatusExtensionLib
                 var wbuf = ((IHartUniversalDevice)this).TransmitterSpecificStatus;
                 // Bytes 0 and 1 are combined into a 16-bit counter, read the same way as the
                 // flag word in bytes 2 and 3.
-                UInt32 eepromWriteCnt = (UInt32)Converters.GetUInt16(wbuf, 0);
-                return (UInt32)(eepromWriteCnt);
+                return Converters.GetUInt16(wbuf, 0);
             }
         }
 

@@ -203,7 +203,7 @@ namespace WriteProtectPlugin
             if (0 <= index && index < values.Length)
                 return (byte)(values[index]);
 
-            return (byte)WriteProtectCodes.NotUsed;;
+            return (byte)WriteProtectCodes.NotUsed;
         }
 
         public InterfacesLib.ReportSection GetReportSection()

@@ -53,7 +53,7 @@ namespace HartProcessVariablePlugin.ChartOxyPlot
                 var xPosition = Convert.ToInt32(CursorDistanceFromPlotView(e.Position.X));
                 var cursorPosition = new Point(xPosition, Convert.ToInt32(e.Position.Y));
 
-                var leftAxes = _myPlot.Axes.Where(p => p.Position == AxisPosition.Left).Select(a => a).ToList();
+                var leftAxes = _myPlot.Axes.Where(p => p.Position == AxisPosition.Left).ToList();
                 // Hit box per left axis: 83 pixels wide, starting at its AxisDistance, with 21
                 // pixels added to the vertical span.
                 var rect = leftAxes.Select(axi =>

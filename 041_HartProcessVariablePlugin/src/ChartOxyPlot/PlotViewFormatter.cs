@@ -72,7 +72,7 @@ namespace HartProcessVariablePlugin.ChartOxyPlot
         /// </summary>
         private static IEnumerable<DataPoint> Split(ICollection<DataPoint> array, int size)
         {
-            var s = (int) (array.Count/size);
+            var s = array.Count / size;
             // Returns nothing when the array has fewer points than size, for example when a zoom
             // leaves only a few points visible.
             if (s <= 0) yield break;
