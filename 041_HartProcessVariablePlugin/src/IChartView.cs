@@ -10,7 +10,7 @@ namespace HartProcessVariablePlugin
 
     public interface IChartView
     {
-        event CheckedListBoxItemClickedHandler CheckedListBoxItemCliked;
+        event CheckedListBoxItemClickedHandler CheckedListBoxItemClicked;
         event System.EventHandler ClearValuesInChartClicked;
         event System.EventHandler ExportValuesClicked;
         event System.EventHandler ImportValuesClicked;

@@ -401,7 +401,7 @@ namespace HartProcessVariablePlugin
         }
         #endregion
 
-        public event CheckedListBoxItemClickedHandler CheckedListBoxItemCliked;
+        public event CheckedListBoxItemClickedHandler CheckedListBoxItemClicked;
 
         public string CheckedListBoxSelectedItem
         {
@@ -421,9 +421,9 @@ namespace HartProcessVariablePlugin
             bool val = e.NewValue == CheckState.Checked;
             string value = checkedListBoxControl.SelectedItem.ToString();
 
-            if (CheckedListBoxItemCliked != null)
+            if (CheckedListBoxItemClicked != null)
             {
-                CheckedListBoxItemCliked(sender,
+                CheckedListBoxItemClicked(sender,
                     EventArgs.Empty, val, value);
             }
 

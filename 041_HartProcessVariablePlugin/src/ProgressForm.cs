@@ -62,7 +62,7 @@ namespace HartProcessVariablePlugin
 				// The same null test picks which operation to break before the window closes.
 				if (this.importFromFile == null)
 				{
-					this.exportToFile.TaskBrak();
+					this.exportToFile.TaskBreak();
 				}
 				else
 				{

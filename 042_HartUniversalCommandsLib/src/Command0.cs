@@ -53,7 +53,7 @@ namespace HartUniversalCommandsLib
             if (data.Length >= 17)
             {
                 d.MinimumNumberOfPreambles = data[12];
-                d.MaximumNumberOfDeviceVariales = data[13];
+                d.MaximumNumberOfDeviceVariables = data[13];
                 d.ConfigurationChangeCounter = Converters.GetUInt16(data, 14);
                 d.ExtendedFieldDeviceStatus = data[16];
             }

@@ -245,7 +245,7 @@ namespace HartUniversalCommandsLib
 
         public byte MinimumNumberOfPreambles { get; internal set; }
 
-        public byte MaximumNumberOfDeviceVariales { get; internal set; }
+        public byte MaximumNumberOfDeviceVariables { get; internal set; }
 
         #endregion
 

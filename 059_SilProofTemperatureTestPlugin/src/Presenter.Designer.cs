@@ -91,7 +91,7 @@ namespace SilProofTemperatureTestPlugin {
         }
 
         protected virtual void ViewOnTemperatureMeasurementTestClicked(object sender, LinkLabelLinkClickedEventArgs linkLabelLinkClickedEventArgs) {
-            this._testWithDecorators.Executetest(this._temperatureTestProcess);
+            this._testWithDecorators.ExecuteTest(this._temperatureTestProcess);
            
             if(this._proofTestModel.TemperatureMeasurementTest == TestStatus.Failed) {
                 System.Windows.Forms.MessageBox.Show(Properties.Resources.MainGui_TestFailedContactWithManufacturer, "Test", System.Windows.Forms.MessageBoxButtons.OK);
@@ -99,7 +99,7 @@ namespace SilProofTemperatureTestPlugin {
         }
 
         protected virtual void ViewOnAlarmTestClicked(object sender, LinkLabelLinkClickedEventArgs linkLabelLinkClickedEventArgs) {
-            this._testWithDecorators.Executetest(this._alertTestProcess);
+            this._testWithDecorators.ExecuteTest(this._alertTestProcess);
            
             if(this._proofTestModel.AlarmTest == TestStatus.Failed) {
                 System.Windows.Forms.MessageBox.Show(Properties.Resources.MainGui_TestFailedContactWithManufacturer, "Test", System.Windows.Forms.MessageBoxButtons.OK);
@@ -134,7 +134,7 @@ namespace SilProofTemperatureTestPlugin {
         }
 
         private void ProcesingTemperatureTest(bool firsttime) {
-            this._testWithDecorators.Executetest(this._processingTemperatureProcess);
+            this._testWithDecorators.ExecuteTest(this._processingTemperatureProcess);
             if(this._proofTestModel.ProcesingTemperatureTest == TestStatus.Failed) {
                 if(firsttime) {
                     DialogResult dialogResult = MessageBox.Show(Properties.Resources.MainPresenter_PressureTestFailedMessage, Properties.Resources.Calibration,
@@ -155,7 +155,7 @@ namespace SilProofTemperatureTestPlugin {
         }
 
         private void ViewOnSensorConnectionTestClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-            this._testWithDecorators.Executetest(this._sensorTestProcess);
+            this._testWithDecorators.ExecuteTest(this._sensorTestProcess);
         }
 
         protected virtual void ViewOnCurrentLoopAnalogOutputTestClicked(object sender, LinkLabelLinkClickedEventArgs linkLabelLinkClickedEventArgs) {
@@ -163,7 +163,7 @@ namespace SilProofTemperatureTestPlugin {
         }
 
         protected void CurrentLoopAnalogOutputTest(bool firsttime) {
-            this._testWithDecorators.Executetest(this._currentLoopTestProcess);
+            this._testWithDecorators.ExecuteTest(this._currentLoopTestProcess);
             if(this._proofTestModel.CurrentLoopAnalogOutputTest == TestStatus.Failed) {
                 if(firsttime) {
                     DialogResult dialogResult = MessageBox.Show(Properties.Resources.MainPresenter_AnalogOutputTestFailedMessage, Properties.Resources.Calibration,

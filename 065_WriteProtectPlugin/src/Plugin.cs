@@ -639,7 +639,7 @@ namespace WriteProtectPlugin
         {
             pluginView = new PluginGui();
             presenter = new Presenter(pluginView);
-            presenter.SetProtectionCliced += presenter_SetProtectionCliced;
+            presenter.SetProtectionClicked += presenter_SetProtectionClicked;
             presenter.ChangePasswordClicked += presenter_ChangePasswordClicked;
         }
         #endregion region
@@ -787,7 +787,7 @@ namespace WriteProtectPlugin
             host.DoCommands(GetWriteCommandsChangePassword()); 
         }
 
-        private void presenter_SetProtectionCliced(object sender, EventArgs e)
+        private void presenter_SetProtectionClicked(object sender, EventArgs e)
         {
             // The refresh runs after both transactions, so the view shows the state the device
             // reports back.

@@ -7,7 +7,7 @@ namespace WriteProtectPlugin
 {
     /// <summary>
     /// Page presenter: keeps the list selection in step with the device's write-protect code, and
-    /// turns accepted dialog results into SetProtectionCliced and ChangePasswordClicked events.
+    /// turns accepted dialog results into SetProtectionClicked and ChangePasswordClicked events.
     /// </summary>
     class Presenter
     {
@@ -26,7 +26,7 @@ namespace WriteProtectPlugin
 
         private readonly IPluginView view;
         public EventHandler OnDataChanged;
-        public event EventHandler SetProtectionCliced;
+        public event EventHandler SetProtectionClicked;
         public event EventHandler ChangePasswordClicked;
 
         private WriteProtectCommandsLib.CustomerSecurityCode customerSecurityCode;
@@ -130,11 +130,11 @@ namespace WriteProtectPlugin
             if (securityCodeDlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 customerSecurityCode = new WriteProtectCommandsLib.CustomerSecurityCode(securityCodeDlg.CustomerSecurityCode);
-                if (SetProtectionCliced != null)
+                if (SetProtectionClicked != null)
                 {
                     // The code is stored before raising, so handlers can read it through
                     // CustomerSecurityCode. Sender is always null.
-                    SetProtectionCliced(null, EventArgs.Empty);
+                    SetProtectionClicked(null, EventArgs.Empty);
                 }
             }
         }

@@ -176,7 +176,7 @@ namespace ApplicationCore.ModemConfigForm
             // Distinct runs on the raw objects before ToString, so duplicates are removed by
             // object equality.
             var protocolsStrings = protocols.Distinct().Select(p => p.ToString()).ToArray();
-            _protocolProvider.SetAvilableProtocols(protocolsStrings);
+            _protocolProvider.SetAvailableProtocols(protocolsStrings);
 
         }
 

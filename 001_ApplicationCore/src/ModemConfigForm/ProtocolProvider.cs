@@ -42,7 +42,7 @@ namespace ApplicationCore.ModemConfigForm
             get { return string.IsNullOrEmpty(_protocolName); }
         }
 
-        public void SetAvilableProtocols(string[] protocols)
+        public void SetAvailableProtocols(string[] protocols)
         {
             this.Protocols = protocols;
         }

@@ -40,7 +40,7 @@ namespace Gui.MainForm
             // checks start from the check-update entry and from availableUpdatesToolButton, which
             // raise the same CheckForUpdatesClicked event.
             autoUpdateToolStripMenuItem.Checked = false;
-            xtraTabMain.AddSpliterTabs();
+            xtraTabMain.AddSplitterTabs();
             // This overrides the help keyword and navigator that InitializeComponent took from the
             // resources.
             helpProvider1.SetHelpKeyword(this, @"app\main.html");

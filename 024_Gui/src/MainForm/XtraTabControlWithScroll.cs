@@ -7,7 +7,7 @@ using Gui.Properties;
 namespace Gui.MainForm
 {
     /// <summary>
-    /// Tab strip that scrolls its headers with the mouse wheel and, once AddSpliterTabs is called,
+    /// Tab strip that scrolls its headers with the mouse wheel and, once AddSplitterTabs is called,
     /// lets the header width be dragged.
     /// </summary>
     public class XtraTabControlWithScroll : XtraTabControl
@@ -23,7 +23,7 @@ namespace Gui.MainForm
             MouseWheel += HandleMouseWheel;
         }
 
-        public void AddSpliterTabs()
+        public void AddSplitterTabs()
         {
             TabPageWidth = Settings.Default.TabWigth;
             MouseMove += (_, e) =>

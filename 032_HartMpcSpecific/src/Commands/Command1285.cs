@@ -33,7 +33,7 @@ namespace Hart.MpcSpecific.Commands
 		/// <summary>
 		/// Associated static pressure measurement
 		/// </summary>
-		public byte AssociatedStatisPressureMeasurement { get; set; }
+		public byte AssociatedStaticPressureMeasurement { get; set; }
 
 		/// <summary>
 		/// Extended command's on get data method
@@ -59,7 +59,7 @@ namespace Hart.MpcSpecific.Commands
 			VariableCode = (Enum)Enum.ToObject(RequestedVariableCode.GetType(), data[0]);
 			// Kept as raw bytes rather than enums, since they name other device variables.
 			AssociatedCellTemperatureMeasurement = data[1];
-			AssociatedStatisPressureMeasurement = data[2];
+			AssociatedStaticPressureMeasurement = data[2];
 
 			return true;
 		}

@@ -99,7 +99,7 @@ namespace HartProcessVariablePlugin.ChartOxyPlot
         /// Axes are rebuilt in selection order, so the first selected series gets the innermost
         /// left axis; the time axis is added last.
         /// </summary>
-        public void CreateAxies(SelectColorValues queue)
+        public void CreateAxes(SelectColorValues queue)
         {
             _myPlot.Axes.Clear();
             foreach (var queueItem in queue.SelectionQueue)
@@ -123,7 +123,7 @@ namespace HartProcessVariablePlugin.ChartOxyPlot
         }
 
         /// <summary>
-        /// Each new axis is placed by the current axis count, so CreateAxies must add axes one at a
+        /// Each new axis is placed by the current axis count, so CreateAxes must add axes one at a
         /// time; for example, the third axis sits at 2 × 75 × 0.85 = 127.5.
         /// </summary>
         private LinearAxis CreateYAxis(string unit, double min, double max, OxyColor color,string title)       

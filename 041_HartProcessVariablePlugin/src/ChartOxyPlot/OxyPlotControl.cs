@@ -63,10 +63,10 @@ namespace HartProcessVariablePlugin.ChartOxyPlot
             lock (_model)
             {
                 if (visible)
-                    _seriesManager.VisableQueue.AddSelection(type);
+                    _seriesManager.VisibleQueue.AddSelection(type);
                 else
-                    _seriesManager.VisableQueue.RemoveSelection(type);
-                _seriesManager.SetVisable();
+                    _seriesManager.VisibleQueue.RemoveSelection(type);
+                _seriesManager.SetVisible();
             }
             Redraw();
         }

@@ -28,7 +28,7 @@ namespace HartProcessVariablePlugin.ChartOxyPlot
     /// </summary>
     public class SeriesManager
     {
-        public readonly SelectColorValues VisableQueue;
+        public readonly SelectColorValues VisibleQueue;
         public readonly SeriesHelper LineSeries;
 
         private readonly PluginGui _view;
@@ -39,7 +39,7 @@ namespace HartProcessVariablePlugin.ChartOxyPlot
 
         public SeriesManager(PluginGui view, PlotModel myPlot)
         {
-            VisableQueue = new SelectColorValues();
+            VisibleQueue = new SelectColorValues();
             _view = view;
             _myPlot = myPlot;
             LineSeries = new SeriesHelper(_myPlot.Series);
@@ -99,8 +99,8 @@ namespace HartProcessVariablePlugin.ChartOxyPlot
 
             LineSeries.ForEach(s => s.MouseDown += SelectLine);
 
-            _axisManager.CreateAxies(VisableQueue);
-            SetVisable();
+            _axisManager.CreateAxes(VisibleQueue);
+            SetVisible();
         }
         /// <summary>
         /// The unit is kept in TrackerKey; UnitsCompliance compares against it later, so a null
@@ -126,14 +126,14 @@ namespace HartProcessVariablePlugin.ChartOxyPlot
         /// Visibility and colors come only from the selection queue, and axes are rebuilt so only
         /// selected series get one.
         /// </summary>
-        public void SetVisable()
+        public void SetVisible()
         {
             LineSeries.ForEach(s => s.IsVisible = false);
-            foreach (var it in VisableQueue.SelectionQueue)
+            foreach (var it in VisibleQueue.SelectionQueue)
             {
                 LineSeries[it.SelectedType].IsVisible = true;
             }
-            _axisManager.CreateAxies(VisableQueue);
+            _axisManager.CreateAxes(VisibleQueue);
             SetColors();
         }
         public void SortSeries()
@@ -169,7 +169,7 @@ namespace HartProcessVariablePlugin.ChartOxyPlot
             {
                 ResetSeries();
 
-                SetVisable();
+                SetVisible();
 
                 ChangeUnitMessage();
             }
@@ -183,9 +183,9 @@ namespace HartProcessVariablePlugin.ChartOxyPlot
         }
         private void SetColors()
         {
-            if (VisableQueue != null)
+            if (VisibleQueue != null)
             {
-                foreach (var ct in VisableQueue.SelectionQueue)
+                foreach (var ct in VisibleQueue.SelectionQueue)
                 {
                     LineSeries[ct.SelectedType].Color = ct.Color;
                 }
@@ -209,7 +209,7 @@ namespace HartProcessVariablePlugin.ChartOxyPlot
         /// </summary>
         private void ChangeUnitMessage()
         {
-            if (VisableQueue.SelectionQueue.Count > 0)
+            if (VisibleQueue.SelectionQueue.Count > 0)
             {
                 CommandToGui(() =>
                 {

@@ -87,7 +87,7 @@ namespace HartProcessVariablePlugin.LogFile
         /// Clears the flag that PointsToFile checks before each row, so the export stops after the
         /// current record.
         /// </summary>
-        public void TaskBrak()
+        public void TaskBreak()
         {
             ProgressStatus = false;
         }

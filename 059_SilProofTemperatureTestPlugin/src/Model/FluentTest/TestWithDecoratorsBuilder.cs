@@ -23,7 +23,7 @@ namespace SilProofTemperatureTestPlugin.Model.FluentTest {
         /// Before-decorators run in array order: continuous reading first, then unlock, then device
         /// type selection. Any exception ends the chain and only the error message is shown.
         /// </summary>
-        public void Executetest(ITestProcessBuilder test) {
+        public void ExecuteTest(ITestProcessBuilder test) {
             ITestDecorate[] before = {_continousReading, _lockDecorator, _versionSelector};
             ITestDecorate[] after = { _lockDecorator };
             // If a before-decorator throws, the after-decorators are skipped, so the device is not

@@ -46,7 +46,7 @@ namespace SilProofTemperatureTestPlugin.Steps.SensorDisconectTest
                 var test = Rayliway.Apply<CircuteTestData>(d =>
                 {
                     _view.BeginStep(d.Id);
-                }).OnSuccess((checker.WeitForDeviceReady))
+                }).OnSuccess((checker.WaitForDeviceReady))
                     .OnSuccess(r =>
                     {
                         // The operator is asked to disconnect only after the current is back above

@@ -38,7 +38,7 @@ namespace SilProofTemperatureTestPlugin.Steps.TemperaturesTest {
             this.Wire0 = li24Device.WireResComp0;
             this.Wire1 = li24Device.WireResComp1;
             this.InputRange = li24Device.InputRange;
-            this.SnsorConnection = li24Device.SensorConnection;
+            this.SensorConnection = li24Device.SensorConnection;
             this.CjcType = li24Device.CJCType;
             this.SensorType = li24Device.SensorType;
             this.MeasureType = li24Device.MeasureType;
@@ -63,7 +63,7 @@ namespace SilProofTemperatureTestPlugin.Steps.TemperaturesTest {
             private set;
         }
 
-        public SensorConnections SnsorConnection {
+        public SensorConnections SensorConnection {
             get;
             private set;
         }

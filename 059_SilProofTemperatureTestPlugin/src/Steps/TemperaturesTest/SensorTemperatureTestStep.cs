@@ -221,7 +221,7 @@ namespace SilProofTemperatureTestPlugin.Steps.TemperaturesTest
         /// </summary>
         private IEnumerable<ICommand> GetWriteBackupCommand()
         {
-            yield return _commandBuilder.Command146Build(_backup.InputRange, _backup.SnsorConnection, _backup.CjcType, _backup.SensorType, _backup.MeasureType);
+            yield return _commandBuilder.Command146Build(_backup.InputRange, _backup.SensorConnection, _backup.CjcType, _backup.SensorType, _backup.MeasureType);
             yield return _commandBuilder.Command144Build(_backup.CjcUnit, _backup.CjcValue, _backup.BiasUnit, _backup.Bias0, _backup.Bias1, _backup.Wire0, _backup.Wire1);
             yield return _commandBuilder.Command34Build(_backup.Damping);
             yield return _commandBuilder.Command44Build(_backup.Unit);

@@ -21,7 +21,7 @@ namespace SilProofTemperatureTestPlugin.Steps.SensorDisconectTest.Models
         /// Polls the loop current once a second for up to 12 s; returns as soon as it rises above
         /// 3.7, otherwise throws.
         /// </summary>
-        public void WeitForDeviceReady(CircuteTestData data)
+        public void WaitForDeviceReady(CircuteTestData data)
         {
             var timer = new System.Timers.Timer();
             var isTimeout = false;
