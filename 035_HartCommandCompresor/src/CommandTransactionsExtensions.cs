@@ -16,7 +16,7 @@ namespace HartCommandCompresor
         {
             return cmds.GroupBy(
                 t => t,
-                (_, transactions) => new GrouppedHartCommandsTransaction(transactions),
+                (_, transactions) => new GroupedHartCommandsTransaction(transactions),
                 comparer ?? new HartCommandComparer());
         }
     }

@@ -3,7 +3,7 @@ using System.IO.Ports;
 namespace ModemConfiguration
 {
     /// <summary>
-    /// Same settings as ComuncationConfigStruct plus PortName; default instance leaves PortName
+    /// Same settings as CommunicationConfigStruct plus PortName; default instance leaves PortName
     /// null and BaudRate zero.
     /// </summary>
     public struct ModemConfigResponse

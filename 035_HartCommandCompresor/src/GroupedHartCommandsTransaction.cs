@@ -7,14 +7,14 @@ namespace HartCommandCompresor
 
     using HartUniversalCommandsLib;
 
-    internal class GrouppedHartCommandsTransaction : ICommand
+    internal class GroupedHartCommandsTransaction : ICommand
     {
         #region Fields
         private readonly ICommand[] _transactions;
         private ICommandStatus _status;
         #endregion
         #region Ctors and Dtors
-        public GrouppedHartCommandsTransaction(IEnumerable<ICommand> transactions)
+        public GroupedHartCommandsTransaction(IEnumerable<ICommand> transactions)
         {
             _transactions = transactions.ToArray();
         }

@@ -6,9 +6,9 @@ namespace ModemConfiguration
     /// Immutable value type: properties are get-only and set only by the constructor; default
     /// instance has BaudRate zero.
     /// </summary>
-    public struct ComuncationConfigStruct
+    public struct CommunicationConfigStruct
     {
-        public ComuncationConfigStruct(int baudRate, StopBits stopBits, Parity parity)
+        public CommunicationConfigStruct(int baudRate, StopBits stopBits, Parity parity)
         {
             BaudRate = baudRate;
             StopBits = stopBits;
