@@ -64,13 +64,13 @@ namespace SilProofTestPlugin
 
             // Each handler mirrors one test status to the view and enables the next test, so the
             // tests unlock in this order.
-            _handlers.Add(new Test1Handler(ProofTestModel, _view));
+            _handlers.Add(new CurrentLoopAnalogOutputTestHandler(ProofTestModel, _view));
 
-            _handlers.Add(new Test2Handler(ProofTestModel, _view));
+            _handlers.Add(new PressureMeasurementTestHandler(ProofTestModel, _view));
 
-            _handlers.Add(new Test3Handler(ProofTestModel, _view));
+            _handlers.Add(new TemperatureMeasurementTestHandler(ProofTestModel, _view));
 
-            _handlers.Add(new Test4Handler(ProofTestModel, _view));
+            _handlers.Add(new AlarmTestHandler(ProofTestModel, _view));
 
             _view.CurrentLoopAnalogOutputTestClicked += ViewOnCurrentLoopAnalogOutputTestClicked;
 

@@ -157,11 +157,11 @@ namespace SilProofTestPlugin
 
     #region Handlers
 
-    public class Test1Handler : Handler
+    public class CurrentLoopAnalogOutputTestHandler : Handler
     {
         private readonly IPluginView _pluginView;
 
-        public Test1Handler(ProofTestModel proofTestModel, IPluginView pluginView)
+        public CurrentLoopAnalogOutputTestHandler(ProofTestModel proofTestModel, IPluginView pluginView)
             : base(proofTestModel)
         {
             _pluginView = pluginView;
@@ -184,11 +184,11 @@ namespace SilProofTestPlugin
         }
     }
 
-    public class Test2Handler : Handler
+    public class PressureMeasurementTestHandler : Handler
     {
         private readonly IPluginView _pluginView;
 
-        public Test2Handler(ProofTestModel proofTestModel, IPluginView pluginView)
+        public PressureMeasurementTestHandler(ProofTestModel proofTestModel, IPluginView pluginView)
             : base(proofTestModel)
         {
             _pluginView = pluginView;
@@ -209,11 +209,11 @@ namespace SilProofTestPlugin
         }
     }
 
-    public class Test3Handler : Handler
+    public class TemperatureMeasurementTestHandler : Handler
     {
         private readonly IPluginView _pluginView;
 
-        public Test3Handler(ProofTestModel proofTestModel, IPluginView pluginView)
+        public TemperatureMeasurementTestHandler(ProofTestModel proofTestModel, IPluginView pluginView)
             : base(proofTestModel)
         {
             _pluginView = pluginView;
@@ -234,11 +234,11 @@ namespace SilProofTestPlugin
         }
     }
 
-    public class Test4Handler : Handler
+    public class AlarmTestHandler : Handler
     {
         private readonly IPluginView _pluginView;
 
-        public Test4Handler(ProofTestModel proofTestModel, IPluginView pluginView)
+        public AlarmTestHandler(ProofTestModel proofTestModel, IPluginView pluginView)
             : base(proofTestModel)
         {
             _pluginView = pluginView;

@@ -1,92 +1,50 @@
-using System.ComponentModel;
+using System;
+using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using ZaltaTor.Models;
 using ZaltaTor.Properties;
+using ZaltaTor.Views;
+using PluginGuiInterface;
 
 namespace ZaltaTor
 {
-    public partial class Gui
+    public partial class Gui : XtraUserControl, IGui
     {
-        private IContainer components = null;
-        private Panel deviceParametersPanel;
-        private Panel alarmsPanel;
-        private Button getDeviceButton;
-        private Button setDeviceButton;
-        private Panel paramsPanel;
-
-        /// <summary>
-        /// Components are disposed only on an explicit Dispose, never from the finalizer.
-        /// </summary>
-        protected override void Dispose(bool disposing)
+        public event EventHandler ButtonReadEvent
         {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            
-            base.Dispose(disposing);
+            add => getDeviceButton.Click += value;
+            remove => getDeviceButton.Click -= value;
         }
 
-        private void InitializeComponent()
+        public event EventHandler ButtonWriteEvent
         {
-            deviceParametersPanel = new System.Windows.Forms.Panel();
-            alarmsPanel = new System.Windows.Forms.Panel();
-            getDeviceButton = new System.Windows.Forms.Button();
-            setDeviceButton = new System.Windows.Forms.Button();
-            paramsPanel = new System.Windows.Forms.Panel();
-            this.SuspendLayout();
-            // 
-            // deviceParametersPanel
-            // 
-            deviceParametersPanel.Location = new System.Drawing.Point(317, 3);
-            deviceParametersPanel.Name = "deviceParametersPanel";
-            deviceParametersPanel.Size = new System.Drawing.Size(510, 433);
-            deviceParametersPanel.TabIndex = 29;
-            // 
-            // alarmsPanel
-            // 
-            alarmsPanel.Location = new System.Drawing.Point(3, 3);
-            alarmsPanel.Name = "alarmsPanel";
-            alarmsPanel.Size = new System.Drawing.Size(308, 553);
-            alarmsPanel.TabIndex = 30;
-            // 
-            // getDeviceButton
-            // 
-            getDeviceButton.Location = new System.Drawing.Point(619, 442);
-            getDeviceButton.Name = "getDeviceButton";
-            getDeviceButton.Size = new System.Drawing.Size(100, 30);
-            getDeviceButton.TabIndex = 32;
-            getDeviceButton.Text = Resources.Read;
-            getDeviceButton.UseVisualStyleBackColor = true;
-            // 
-            // setDeviceButton
-            // 
-            setDeviceButton.Location = new System.Drawing.Point(727, 442);
-            setDeviceButton.Name = "setDeviceButton";
-            setDeviceButton.Size = new System.Drawing.Size(100, 30);
-            setDeviceButton.TabIndex = 31;
-            setDeviceButton.Text = Resources.Write;
-            setDeviceButton.UseVisualStyleBackColor = true;
-            // 
-            // paramsPanel
-            // 
-            paramsPanel.Location = new System.Drawing.Point(317, 442);
-            paramsPanel.Name = "paramsPanel";
-            paramsPanel.Size = new System.Drawing.Size(296, 114);
-            paramsPanel.TabIndex = 33;
-            // 
-            // Gui
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(paramsPanel);
-            this.Controls.Add(getDeviceButton);
-            this.Controls.Add(setDeviceButton);
-            this.Controls.Add(alarmsPanel);
-            this.Controls.Add(deviceParametersPanel);
-            this.Name = "Gui";
-            this.Size = new System.Drawing.Size(832, 559);
-            this.ResumeLayout(false);
+            add => setDeviceButton.Click += value;
+            remove => setDeviceButton.Click -= value;
+        }
+
+        /// <summary>
+        /// The label is fixed and does not depend on which device type is assigned.
+        /// </summary>
+        public string TabLabel => "D72";
+
+        public Image Icon => Resources.image;
+
+        /// <summary>
+        /// The load call comes after the views are added, so its results show up in controls that
+        /// already exist.
+        /// </summary>
+        public Gui(params ParamsBaseModel[] models)
+        {
+            InitializeComponent();
+
+            // The models must arrive in this order: device parameters, alarms, basic parameters.
+            // Any other order throws an invalid cast.
+            deviceParametersPanel.Controls.Add(new DeviceParametersView((DeviceParametersModel)models[0]));
+            alarmsPanel.Controls.Add(new AlarmsView((AlarmsModel)models[1]));
+            paramsPanel.Controls.Add(new BasicParametersView((BasicParametersModel)models[2]));
+
+            ((DeviceParametersModel)models[0]).DeviceParametersModelLoad();
         }
     }
 }

@@ -47,11 +47,11 @@ namespace SilProofTemperatureTestPlugin {
             this._continousReading=new ContinousReadingOn();
             this._testWithDecorators =new TestWithDecoratorsBuilder(writeProtectModel, deviceProvider, hostProvider, _commandBuilder,_continousReading, v);
             this._handlers = new List<Handler>{
-                new Test1Handler(this._proofTestModel, this._view),
-                new Test2Handler(this._proofTestModel, this._view),
-                new Test3Handler(this._proofTestModel, this._view),
-                new Test4Handler(this._proofTestModel, this._view),
-                new Test5Handler(this._proofTestModel, this._view),
+                new CurrentLoopAnalogOutputTestHandler(this._proofTestModel, this._view),
+                new ProcesingTemperatureTestHandler(this._proofTestModel, this._view),
+                new TemperatureMeasurementTestHandler(this._proofTestModel, this._view),
+                new AlarmTestHandler(this._proofTestModel, this._view),
+                new SensorConnectionTestHandler(this._proofTestModel, this._view),
             };
             this._view.CurrentLoopAnalogOutputTestClicked += this.ViewOnCurrentLoopAnalogOutputTestClicked;
             this._view.PressureMeasurementTestClicked += this.ViewOnProcesingTemperatureTestClicked;

@@ -3,10 +3,10 @@ namespace SilProofTemperatureTestPlugin {
     using CommonWizard;
     using SilProofTemperatureTestPlugin;
 
-    public class Test5Handler : Handler {
+    public class SensorConnectionTestHandler : Handler {
         private readonly IPluginView _pluginView;
 
-        public Test5Handler(IProofTestModel proofTestModel, IPluginView pluginView) : base(proofTestModel) {
+        public SensorConnectionTestHandler(IProofTestModel proofTestModel, IPluginView pluginView) : base(proofTestModel) {
             this._pluginView = pluginView;
         }
 

@@ -3,10 +3,10 @@ namespace SilProofTemperatureTestPlugin {
     using CommonWizard;
     using SilProofTemperatureTestPlugin;
 
-    public class Test1Handler : Handler {
+    public class CurrentLoopAnalogOutputTestHandler : Handler {
         private readonly IPluginView _pluginView;
 
-        public Test1Handler(IProofTestModel proofTestModel, IPluginView pluginView) : base(proofTestModel) {
+        public CurrentLoopAnalogOutputTestHandler(IProofTestModel proofTestModel, IPluginView pluginView) : base(proofTestModel) {
             this._pluginView = pluginView;
         }
 

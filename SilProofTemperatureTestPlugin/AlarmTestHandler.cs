@@ -3,10 +3,10 @@ namespace SilProofTemperatureTestPlugin {
     using CommonWizard;
     using SilProofTemperatureTestPlugin;
 
-    public class Test4Handler : Handler {
+    public class AlarmTestHandler : Handler {
         private readonly IPluginView _pluginView;
 
-        public Test4Handler(IProofTestModel proofTestModel, IPluginView pluginView) : base(proofTestModel) {
+        public AlarmTestHandler(IProofTestModel proofTestModel, IPluginView pluginView) : base(proofTestModel) {
             this._pluginView = pluginView;
         }
 

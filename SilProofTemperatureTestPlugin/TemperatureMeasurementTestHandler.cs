@@ -3,10 +3,10 @@ namespace SilProofTemperatureTestPlugin {
     using CommonWizard;
     using SilProofTemperatureTestPlugin;
 
-    public class Test3Handler : Handler {
+    public class TemperatureMeasurementTestHandler : Handler {
         private readonly IPluginView _pluginView;
 
-        public Test3Handler(IProofTestModel proofTestModel, IPluginView pluginView) : base(proofTestModel) {
+        public TemperatureMeasurementTestHandler(IProofTestModel proofTestModel, IPluginView pluginView) : base(proofTestModel) {
             this._pluginView = pluginView;
         }
 

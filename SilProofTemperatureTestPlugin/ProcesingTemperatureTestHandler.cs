@@ -3,10 +3,10 @@ namespace SilProofTemperatureTestPlugin {
     using CommonWizard;
     using SilProofTemperatureTestPlugin;
 
-    public class Test2Handler : Handler {
+    public class ProcesingTemperatureTestHandler : Handler {
         private readonly IPluginView _pluginView;
 
-        public Test2Handler(IProofTestModel proofTestModel, IPluginView pluginView) : base(proofTestModel) {
+        public ProcesingTemperatureTestHandler(IProofTestModel proofTestModel, IPluginView pluginView) : base(proofTestModel) {
             this._pluginView = pluginView;
         }
 
