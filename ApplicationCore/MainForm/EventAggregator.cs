@@ -63,13 +63,7 @@ namespace ApplicationCore.MainForm
         public void Publish<TEventType>(TEventType eventToPublish, object publisher = null)
         {
             var type = (typeof(InterfacesLib.ISubscriber<>).MakeGenericType(typeof(TEventType)));
-            // A copy of the list is taken under the lock, so subscribing or unsubscribing while a
-            // publish is in progress does not change the set being enumerated.
-            object[] subscribers;
-            lock(_lockSubscriberDictionary)
-            {
-                subscribers = GetSubscriberList(type).ToArray();
-            }
+            var subscribers = CopySubscriberList(type);
 
             foreach(object subscriber in subscribers)
             {
@@ -86,11 +80,7 @@ namespace ApplicationCore.MainForm
         public async Task PublishAsync<TEventType>(TEventType eventToPublish)
         {
             var type = (typeof(InterfacesLib.ISubscriber<>).MakeGenericType(typeof(TEventType)));
-            object[] subscribers;
-            lock(_lockSubscriberDictionary)
-            {
-                subscribers = GetSubscriberList(type).ToArray();
-            }
+            var subscribers = CopySubscriberList(type);
 
             // Each handler is queued with Post and does not wait to run, so the await finishes
             // before any handler runs. The publisher filter is not applied here.
@@ -119,6 +109,18 @@ namespace ApplicationCore.MainForm
                 {
                     GetSubscriberList(type).Remove(item);
                 }
+            }
+        }
+
+        /// <summary>
+        /// A copy taken under the lock, so subscribing or unsubscribing while a publish is in
+        /// progress does not change the set being enumerated.
+        /// </summary>
+        private object[] CopySubscriberList(Type subscriberType)
+        {
+            lock(_lockSubscriberDictionary)
+            {
+                return GetSubscriberList(subscriberType).ToArray();
             }
         }
 
