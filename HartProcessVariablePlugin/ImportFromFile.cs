@@ -131,14 +131,13 @@ namespace HartProcessVariablePlugin
                                         _seriesManager.CreateSerie(recordLast.PV_Unit, recordLast.SV_Unit, recordLast.TV_Unit, recordLast.FV_Unit);
                                     }
 
-                                    var timeLast = recordLast.Time;
-                                    bool firstRecord = true;
+                                    DateTime? timeLast = null;
                                     foreach (var record in allRecords)
                                     {
                                         if (!ProgressStatus) break;
                                         recordMiliseconds = record;
                                         var timeOriginal = record.Time;
-                                        if (!firstRecord && timeOriginal == timeLast)
+                                        if (timeOriginal == timeLast)
                                         {
                                             miliseconds += 100;
                                             recordMiliseconds.Time = record.Time.AddMilliseconds(miliseconds);
@@ -148,9 +147,7 @@ namespace HartProcessVariablePlugin
                                             miliseconds = 0;
                                         }
                                         AddRecordToChart(recordMiliseconds);
-                                        recordLast = record;
                                         timeLast = timeOriginal;
-                                        firstRecord = false;
                                         LoadedValueCount++;
                                     }
 
