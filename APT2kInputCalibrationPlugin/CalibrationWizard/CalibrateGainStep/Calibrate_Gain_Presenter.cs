@@ -23,7 +23,8 @@ namespace APT2kInputCalibrationPlugin.CalibrationWizard.CalibrateGainStep
         private readonly WizardLogic logic;
         private readonly IProgressCallback nullProgressView;
         private CommandsLoopExecutor exec;
-        private UnitsCodes newPvUnitCode;
+        // The written value is in the unit of the SV or TV reading the step shows.
+        private UnitsCodes NewPvUnitCode => _input == InputType.Sv1 ? logic.Device.SVUnitsCode : logic.Device.TVUnitsCode;
         private float newPvValue;
         private bool newPvValueInvalid;
         private IWizard wizard;
@@ -38,10 +39,6 @@ namespace APT2kInputCalibrationPlugin.CalibrationWizard.CalibrateGainStep
             gui.NewPvValueChange += gui_NewPvValueChange;
             gui.OnBtnWriteNewPvValueClicked += gui_OnBtnWriteNewPvValueClicked;
             
-            // The unit for the written value is taken from the SV or TV unit of the selected
-            // input here, and is updated with each reading.
-            newPvUnitCode = _input == InputType.Sv1 ? this.logic.Device.SVUnitsCode : this.logic.Device.TVUnitsCode;
-
             gui.CurrentPvUnitCode = Enum.GetDescription(this.logic.PvUnitsCode);
 
             // Polling starts when the presenter is built, not when the control loads.
@@ -60,7 +57,7 @@ namespace APT2kInputCalibrationPlugin.CalibrationWizard.CalibrateGainStep
                 // The device PV and the entered value are compared at logic.DecimalPoint
                 // precision. A value equal to the current PV counts as unchanged.
                 AbsoluteValueWithUnit cpv = ((double)logic.Device.PrimaryVariable).CreateAbsoluteValueWithUnit(logic.Device.PVUnitsCode);
-                AbsoluteValueWithUnit npv = ((double)newPvValue).CreateAbsoluteValueWithUnit(newPvUnitCode);
+                AbsoluteValueWithUnit npv = ((double)newPvValue).CreateAbsoluteValueWithUnit(NewPvUnitCode);
                 return !Comparer.IsEqual(cpv, npv, logic.DecimalPoint);
             }
         }
@@ -139,12 +136,10 @@ namespace APT2kInputCalibrationPlugin.CalibrationWizard.CalibrateGainStep
                 // selected.
                 gui.CurrentPvValue = logic.Device.SecondVariable.ToString(logic.DisplayFormat);
                 gui.CurrentPvUnitCode = Enum.GetDescription(logic.Device.SVUnitsCode, HartUniversalCommandsLib.Resource.ResourceManager);
-                newPvUnitCode = logic.Device.SVUnitsCode;
             }
             else {
                 gui.CurrentPvValue = logic.Device.ThirdVariable.ToString(logic.DisplayFormat);
                 gui.CurrentPvUnitCode = Enum.GetDescription(logic.Device.TVUnitsCode, HartUniversalCommandsLib.Resource.ResourceManager);
-                newPvUnitCode = logic.Device.TVUnitsCode;
             }
 
             // Re-evaluated on every poll because the device PV changes between reads.
@@ -174,11 +169,11 @@ namespace APT2kInputCalibrationPlugin.CalibrationWizard.CalibrateGainStep
             // and only the message is shown.
             if (logic.IsGainValueValid(newPvValue)) {
                 if (_input == InputType.Sv2) {
-                    logic.DoGainCalibrationSV2(nullProgressView, newPvUnitCode,
+                    logic.DoGainCalibrationSV2(nullProgressView, NewPvUnitCode,
                                            newPvValue);
                 }
                 else {
-                    logic.DoGainCalibrationSV1(nullProgressView, newPvUnitCode,
+                    logic.DoGainCalibrationSV1(nullProgressView, NewPvUnitCode,
                                            newPvValue);
                 }
             }

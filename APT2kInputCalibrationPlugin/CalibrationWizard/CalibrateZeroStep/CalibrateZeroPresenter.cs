@@ -23,7 +23,8 @@ namespace APT2kInputCalibrationPlugin.CalibrationWizard.CalibrateZeroStep {
         private readonly WizardLogic logic;
         private readonly Progress.IProgressCallback nullProgressView;
         private CommandsLoopExecutor exec;
-        private UnitsCodes newPvUnitCode;
+        // The written value is in the unit of the SV or TV reading the step shows.
+        private UnitsCodes NewPvUnitCode => _input == InputType.Sv1 ? ((HartUniversalDeviceWrapper) logic.Device).SVUnitsCode : ((HartUniversalDeviceWrapper) logic.Device).TVUnitsCode;
         private float newPvValue;
         private bool newPvValueInvalid;
         private IWizard wizard;
@@ -37,7 +38,6 @@ namespace APT2kInputCalibrationPlugin.CalibrationWizard.CalibrateZeroStep {
             gui.NewPvValueChange += gui_NewPvValueChange;
             gui.OnBtnWriteNewPvValueClicked += gui_OnBtnWriteNewPvValueClicked;
 
-            newPvUnitCode = _input == InputType.Sv1 ? ((HartUniversalDeviceWrapper) logic.Device).SVUnitsCode : ((HartUniversalDeviceWrapper) logic.Device).TVUnitsCode;
             gui.CurrentPvUnitCode = ConvertersLib.Enum.GetDescription(this.logic.PvUnitsCode);
             // Polling starts in the constructor, before the wizard shows the step, so the live
             // reading arrives as early as possible.
@@ -54,7 +54,7 @@ namespace APT2kInputCalibrationPlugin.CalibrationWizard.CalibrateZeroStep {
         private bool newPvValueChanged {
             get {
                 var value1 = ((double) ((HartUniversalDeviceWrapper) logic.Device).PrimaryVariable).CreateAbsoluteValueWithUnit(((HartUniversalDeviceWrapper) logic.Device).PVUnitsCode);
-                var value2 = ((double) newPvValue).CreateAbsoluteValueWithUnit(newPvUnitCode);
+                var value2 = ((double) newPvValue).CreateAbsoluteValueWithUnit(NewPvUnitCode);
                 return !Comparer.IsEqual(value1, value2, logic.DecimalPoint);
             }
         }
@@ -125,12 +125,10 @@ namespace APT2kInputCalibrationPlugin.CalibrationWizard.CalibrateZeroStep {
             if (_input == InputType.Sv1) {
                 gui.CurrentPvValue = ((HartUniversalDeviceWrapper) logic.Device).SecondVariable.ToString(logic.DisplayFormat);
                 gui.CurrentPvUnitCode = ConvertersLib.Enum.GetDescription(((HartUniversalDeviceWrapper) logic.Device).SVUnitsCode, Resource.ResourceManager);
-                newPvUnitCode = ((HartUniversalDeviceWrapper) logic.Device).SVUnitsCode;
             }
             else {
                 gui.CurrentPvValue = ((HartUniversalDeviceWrapper) logic.Device).ThirdVariable.ToString(logic.DisplayFormat);
                 gui.CurrentPvUnitCode = ConvertersLib.Enum.GetDescription(((HartUniversalDeviceWrapper) logic.Device).TVUnitsCode, Resource.ResourceManager);
-                newPvUnitCode = ((HartUniversalDeviceWrapper) logic.Device).TVUnitsCode;
             }
 
             // Recomputed after every poll because the device value can move while the user's entry
@@ -155,9 +153,9 @@ namespace APT2kInputCalibrationPlugin.CalibrationWizard.CalibrateZeroStep {
             // is shown and nothing is written.
             if (logic.IsZeroValueValid(newPvValue)) {
                 if (_input == InputType.Sv2)
-                    logic.DoZeroCalibrationSV2(nullProgressView, newPvUnitCode, newPvValue);
+                    logic.DoZeroCalibrationSV2(nullProgressView, NewPvUnitCode, newPvValue);
                 else
-                    logic.DoZeroCalibrationSV1(nullProgressView, newPvUnitCode, newPvValue);
+                    logic.DoZeroCalibrationSV1(nullProgressView, NewPvUnitCode, newPvValue);
             }
             else {
                 Raport2.MessageBox.Show("Punkty kalibracji muszą być oddalone o minimalną wartość kalibracji.", "Komunikat",
