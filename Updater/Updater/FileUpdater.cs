@@ -22,7 +22,6 @@ namespace Updater
         private string _directoryToUpdate = ".";
 
         private List<UpdateFileInfo> _filesToInstall = new List<UpdateFileInfo>();
-        private bool _backupFailed;
 
         public FileUpdater(string repositoryUrl, string fileUpdateInfoUrl)
         {
@@ -249,9 +248,7 @@ namespace Updater
         {
             string tempBackupDirectory = Path.GetTempPath() + "Raport2" + GetTimestamp();
             _progressView.SetText(Resources.BackingUpBeforeUpdate);
-            _backupFailed = false;
-            BackupDirectory(_directoryToUpdate, tempBackupDirectory);
-            if (_backupFailed) return;
+            if (!BackupDirectory(_directoryToUpdate, tempBackupDirectory)) return;
             
             _progressView.Begin(0,filesToInstall.Count);
             _progressView.BtnCancelEnabled = false;
@@ -288,7 +285,10 @@ namespace Updater
             return DateTime.Now.ToString("yyyyMMddHHmmssffff");
         }
 
-        private void BackupDirectory(string directoryPath, string destDirectory)
+        /// <summary>
+        /// False when the user gives up on a failed copy (the update then ends as failed).
+        /// </summary>
+        private bool BackupDirectory(string directoryPath, string destDirectory)
         {
             try
             {
@@ -298,13 +298,13 @@ namespace Updater
                     DialogResult result = ShowProblemMessagePane(destDirectory);
                     if (result == DialogResult.Cancel)
                     {
-                        _backupFailed = true;
                         EndWithFail();
+                        return false;
                     }
 
                     if (result == DialogResult.Retry)
                     {
-                        BackupDirectory(directoryPath, destDirectory);
+                        return BackupDirectory(directoryPath, destDirectory);
                     }
                 }
             }
@@ -313,14 +313,12 @@ namespace Updater
                 DialogResult action = _progressView.ShowMessagePane(Resources.UpdateError, String.Format(Resources.CloseProcessBeforeContinue), MessageBoxButtons.RetryCancel);
                 if (action == DialogResult.Retry)
                 {
-                    BackupDirectory(directoryPath, destDirectory);
+                    return BackupDirectory(directoryPath, destDirectory);
                 }
-                else
-                {
-                    _backupFailed = true;
-                    EndWithFail();
-                }
+                EndWithFail();
+                return false;
             }
+            return true;
         }
 
         private bool DownloadUpdates(List<UpdateFileInfo> filesToInstall)
