@@ -167,7 +167,7 @@ namespace Updater
         private DialogResult UpdateFile(UpdateFileInfo fileToInstall)
         {
             string localFile = _directoryToUpdate + Path.DirectorySeparatorChar + fileToInstall.Name;
-            string geminilocalFile = _downloadHelper.DownloadDirectoryPath + Path.DirectorySeparatorChar + fileToInstall.Name;
+            string downloadedFile = _downloadHelper.DownloadDirectoryPath + Path.DirectorySeparatorChar + fileToInstall.Name;
             bool localFileExists = File.Exists(localFile);
 
             switch (fileToInstall.Mode)
@@ -179,7 +179,7 @@ namespace Updater
                             string.Format("{0} ({1}) -> ({2})", fileToInstall.Name,
                                           FileVersionInfo.GetVersionInfo(localFile).FileVersion, fileToInstall.Version));
 
-                        bool updated = _fileHelper.ReplaceFile(new FileInfo(localFile), new FileInfo(geminilocalFile));
+                        bool updated = _fileHelper.ReplaceFile(new FileInfo(localFile), new FileInfo(downloadedFile));
 
                         if (!updated)
                         {
@@ -198,7 +198,7 @@ namespace Updater
                             if (fileinfo.DirectoryName != null)
                                 Directory.CreateDirectory(fileinfo.DirectoryName);
 
-                            File.Copy(geminilocalFile,
+                            File.Copy(downloadedFile,
                                       _directoryToUpdate + Path.DirectorySeparatorChar + fileToInstall.Name);
                         }
                         catch (Exception)
@@ -225,9 +225,9 @@ namespace Updater
             return DialogResult.OK;
         }
 
-        private DialogResult ShowProblemMessagePane(string geminilocalFile)
+        private DialogResult ShowProblemMessagePane(string filePath)
         {
-            var fileInfo = new FileInfo(geminilocalFile);
+            var fileInfo = new FileInfo(filePath);
             List<Process> locks = _fileHelper.GetProcessesLockingFile(fileInfo.FullName);
 
             if (locks.Count > 0)
@@ -240,7 +240,7 @@ namespace Updater
                     MessageBoxButtons.RetryCancel);
             }
             return _progressView.ShowMessagePane(Resources.UpdateError,
-                string.Format(Resources.CannotUpdateFile + " {0}." + Resources.ProbablyInUse, geminilocalFile),
+                string.Format(Resources.CannotUpdateFile + " {0}." + Resources.ProbablyInUse, filePath),
                 MessageBoxButtons.RetryCancel);
         }
 
