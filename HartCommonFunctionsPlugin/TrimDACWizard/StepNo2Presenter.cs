@@ -39,11 +39,12 @@ namespace HartCommonFunctionsPlugin.TrimDACWizard
         {          
             if (!currentValueInvalid)
             {               
-                // Buttons are updated before the blocking command runs; the command's result does
-                // not affect them.
-                wizard.ButtonNextEnabled = true;
-                gui.BtnSendEnabled = false;
-                logic.DoCommand45(currentValue);
+                // Next opens, and Send closes, only once the device has taken the zero trim.
+                if (logic.DoCommand45(currentValue))
+                {
+                    wizard.ButtonNextEnabled = true;
+                    gui.BtnSendEnabled = false;
+                }
             }
             else
             {

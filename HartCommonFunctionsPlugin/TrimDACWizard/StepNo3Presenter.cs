@@ -34,10 +34,12 @@ namespace HartCommonFunctionsPlugin.TrimDACWizard
         {
             if (!currentValueInvalid)
             {
-                logic.DoCommand46(currentValue);
-                // Next is unlocked even if command 46 failed, because the result is not checked.
-                wizard.ButtonNextEnabled = true;
-                gui.BtnSendEnabled = false;
+                // Next is unlocked only once the device has taken the gain trim.
+                if (logic.DoCommand46(currentValue))
+                {
+                    wizard.ButtonNextEnabled = true;
+                    gui.BtnSendEnabled = false;
+                }
             }
             else
             {

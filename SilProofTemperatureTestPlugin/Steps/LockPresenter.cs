@@ -66,8 +66,8 @@ namespace SilProofTemperatureTestPlugin.Steps {
                         return this.PromptForUnlockCode(blockMode);
                     }
                 }
-                // Any other status, including other failures, counts as success here.
-                return true;                
+                // Any other error, including a failed transaction, counts as failure here.
+                return !command247.Status.IsError;                
             }
         }
 

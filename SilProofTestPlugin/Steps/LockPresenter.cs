@@ -74,8 +74,8 @@ namespace SilProofTestPlugin.Steps
             if (unlockStatus != null && unlockStatus.Value == 16)
                 return PromptForUnlockCode(blockMode);
 
-            // Any other status, including a failed transaction, is reported as success.
-            return true;
+            // Any other error, including a failed transaction, is reported as failure.
+            return !_unlockCommand.Status.IsError;
         }
 
         private bool PromptForUnlockCode(WriteProtectCodes blockMode)

@@ -83,11 +83,13 @@ namespace GenericPlugins.Tests
                 Next(wizard);                      // fixes 4 mA -> zero trim
                 Assert.False(Ui.Find<Control>(wizard, "btnSend").Enabled); // nothing measured yet: no 0 mA trim
                 Ui.Type(wizard, "txtMeasuredCurrent", "4.012");
+                SendUnanswered(bus, wizard);       // a trim the device did not take leads nowhere
                 Ui.Click(wizard, "btnSend", mustBeEnabled: true);
                 Next(wizard);                      // -> 20 mA
                 Next(wizard);                      // fixes 20 mA -> gain trim
                 Assert.False(Ui.Find<Control>(wizard, "btnSend").Enabled);
                 Ui.Type(wizard, "txtMeasuredCurrent", "19.987");
+                SendUnanswered(bus, wizard);
                 Ui.Click(wizard, "btnSend", mustBeEnabled: true);
                 Next(wizard);                      // leaves fixed mode -> end
                 Next(wizard);
@@ -191,6 +193,18 @@ namespace GenericPlugins.Tests
                     wizard.Close();
             });
             Assert.True(ended, "the wizard did not end");
+        }
+
+        /// <summary>
+        /// Sends the trim while the device does not answer: the error is acknowledged, and the step
+        /// keeps Send open and Next closed.
+        /// </summary>
+        private static void SendUnanswered(SimulatedBus bus, WizardView wizard)
+        {
+            bus.Modem.Device = null;
+            Ui.AnswerMessageBox(() => Ui.Click(wizard, "btnSend", mustBeEnabled: true), "OK");
+            bus.Modem.Device = bus.Device;
+            Assert.False(Ui.Find<Control>(wizard, "btnNext").Enabled);
         }
 
         private static void Next(WizardView wizard)

@@ -199,6 +199,22 @@ namespace SilPlugins.Tests
             Assert.NotEmpty(model.ExecutedReports.Single(r => r.Name == model.SensorTestName).Summary);
         }
 
+        [Fact]
+        public void NoTestRunsWhenTheDeviceDoesNotAnswerTheUnlock()
+        {
+            var bus = new SimulatedBus(SilDevice, IdentificationHost.Own, eventAggregator: true);
+            Sil060Tests.Protect(bus);
+            var plugin = Join(bus);
+            bus.Modem.Device = null;
+
+            Run(new Script()
+                .On(f => f.GetType().Name == "EnterSecurityCodeDlg", f => { Ui.Type(f, "textBoxCode", "00000000"); Ui.Click(f, "btnOk"); })
+                .Answer("OK"),                          // the unlock failed
+                plugin, "linkCurrentLoopAnalogOutputTest", 15000);
+
+            Assert.Equal(TestStatus.NotRun, Model(plugin).CurrentLoopAnalogOutputTest);
+        }
+
         private static Script Run(Script script, Plugin plugin, string link, int timeoutMs)
         {
             script.Run(() => Sil060Tests.ClickLink((Control)plugin.Gui, link), timeoutMs);

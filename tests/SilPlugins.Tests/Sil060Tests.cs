@@ -220,8 +220,7 @@ namespace SilPlugins.Tests
         public void WriteProtectionIsLiftedWithTheCodeForTheTestAndTurnedOnAgain()
         {
             var bus = new SimulatedBus(SilDevice, IdentificationHost.Own, eventAggregator: true);
-            var code = new CustomerSecurityCode("00-00-00-00");
-            bus.Host.DoCommands(new[] { new HartUniversalCommandsLib.HartLongCommandTransaction(bus.Modem, bus.HartDevice, new Command247(new BrasatraDevice(bus.HartDevice), code, 1)) });
+            Protect(bus);
             var plugin = Join(bus);
             var gui = (Control)plugin.Gui;
 
@@ -236,6 +235,30 @@ namespace SilPlugins.Tests
 
             Assert.Equal(TestStatus.Success, Model(plugin).CurrentLoopAnalogOutputTest);
             Assert.Equal(1, bus.ReadBack(d => d, d => new HartUniversalCommandsLib.Command15(d)).WriteProtectCode);
+        }
+
+        /// <summary>
+        /// Write protection on, with the customer security code 00-00-00-00.
+        /// </summary>
+        internal static void Protect(SimulatedBus bus)
+        {
+            var code = new CustomerSecurityCode("00-00-00-00");
+            bus.Host.DoCommands(new[] { new HartUniversalCommandsLib.HartLongCommandTransaction(bus.Modem, bus.HartDevice, new Command247(new BrasatraDevice(bus.HartDevice), code, 1)) });
+        }
+
+        [Fact]
+        public void NoTestRunsWhenTheDeviceDoesNotAnswerTheUnlock()
+        {
+            var bus = new SimulatedBus(SilDevice, IdentificationHost.Own, eventAggregator: true);
+            Protect(bus);
+            var plugin = Join(bus);
+            bus.Modem.Device = null;
+
+            new Script()
+                .On(f => f.GetType().Name == "EnterSecurityCodeDlg", f => { Ui.Type(f, "textBoxCode", "00000000"); Ui.Click(f, "btnOk"); })
+                .Run(() => ClickLink((Control)plugin.Gui, "linkCurrentLoopAnalogOutputTest"), 15000);
+
+            Assert.Equal(TestStatus.NotRun, Model(plugin).CurrentLoopAnalogOutputTest);
         }
     }
 }
