@@ -240,11 +240,8 @@ namespace SilPlugins.Tests
         /// <summary>
         /// Write protection on, with the customer security code 00-00-00-00.
         /// </summary>
-        internal static void Protect(SimulatedBus bus)
-        {
-            var code = new CustomerSecurityCode("00-00-00-00");
-            bus.Host.DoCommands(new[] { new HartUniversalCommandsLib.HartLongCommandTransaction(bus.Modem, bus.HartDevice, new Command247(new BrasatraDevice(bus.HartDevice), code, 1)) });
-        }
+        internal static void Protect(SimulatedBus bus) =>
+            bus.Send(new Command247(new BrasatraDevice(bus.HartDevice), new CustomerSecurityCode("00-00-00-00"), 1));
 
         [Fact]
         public void NoTestRunsWhenTheDeviceDoesNotAnswerTheUnlock()
